@@ -1,0 +1,418 @@
+namespace MitaRen.Reports.DataSet_PatientVisitDataTableAdapters {
+    
+    
+    /// <summary>
+    ///Represents the connection and commands used to retrieve and save data.
+    ///</summary>
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.ComponentModel.ToolboxItem(true)]
+    [global::System.ComponentModel.DataObjectAttribute(true)]
+    [global::System.ComponentModel.DesignerAttribute("Microsoft.VSDesigner.DataSource.Design.TableAdapterDesigner, Microsoft.VSDesigner" +
+        ", Version=10.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+    public class spGetTrnDiagnosis_HeaderTableAdapter : global::System.ComponentModel.Component {
+        
+        private global::Microsoft.Data.SqlClient.SqlDataAdapter _adapter;
+        
+        private global::Microsoft.Data.SqlClient.SqlConnection _connection;
+        
+        private global::Microsoft.Data.SqlClient.SqlTransaction _transaction;
+        
+        private global::Microsoft.Data.SqlClient.SqlCommand[] _commandCollection;
+
+        private bool _clearBeforeFill;
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public spGetTrnDiagnosis_HeaderTableAdapter() {
+            this.ClearBeforeFill = true;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected internal global::Microsoft.Data.SqlClient.SqlDataAdapter Adapter {
+            get {
+                if ((this._adapter == null)) {
+                    this.InitAdapter();
+                }
+                return this._adapter;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        internal global::Microsoft.Data.SqlClient.SqlConnection Connection {
+            get {
+                if ((this._connection == null)) {
+                    this.InitConnection();
+                }
+                return this._connection;
+            }
+            set {
+                this._connection = value;
+                if ((this.Adapter.InsertCommand != null)) {
+                    this.Adapter.InsertCommand.Connection = value;
+                }
+                if ((this.Adapter.DeleteCommand != null)) {
+                    this.Adapter.DeleteCommand.Connection = value;
+                }
+                if ((this.Adapter.UpdateCommand != null)) {
+                    this.Adapter.UpdateCommand.Connection = value;
+                }
+                for (int i = 0; (i < this.CommandCollection.Length); i = (i + 1)) {
+                    if ((this.CommandCollection[i] != null)) {
+                        this.CommandCollection[i].Connection = value;
+                    }
+                }
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        internal global::Microsoft.Data.SqlClient.SqlTransaction Transaction {
+            get {
+                return this._transaction;
+            }
+            set {
+                this._transaction = value;
+                for (int i = 0; (i < this.CommandCollection.Length); i = (i + 1)) {
+                    this.CommandCollection[i].Transaction = this._transaction;
+                }
+                if (((this.Adapter != null) 
+                            && (this.Adapter.DeleteCommand != null))) {
+                    this.Adapter.DeleteCommand.Transaction = this._transaction;
+                }
+                if (((this.Adapter != null) 
+                            && (this.Adapter.InsertCommand != null))) {
+                    this.Adapter.InsertCommand.Transaction = this._transaction;
+                }
+                if (((this.Adapter != null) 
+                            && (this.Adapter.UpdateCommand != null))) {
+                    this.Adapter.UpdateCommand.Transaction = this._transaction;
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        protected global::Microsoft.Data.SqlClient.SqlCommand[] CommandCollection {
+            get {
+                if ((this._commandCollection == null)) {
+                    this.InitCommandCollection();
+                }
+                return this._commandCollection;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        public bool ClearBeforeFill {
+            get {
+                return this._clearBeforeFill;
+            }
+            set {
+                this._clearBeforeFill = value;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void InitAdapter() {
+            this._adapter = new global::Microsoft.Data.SqlClient.SqlDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "spGetTrnDiagnosis_Header";
+            tableMapping.ColumnMappings.Add("ICD10", "ICD10");
+            tableMapping.ColumnMappings.Add("ICD_Code", "ICD_Code");
+            tableMapping.ColumnMappings.Add("Patient_Code", "Patient_Code");
+            tableMapping.ColumnMappings.Add("Bill_No1", "Bill_No1");
+            tableMapping.ColumnMappings.Add("Bill_No", "Bill_No");
+            tableMapping.ColumnMappings.Add("Patient_Name_Ar", "Patient_Name_Ar");
+            tableMapping.ColumnMappings.Add("Patient_Name_En", "Patient_Name_En");
+            tableMapping.ColumnMappings.Add("Patient_Type", "Patient_Type");
+            tableMapping.ColumnMappings.Add("DoctorCode", "DoctorCode");
+            tableMapping.ColumnMappings.Add("DoctorNameAr", "DoctorNameAr");
+            tableMapping.ColumnMappings.Add("DoctorNameEn", "DoctorNameEn");
+            tableMapping.ColumnMappings.Add("DoctorCategory", "DoctorCategory");
+            tableMapping.ColumnMappings.Add("DoctorCategoryEn", "DoctorCategoryEn");
+            tableMapping.ColumnMappings.Add("DoctorCategoryAr", "DoctorCategoryAr");
+            tableMapping.ColumnMappings.Add("ClinicDept_Code", "ClinicDept_Code");
+            tableMapping.ColumnMappings.Add("ClinicDept_Name_Ar", "ClinicDept_Name_Ar");
+            tableMapping.ColumnMappings.Add("ClinicDept_Name_En", "ClinicDept_Name_En");
+            tableMapping.ColumnMappings.Add("Visit_Date", "Visit_Date");
+            tableMapping.ColumnMappings.Add("Visit_Time", "Visit_Time");
+            tableMapping.ColumnMappings.Add("BP", "BP");
+            tableMapping.ColumnMappings.Add("WT", "WT");
+            tableMapping.ColumnMappings.Add("HT", "HT");
+            tableMapping.ColumnMappings.Add("PULSE", "PULSE");
+            tableMapping.ColumnMappings.Add("TEMPERATURE", "TEMPERATURE");
+            tableMapping.ColumnMappings.Add("Patient_History", "Patient_History");
+            tableMapping.ColumnMappings.Add("Significant_Signs", "Significant_Signs");
+            tableMapping.ColumnMappings.Add("Diff_Diag", "Diff_Diag");
+            tableMapping.ColumnMappings.Add("UserName", "UserName");
+            tableMapping.ColumnMappings.Add("Recommendation", "Recommendation");
+            tableMapping.ColumnMappings.Add("DocNotes", "DocNotes");
+            tableMapping.ColumnMappings.Add("Duration_Illness", "Duration_Illness");
+            tableMapping.ColumnMappings.Add("IsApproved", "IsApproved");
+            tableMapping.ColumnMappings.Add("Oxygen", "Oxygen");
+            tableMapping.ColumnMappings.Add("Diag_HD_Code", "Diag_HD_Code");
+            tableMapping.ColumnMappings.Add("Diag_HD_ID", "Diag_HD_ID");
+            tableMapping.ColumnMappings.Add("Fk_Bill_ID", "Fk_Bill_ID");
+            tableMapping.ColumnMappings.Add("Fk_Bill_Code", "Fk_Bill_Code");
+            tableMapping.ColumnMappings.Add("Details", "Details");
+            tableMapping.ColumnMappings.Add("Patient_History1", "Patient_History1");
+            tableMapping.ColumnMappings.Add("Disease_History", "Disease_History");
+            tableMapping.ColumnMappings.Add("Fk_Branch_ID", "Fk_Branch_ID");
+            tableMapping.ColumnMappings.Add("Patient_Age_Day", "Patient_Age_Day");
+            tableMapping.ColumnMappings.Add("Patient_Age_Month", "Patient_Age_Month");
+            tableMapping.ColumnMappings.Add("Patient_Age_Year", "Patient_Age_Year");
+            tableMapping.ColumnMappings.Add("Sex", "Sex");
+            tableMapping.ColumnMappings.Add("Ins_Company_Name_Ar", "Ins_Company_Name_Ar");
+            tableMapping.ColumnMappings.Add("Ins_Company_Name_En", "Ins_Company_Name_En");
+            tableMapping.ColumnMappings.Add("Plan_ID", "Plan_ID");
+            tableMapping.ColumnMappings.Add("VisitBill_Code", "VisitBill_Code");
+            tableMapping.ColumnMappings.Add("CnsltBill_code", "CnsltBill_code");
+            tableMapping.ColumnMappings.Add("Claim_No", "Claim_No");
+            tableMapping.ColumnMappings.Add("NurseNotes", "NurseNotes");
+            tableMapping.ColumnMappings.Add("ReferencedTo_BillCode", "ReferencedTo_BillCode");
+            tableMapping.ColumnMappings.Add("Bill_Passed", "Bill_Passed");
+            tableMapping.ColumnMappings.Add("Patient_Allergics", "Patient_Allergics");
+            tableMapping.ColumnMappings.Add("Lactating", "Lactating");
+            tableMapping.ColumnMappings.Add("Pregnant", "Pregnant");
+            tableMapping.ColumnMappings.Add("HeadCircumference", "HeadCircumference");
+            tableMapping.ColumnMappings.Add("Hemoglobin", "Hemoglobin");
+            tableMapping.ColumnMappings.Add("Sugar", "Sugar");
+            tableMapping.ColumnMappings.Add("CnsltBill_code1", "CnsltBill_code1");
+            tableMapping.ColumnMappings.Add("CarePlan", "CarePlan");
+            tableMapping.ColumnMappings.Add("NurseCareID", "NurseCareID");
+            tableMapping.ColumnMappings.Add("NurseCareStatus", "NurseCareStatus");
+            tableMapping.ColumnMappings.Add("NurseCareDateTime", "NurseCareDateTime");
+            tableMapping.ColumnMappings.Add("File_Type", "File_Type");
+            tableMapping.ColumnMappings.Add("company_Type", "company_Type");
+            tableMapping.ColumnMappings.Add("Contract_Number", "Contract_Number");
+            tableMapping.ColumnMappings.Add("Ins_Class_Code", "Ins_Class_Code");
+            tableMapping.ColumnMappings.Add("Ins_Company_Code", "Ins_Company_Code");
+            tableMapping.ColumnMappings.Add("Company_Code", "Company_Code");
+            tableMapping.ColumnMappings.Add("Pat_ID", "Pat_ID");
+            tableMapping.ColumnMappings.Add("Email", "Email");
+            tableMapping.ColumnMappings.Add("Patient_FirstName_Ar", "Patient_FirstName_Ar");
+            tableMapping.ColumnMappings.Add("Patient_FirstName_En", "Patient_FirstName_En");
+            tableMapping.ColumnMappings.Add("WaistMeasurement", "WaistMeasurement");
+            tableMapping.ColumnMappings.Add("PainScore", "PainScore");
+            tableMapping.ColumnMappings.Add("IsPanicValue", "IsPanicValue");
+            tableMapping.ColumnMappings.Add("BillTaxPerc", "BillTaxPerc");
+            tableMapping.ColumnMappings.Add("ER_ARRIVED_TIME", "ER_ARRIVED_TIME");
+            tableMapping.ColumnMappings.Add("Patient_Alter_Code", "Patient_Alter_Code");
+            tableMapping.ColumnMappings.Add("MOHNo", "MOHNo");
+            tableMapping.ColumnMappings.Add("DoctorPic", "DoctorPic");
+            tableMapping.ColumnMappings.Add("SendApprovalToNaphies", "SendApprovalToNaphies");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void InitConnection() {
+            this._connection = new global::Microsoft.Data.SqlClient.SqlConnection();
+            this._connection.ConnectionString = global::System.Configuration.ConfigurationManager.ConnectionStrings["ClinicSystemConnectionString"].ConnectionString;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        private void InitCommandCollection() {
+            this._commandCollection = new global::Microsoft.Data.SqlClient.SqlCommand[1];
+            this._commandCollection[0] = new global::Microsoft.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "Plus.spGetTrnDiagnosis_Header";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.StoredProcedure;
+            global::Microsoft.Data.SqlClient.SqlParameter param = new global::Microsoft.Data.SqlClient.SqlParameter();
+            param.ParameterName = "@RETURN_VALUE";
+            param.DbType = global::System.Data.DbType.Int32;
+            param.SqlDbType = global::System.Data.SqlDbType.Int;
+            param.Size = 4;
+            param.Direction = global::System.Data.ParameterDirection.ReturnValue;
+            param.IsNullable = true;
+            param.SourceColumn = null;
+            this._commandCollection[0].Parameters.Add(param);
+            param = new global::Microsoft.Data.SqlClient.SqlParameter();
+            param.ParameterName = "@Patient_Code";
+            param.SqlDbType = global::System.Data.SqlDbType.NVarChar;
+            param.Size = 10;
+            param.IsNullable = true;
+            param.SourceColumn = null;
+            this._commandCollection[0].Parameters.Add(param);
+            param = new global::Microsoft.Data.SqlClient.SqlParameter();
+            param.ParameterName = "@Entry_Date";
+            param.SqlDbType = global::System.Data.SqlDbType.NVarChar;
+            param.Size = 10;
+            param.IsNullable = true;
+            param.SourceColumn = null;
+            this._commandCollection[0].Parameters.Add(param);
+            param = new global::Microsoft.Data.SqlClient.SqlParameter();
+            param.ParameterName = "@DoctorCode";
+            param.SqlDbType = global::System.Data.SqlDbType.NVarChar;
+            param.Size = 10;
+            param.IsNullable = true;
+            param.SourceColumn = null;
+            this._commandCollection[0].Parameters.Add(param);
+            param = new global::Microsoft.Data.SqlClient.SqlParameter();
+            param.ParameterName = "@Fk_Branch_ID";
+            param.DbType = global::System.Data.DbType.Int64;
+            param.SqlDbType = global::System.Data.SqlDbType.BigInt;
+            param.Size = 8;
+            param.IsNullable = true;
+            param.SourceColumn = null;
+            this._commandCollection[0].Parameters.Add(param);
+            param = new global::Microsoft.Data.SqlClient.SqlParameter();
+            param.ParameterName = "@Diag_HD_Code";
+            param.DbType = global::System.Data.DbType.Decimal;
+            param.SqlDbType = global::System.Data.SqlDbType.Decimal;
+            param.Size = 9;
+            param.IsNullable = true;
+            param.SourceColumn = null;
+            this._commandCollection[0].Parameters.Add(param);
+            param = new global::Microsoft.Data.SqlClient.SqlParameter();
+            param.ParameterName = "@fk_Company_ID";
+            param.DbType = global::System.Data.DbType.Int64;
+            param.SqlDbType = global::System.Data.SqlDbType.BigInt;
+            param.Size = 8;
+            param.IsNullable = true;
+            param.SourceColumn = null;
+            this._commandCollection[0].Parameters.Add(param);
+            param = new global::Microsoft.Data.SqlClient.SqlParameter();
+            param.ParameterName = "@Visit_Type";
+            param.SqlDbType = global::System.Data.SqlDbType.NVarChar;
+            param.Size = 2;
+            param.IsNullable = true;
+            param.SourceColumn = null;
+            this._commandCollection[0].Parameters.Add(param);
+            param = new global::Microsoft.Data.SqlClient.SqlParameter();
+            param.ParameterName = "@File_Type";
+            param.DbType = global::System.Data.DbType.Int32;
+            param.SqlDbType = global::System.Data.SqlDbType.Int;
+            param.Size = 4;
+            param.IsNullable = true;
+            param.SourceColumn = null;
+            this._commandCollection[0].Parameters.Add(param);
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Fill, true)]
+        public virtual int Fill(DataSet_PatientVisitData.spGetTrnDiagnosis_HeaderDataTable dataTable, string Patient_Code, string Entry_Date, string DoctorCode, global::System.Nullable<long> Fk_Branch_ID, global::System.Nullable<decimal> Diag_HD_Code, global::System.Nullable<long> fk_Company_ID, string Visit_Type, global::System.Nullable<int> File_Type) {
+            this.Adapter.SelectCommand = this.CommandCollection[0];
+            if ((Patient_Code == null)) {
+                this.Adapter.SelectCommand.Parameters[1].Value = global::System.DBNull.Value;
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[1].Value = ((string)(Patient_Code));
+            }
+            if ((Entry_Date == null)) {
+                this.Adapter.SelectCommand.Parameters[2].Value = global::System.DBNull.Value;
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[2].Value = ((string)(Entry_Date));
+            }
+            if ((DoctorCode == null)) {
+                this.Adapter.SelectCommand.Parameters[3].Value = global::System.DBNull.Value;
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[3].Value = ((string)(DoctorCode));
+            }
+            if ((Fk_Branch_ID.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[4].Value = ((long)(Fk_Branch_ID.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[4].Value = global::System.DBNull.Value;
+            }
+            if ((Diag_HD_Code.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[5].Value = ((decimal)(Diag_HD_Code.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[5].Value = global::System.DBNull.Value;
+            }
+            if ((fk_Company_ID.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[6].Value = ((long)(fk_Company_ID.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[6].Value = global::System.DBNull.Value;
+            }
+            if ((Visit_Type == null)) {
+                this.Adapter.SelectCommand.Parameters[7].Value = global::System.DBNull.Value;
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[7].Value = ((string)(Visit_Type));
+            }
+            if ((File_Type.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[8].Value = ((int)(File_Type.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[8].Value = global::System.DBNull.Value;
+            }
+            if ((this.ClearBeforeFill == true)) {
+                dataTable.Clear();
+            }
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Select, true)]
+        public virtual DataSet_PatientVisitData.spGetTrnDiagnosis_HeaderDataTable GetData(string Patient_Code, string Entry_Date, string DoctorCode, global::System.Nullable<long> Fk_Branch_ID, global::System.Nullable<decimal> Diag_HD_Code, global::System.Nullable<long> fk_Company_ID, string Visit_Type, global::System.Nullable<int> File_Type) {
+            this.Adapter.SelectCommand = this.CommandCollection[0];
+            if ((Patient_Code == null)) {
+                this.Adapter.SelectCommand.Parameters[1].Value = global::System.DBNull.Value;
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[1].Value = ((string)(Patient_Code));
+            }
+            if ((Entry_Date == null)) {
+                this.Adapter.SelectCommand.Parameters[2].Value = global::System.DBNull.Value;
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[2].Value = ((string)(Entry_Date));
+            }
+            if ((DoctorCode == null)) {
+                this.Adapter.SelectCommand.Parameters[3].Value = global::System.DBNull.Value;
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[3].Value = ((string)(DoctorCode));
+            }
+            if ((Fk_Branch_ID.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[4].Value = ((long)(Fk_Branch_ID.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[4].Value = global::System.DBNull.Value;
+            }
+            if ((Diag_HD_Code.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[5].Value = ((decimal)(Diag_HD_Code.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[5].Value = global::System.DBNull.Value;
+            }
+            if ((fk_Company_ID.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[6].Value = ((long)(fk_Company_ID.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[6].Value = global::System.DBNull.Value;
+            }
+            if ((Visit_Type == null)) {
+                this.Adapter.SelectCommand.Parameters[7].Value = global::System.DBNull.Value;
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[7].Value = ((string)(Visit_Type));
+            }
+            if ((File_Type.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[8].Value = ((int)(File_Type.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[8].Value = global::System.DBNull.Value;
+            }
+            DataSet_PatientVisitData.spGetTrnDiagnosis_HeaderDataTable dataTable = new DataSet_PatientVisitData.spGetTrnDiagnosis_HeaderDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+    }
+}
