@@ -1,5 +1,4 @@
 using MitaRen.Infrastructure;
-using MitaRen.Models;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,8 +1,5 @@
 using System;
 using System.Web;
-using MitaRen.Helper;
-using TalvenixERP;
-using TalvenixERP.Helper;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
 using Newtonsoft.Json.Converters;

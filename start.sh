@@ -1,0 +1,41 @@
+#!/bin/bash
+# Starts the back end with every stand-in it needs, all on 127.0.0.1:
+#   API (nginx -> mono-fastcgi-server4 serving src/)   http://127.0.0.1:8080/api/...
+# Usage: ./start.sh [--reset]   builds src/ when needed, starts everything, returns when the API answers.
+#        ./start.sh stop        stops everything it started.
+# Runtime files (pids, logs) go to .run/ (not tracked).
+cd "$(dirname "$0")"
+ROOT="$PWD"
+RUN="$ROOT/.run"
+export MONO_IOMAP=all
+
+stop() {
+    for p in nginx fastcgi; do
+        [ -f "$RUN/$p.pid" ] && kill "$(cat "$RUN/$p.pid")" 2>/dev/null
+        rm -f "$RUN/$p.pid"
+    done
+    pkill -f "fastcgi-mono-server4.exe.*$ROOT/src" 2>/dev/null
+    return 0
+}
+
+if [ "$1" = "stop" ]; then stop; exit 0; fi
+stop
+mkdir -p "$RUN"
+if [ ! -f src/bin/MitaRen.dll ] || [ -n "$(find src -name '*.cs' -newer src/bin/MitaRen.dll | head -1)" ]; then
+    dotnet build src/MitaRen.csproj -nologo -v q || exit 1
+fi
+
+setsid fastcgi-mono-server4 /applications=/:"$ROOT/src/" /socket=tcp:127.0.0.1:9001 > "$RUN/fastcgi.log" 2>&1 < /dev/null &
+echo $! > "$RUN/fastcgi.pid"
+setsid nginx -p "$ROOT/" -c nginx.conf > "$RUN/nginx.log" 2>&1 < /dev/null &
+echo $! > "$RUN/nginx.pid"
+
+for i in $(seq 1 120); do
+    if curl -s -o /dev/null -w '%{http_code}' http://127.0.0.1:8080/api/Tababcom/getMeltalixConfig 2>/dev/null | grep -q 200; then
+        echo "started: http://127.0.0.1:8080/api/..."
+        exit 0
+    fi
+    sleep 1
+done
+echo "the API did not answer; see $RUN/*.log" >&2
+exit 1
