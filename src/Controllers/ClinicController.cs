@@ -74,7 +74,7 @@ namespace MitaRen.Controllers
                     return Json(new { Count = Table.Rows.Count, Data = Table });
                 }
                 else
-                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة", this);
+                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة");
 
             }
             catch (Exception ex)
@@ -101,7 +101,7 @@ namespace MitaRen.Controllers
                     return Json(new { Count = Table.Rows.Count, Data = Table });
                 }
                 else
-                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة", this);
+                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة");
 
             }
             catch (Exception ex)
@@ -126,7 +126,7 @@ namespace MitaRen.Controllers
                     return Json(new { Count = Table.Rows.Count, Data = Table });
                 }
                 else
-                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة", this);
+                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة");
 
             }
             catch (Exception ex)
@@ -152,7 +152,7 @@ namespace MitaRen.Controllers
                     return Json(new { Count = Table.Rows.Count, Data = Table });
                 }
                 else
-                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة", this);
+                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة");
 
             }
             catch (Exception ex)
@@ -177,7 +177,7 @@ namespace MitaRen.Controllers
                     return Json(new { Count = Table.Rows.Count });
                 }
                 else
-                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة", this);
+                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة");
 
             }
             catch (Exception ex)
@@ -200,7 +200,7 @@ namespace MitaRen.Controllers
                     return Json(new { Data = Table, Count = Table.Rows.Count });
                 }
                 else
-                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة", this);
+                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة");
 
             }
             catch (Exception ex)
@@ -224,7 +224,7 @@ namespace MitaRen.Controllers
                     return Json(new { Count = Table.Rows.Count });
                 }
                 else
-                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة", this);
+                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة");
 
             }
             catch (Exception ex)
@@ -263,7 +263,7 @@ namespace MitaRen.Controllers
                     return Json(new { Data = Table });
                 }
                 else
-                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة", this);
+                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة");
 
             }
             catch (Exception ex)
@@ -288,7 +288,7 @@ namespace MitaRen.Controllers
                     return Json(new { Data = Table });
                 }
                 else
-                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة", this);
+                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة");
 
             }
             catch (Exception ex)
@@ -314,7 +314,7 @@ namespace MitaRen.Controllers
                     return Json(new { Data = Table });
                 }
                 else
-                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة", this);
+                    return Content(HttpStatusCode.InternalServerError, "لا توجد بيانات متاحة");
 
             }
             catch (Exception ex)

@@ -60,7 +60,7 @@ namespace MitaRen.Controllers
                     , parameterlist.ToArray());
                 if (response > 0)
                     return Ok(model);
-                return Content(HttpStatusCode.Conflict, "عفوا .. حدث خطأ أثناء الحفظ", this);
+                return Content(HttpStatusCode.Conflict, "عفوا .. حدث خطأ أثناء الحفظ");
             }
             catch (Exception ex)
             {
@@ -93,7 +93,7 @@ namespace MitaRen.Controllers
                     , parameterlist.ToArray());
                 if (response > 0)
                     return Ok(model);
-                return Content(HttpStatusCode.Conflict, "عفوا .. حدث خطأ أثناء الحفظ", this);
+                return Content(HttpStatusCode.Conflict, "عفوا .. حدث خطأ أثناء الحفظ");
             }
             catch (Exception ex)
             {

@@ -16,7 +16,7 @@ namespace MitaRen.Tests
 
         public ApiFixture()
         {
-            if (Run("start.sh") != 0) throw new Exception("start.sh failed");
+            if (Run("start.sh --reset") != 0) throw new Exception("start.sh failed");
         }
 
         public void Dispose()
