@@ -1,0 +1,95 @@
+#!/usr/bin/env python3
+"""Stand-in for the outside gateways the back end calls (they cannot be had here): the push service; the SMS
+gateways and the Telr payment gateway join it. Not the real services: one small HTTP listener on 127.0.0.1.
+
+Every request a gateway receives is recorded as one JSON line in <dir>/<gateway>.jsonl ({"path", "query", "body",
+"time"}); GET /records/<gateway> answers those records as a JSON array, so a user or a test can read back what was sent.
+
+Usage: /usr/bin/python3 stubs/Gateways/server.py --port 8090 --dir .run/gateways
+"""
+import argparse, json, os, threading, time, uuid
+from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+from urllib.parse import parse_qs, urlsplit
+
+LOCK = threading.Lock()
+DIR = "."
+
+
+def record(gateway, entry):
+    with LOCK:
+        with open(os.path.join(DIR, gateway + ".jsonl"), "a", encoding="utf-8") as f:
+            f.write(json.dumps(entry, ensure_ascii=False) + "\n")
+
+
+def records(gateway):
+    path = os.path.join(DIR, gateway + ".jsonl")
+    if not os.path.exists(path):
+        return []
+    with open(path, encoding="utf-8") as f:
+        return [json.loads(line) for line in f if line.strip()]
+
+
+def push(req):
+    """Push service (FCM style): {"to", "notification": {"title", "body"}, "data"}."""
+    body = req["body"] if isinstance(req["body"], dict) else {}
+    record("push", req)
+    ok = bool(body.get("to"))
+    return 200, {"multicast_id": int(time.time() * 1000), "success": 1 if ok else 0, "failure": 0 if ok else 1,
+                 "results": [{"message_id": str(uuid.uuid4())} if ok else {"error": "MissingRegistration"}]}
+
+
+# path prefix -> handler(request) -> (status, JSON-able answer or text)
+ROUTES = {
+    "/push": push,
+}
+
+
+class Handler(BaseHTTPRequestHandler):
+    def handle_any(self):
+        url = urlsplit(self.path)
+        length = int(self.headers.get("Content-Length") or 0)
+        raw = self.rfile.read(length).decode("utf-8", "replace") if length else ""
+        ctype = self.headers.get("Content-Type") or ""
+        if "json" in ctype:
+            try:
+                body = json.loads(raw) if raw else None
+            except ValueError:
+                body = raw
+        elif "x-www-form-urlencoded" in ctype:
+            body = {k: v[0] for k, v in parse_qs(raw, keep_blank_values=True).items()}
+        else:
+            body = raw
+        req = {"path": url.path, "query": {k: v[0] for k, v in parse_qs(url.query, keep_blank_values=True).items()},
+               "body": body, "headers": {k.lower(): v for k, v in self.headers.items()}, "time": time.strftime("%Y-%m-%dT%H:%M:%S")}
+        if self.command == "GET" and url.path.startswith("/records/"):
+            status, answer = 200, records(url.path[len("/records/"):])
+        else:
+            handler = next((h for p, h in sorted(ROUTES.items(), key=lambda i: -len(i[0])) if url.path.startswith(p)), None)
+            status, answer = handler(req) if handler else (404, {"error": "no gateway at " + url.path})
+        data = answer if isinstance(answer, str) else json.dumps(answer, ensure_ascii=False)
+        payload = data.encode("utf-8")
+        self.send_response(status)
+        self.send_header("Content-Type", "text/plain; charset=utf-8" if isinstance(answer, str) else "application/json; charset=utf-8")
+        self.send_header("Content-Length", str(len(payload)))
+        self.end_headers()
+        self.wfile.write(payload)
+
+    do_GET = do_POST = handle_any
+
+    def log_message(self, *args):
+        pass
+
+
+def main():
+    global DIR
+    ap = argparse.ArgumentParser()
+    ap.add_argument("--port", type=int, default=8090)
+    ap.add_argument("--dir", default=".run/gateways")
+    a = ap.parse_args()
+    DIR = a.dir
+    os.makedirs(DIR, exist_ok=True)
+    ThreadingHTTPServer(("127.0.0.1", a.port), Handler).serve_forever()
+
+
+if __name__ == "__main__":
+    main()
