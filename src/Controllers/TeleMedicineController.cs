@@ -19,6 +19,7 @@ namespace MitaRen.Controllers
     {
         SqlDbManager dal = new SqlDbManager("conString");
         string URL = "";
+        string TelrUrl = System.Configuration.ConfigurationManager.AppSettings["TelrUrl"];
 
         string[] exceptions = new List<string> { "E01", "E02", "E03", "E04", "E05", "E06", "E07", "E08", "E09", "E10", "E11", "E12", "E13", "E14", "E15", "E16", "E17", "E18", "E19", "E20", "E21", "E22", "E23", "E24", "E25", "E26", "E27", "E28", "E29", "E30" }.ToArray();
 
@@ -28,7 +29,7 @@ namespace MitaRen.Controllers
         {
             using (var client = new System.Net.Http.HttpClient())
             {
-                client.BaseAddress = new Uri("https://secure.telr.com/");
+                client.BaseAddress = new Uri(TelrUrl);
                 client.DefaultRequestHeaders.ExpectContinue = false;
                 System.Net.Http.HttpResponseMessage response = client.PostAsync("gateway/order.json",
                                         new System.Net.Http.FormUrlEncodedContent(new List<KeyValuePair<string, string>>
@@ -61,7 +62,7 @@ namespace MitaRen.Controllers
                 string[] strArr = Result.Split(':');
                 string[] arrName = strArr[4].Split('"');
                 string strVal = arrName[1];
-                string strURL = "https://secure.telr.com/gateway/process.html?o=" + strVal;
+                string strURL = TelrUrl + "gateway/process.html?o=" + strVal;
                 return Json(strURL);
             }
         }
@@ -73,7 +74,7 @@ namespace MitaRen.Controllers
             var verificationCode = VerificationCode.Generate();
             using (var client = new System.Net.Http.HttpClient())
             {
-                client.BaseAddress = new Uri("https://secure.telr.com/");
+                client.BaseAddress = new Uri(TelrUrl);
                 client.DefaultRequestHeaders.ExpectContinue = false;
                 System.Net.Http.HttpResponseMessage response = client.PostAsync("gateway/order.json",
                                         new System.Net.Http.FormUrlEncodedContent(new List<KeyValuePair<string, string>>
@@ -107,7 +108,7 @@ namespace MitaRen.Controllers
                 {
                     return Json("Incorrect Data Entered");
                 }
-                URL = "https://secure.telr.com/gateway/process.html?o=" + strVal;
+                URL = TelrUrl + "gateway/process.html?o=" + strVal;
                 List<SqlParameter> parameters = new List<SqlParameter>();
                 parameters.Add(new SqlParameter() { ParameterName = "@Ivp_Cart_Telr", Value = verificationCode });
                 parameters.Add(new SqlParameter() { ParameterName = "@Patient_Code", Value = Patient_Code });
@@ -128,7 +129,7 @@ namespace MitaRen.Controllers
             var verificationCode = VerificationCode.Generate();
             using (var client = new System.Net.Http.HttpClient())
             {
-                client.BaseAddress = new Uri("https://secure.telr.com/");
+                client.BaseAddress = new Uri(TelrUrl);
                 client.DefaultRequestHeaders.ExpectContinue = false;
                 System.Net.Http.HttpResponseMessage response = client.PostAsync("gateway/order.json",
                                         new System.Net.Http.FormUrlEncodedContent(new List<KeyValuePair<string, string>>
