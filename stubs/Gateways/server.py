@@ -44,6 +44,54 @@ ROUTES = {
 }
 
 
+# --- Telr payment gateway (a billing service): creates orders and shows them; no payment is ever taken, so every
+# --- order stays unpaid. POST <base>gateway/order.json (form) ivp_method=create|check; GET <base>gateway/process.html?o=<ref>
+TELR_ORDERS = {}
+TELR_CREATE = ("ivp_store", "ivp_authkey", "ivp_cart", "ivp_desc", "ivp_amount", "ivp_currency", "return_auth", "return_can", "return_decl")
+
+
+def telr(req):
+    record("telr", req)
+    body = req["body"] if isinstance(req["body"], dict) else {}
+    if req["path"].endswith("/process.html"):
+        order = TELR_ORDERS.get(req["query"].get("o"))
+        if not order:
+            return 404, "Telr stand-in: no such order"
+        return 200, "Telr stand-in: order %s, cart %s, %s %s (%s): %s; no payment can be made here" % (
+            order["ref"], order["cartid"], order["amount"], order["currency"], order["description"], order["status"]["text"])
+    method = body.get("ivp_method") or body.get("tran_method") or ""
+    trace = "4000/%d/%s" % (len(TELR_ORDERS) + 1, uuid.uuid4().hex[:8])
+
+    def error(code, message):
+        return 200, {"method": method, "trace": trace, "error": {"message": code + ":" + message, "note": "Telr stand-in"}}
+    if method == "create":
+        missing = next((k for k in TELR_CREATE if not body.get(k, "").strip()), None)
+        if missing:
+            return error("E01", "Missing parameter " + missing)
+        try:
+            amount = float(body["ivp_amount"])
+        except ValueError:
+            amount = 0
+        if amount <= 0:
+            return error("E02", "Invalid amount")
+        if len(body["ivp_currency"]) != 3 or not body["ivp_currency"].isalpha():
+            return error("E03", "Invalid currency")
+        ref = (uuid.uuid4().hex + uuid.uuid4().hex).upper()
+        base = "http://%s%s" % (req["headers"].get("host", "127.0.0.1:8090"), req["path"][:req["path"].rindex("/") + 1])
+        TELR_ORDERS[ref] = {"ref": ref, "cartid": body["ivp_cart"], "test": body.get("ivp_test", ""), "amount": body["ivp_amount"],
+                            "currency": body["ivp_currency"].upper(), "description": body["ivp_desc"], "status": {"code": 1, "text": "Pending"}}
+        return 200, {"method": "create", "trace": trace, "order": {"ref": ref, "url": base + "process.html?o=" + ref}}
+    if method == "check":
+        order = TELR_ORDERS.get(body.get("order_ref") or body.get("tran_ref") or "")
+        if not order:
+            return error("E04", "Order not found")
+        return 200, {"method": "check", "trace": trace, "order": order}
+    return error("E05", "Invalid request method")
+
+
+ROUTES["/telr/"] = telr
+
+
 class Handler(BaseHTTPRequestHandler):
     def handle_any(self):
         url = urlsplit(self.path)
