@@ -11,12 +11,10 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using MitaRen.Helpers;
 using System.Web;
 using System.Web.Hosting;
 using System.Web.Http;
 using System.Web.Http.Results;
-using static MitaRen.Responses.DynamicClasses;
 
 
 namespace MitaRen.Controllers
@@ -239,7 +237,7 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + " \\" + LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
                 Report_LabResultPrint.ExportToPdf(FileName);
                 string currentPath = GetBaseUrl() + "//MobileReports//" + LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
 
@@ -628,8 +626,8 @@ namespace MitaRen.Controllers
                 string LabResultLayout4 = IsArabic ? HostingEnvironment.MapPath($"~/Layout/Ar/{LabResultLayout4thType}") : HostingEnvironment.MapPath($"~/Layout/En/{LabResultLayout4thType}");
                 string LabResultLayout5 = IsArabic ? HostingEnvironment.MapPath($"~/Layout/Ar/{LabResultLayout5thType}") : HostingEnvironment.MapPath($"~/Layout/En/{LabResultLayout5thType}");
 
-                var Report_LabResultPrint = Report_LabResultPrintFunction(IsArabic, arbicLayoutPath, englishLayoutPath, LabNo, LabRequestDate,
-                PatientCode, LabType, BranchId, IsArabic, RequestNo, LabGroupCode, arbicLayoutPath, currentLayout, LabResultLayout2, LabResultLayout3, LabResultLayout4, LabResultLayout5,
+                var Report_LabResultPrint = Report_LabResultPrintFunction(IsArabic, englishLayoutPath, arbicLayoutPath, LabNo, LabRequestDate,
+                PatientCode, LabType, BranchId, !IsArabic, RequestNo, LabGroupCode, currentLayout, currentLayout, LabResultLayout2, LabResultLayout3, LabResultLayout4, LabResultLayout5,
                 ShowAllLabDetails, PrintAllRequest, OnePage, Withdate,null,null, ScreenID, Diag_Header_Code, PrintLabfiles);
                 var stream = new MemoryStream();
                 Report_LabResultPrint.SaveLayout(stream);
@@ -654,7 +652,7 @@ namespace MitaRen.Controllers
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
                 }
-                FileName = FileName + " \\" + "LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + "LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
                 Report_LabResultPrint.ExportToPdf(FileName);
                 string currentPath = GetBaseUrl() + "//MobileReports//LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
 
@@ -734,7 +732,7 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + " \\" + LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf";
                 Report.ExportToPdf(FileName);
                 string currentPath = GetBaseUrl() + "//MobileReports//" + LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf";
 
@@ -988,6 +986,7 @@ namespace MitaRen.Controllers
                     // Save the uploaded file to the patient upload folder
                     
                     fileSavePath = System.Web.HttpContext.Current.Server.MapPath("/Uploaded_Files/Patient/") + fileExtensionNames;
+                    Directory.CreateDirectory(Path.GetDirectoryName(fileSavePath));
                     httpPostedFile.SaveAs(fileSavePath);
                     urlPath = urlPath + fileExtensionNames;
                     var FTP = UploadFile(fileSavePath, urlPath, ftpUserName, ftpPassword, ftpUrlPath);
@@ -1056,6 +1055,7 @@ namespace MitaRen.Controllers
                 {
                     // Save the uploaded file to the patient upload folder
                     fileSavePath = System.Web.HttpContext.Current.Server.MapPath("/Uploaded_Files/Patient/") + fileExtensionNames;
+                    Directory.CreateDirectory(Path.GetDirectoryName(fileSavePath));
                     httpPostedFile.SaveAs(fileSavePath);
                     urlPath = urlPath + fileExtensionNames;
                     var FTP = UploadFile(fileSavePath, urlPath, ftpUserName, ftpPassword, ftpUrlPath);
@@ -1686,7 +1686,7 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + " \\" + LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf";
                 Report.ExportToPdf(FileName);
                 string currentPath = GetBaseUrl() + "//MobileReports//" + LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf";
 
@@ -1920,7 +1920,7 @@ namespace MitaRen.Controllers
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
                 }
-                FileName = FileName + " \\" + PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf";
+                FileName = FileName + PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf";
                 string currentPath = GetBaseUrl() + "//MobileReports//" + PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf";
 
                 if (File.Exists(FileName))
@@ -2012,7 +2012,7 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + " \\" + PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf";
+                FileName = FileName + PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf";
                 Report.ExportToPdf(FileName);
                 string currentPath = GetBaseUrl() + "//MobileReports//" + PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf";
 
@@ -2104,7 +2104,7 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + " \\" + PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf";
+                FileName = FileName + PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf";
                 Report.ExportToPdf(FileName);
                 string currentPath = GetBaseUrl() + "//MobileReports//" + PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf";
 
