@@ -1,0 +1,66 @@
+-- =====================================================================================================================
+-- Stored procedures and scalar functions of the SQL Server stand-in (server.py). FORMAT OF THE FILES procedures/*.sql
+-- ---------------------------------------------------------------------------------------------------------------------
+-- Every procedures/*.sql file is read (sorted by file name; a later definition of the same name wins) at start and again
+-- whenever one of the files changes. One file per part (account.sql, doctor.sql ...). Comments: "--" and "/* */".
+-- Definitions are separated by a line holding only GO.
+--
+--   CREATE PROCEDURE Mob.Usp_GetBranchs         -- schema.name (dbo when omitted); [brackets] allowed
+--       @Org_ID = NULL, @Lang = 'ar'            -- optional: parameter list with defaults (SQLite literals/expressions);
+--                                               --   "@X int = 5 OUTPUT" is accepted too (types/OUTPUT are ignored)
+--   RETURNS Org_ID int, Total decimal(18,2)     -- optional: types of result columns (by column name)
+--   TABLE @Details (Service_Code, Qty, Price)   -- optional: column names of a table-valued parameter, in the order of
+--                                               --   the caller's DataTable columns (c1, c2 ... when not declared)
+--   AS
+--   SELECT ... FROM Branch WHERE Org_ID = @Org_ID;
+--   GO
+--   CREATE FUNCTION Plus.Ufn_Something (@Doctor_Code, @Date)   -- scalar function
+--   AS
+--   SELECT count(*) FROM Appointment WHERE Doctor_Code = @Doctor_Code AND App_Date = @Date;
+--   GO
+--
+-- Procedure names are found the way SQL Server finds them: case-insensitive, brackets stripped, a database prefix dropped
+-- (ClinicSystem.Mob.Usp_X -> Mob.Usp_X), no schema -> dbo. Unknown name -> SqlException 2812 "Could not find stored
+-- procedure '...'".
+--
+-- BODY: statements end with ";" at the end of a line (a ";" inside a string literal does not count). Each statement is
+-- plain SQLite, plus:
+--   @Name                 parameters and variables (case-insensitive). Every @name is bound: value sent by the caller,
+--                         else the declared default, else NULL. Parameters the caller did not send are NULL/default.
+--   SET @x = <expr>;      evaluates "SELECT <expr>" ((SELECT ...) sub-queries allowed) and stores it in @x.
+--   SELECT @x = a, @y = b FROM ...;   T-SQL style assignment from the first row (no row: unchanged).
+--   DECLARE @x [type] [= <expr>];     optional; variables need no declaration.
+--   Output parameters get their final value from @name (callers' Direction=Output/InputOutput parameters).
+--   IF <expr> THEN        (THEN at the end of the line)  ... ELSE IF <expr> THEN ... ELSE ... END IF;   nestable;
+--                         the condition is evaluated as SELECT CASE WHEN (<expr>) THEN 1 ELSE 0 END,
+--                         e.g. IF EXISTS (SELECT 1 FROM T WHERE ...) THEN / IF @x IS NULL THEN.
+--   RETURN [<expr>];      sets the return status (the caller's ReturnValue parameter) and stops.
+--   RAISERROR '<msg>';    (or RAISERROR('<msg>', 16, 1); or any text expression) stops; caller gets SqlException 50000.
+--   THROW 50001, '<msg>', 1;          stops with that error number.
+--   EXEC [@rc =] Mob.Usp_Other @P1 = <expr>, @P2 = @local OUTPUT;   runs another procedure (its result sets are sent
+--                         too; OUTPUT copies the value back into @local; @rc receives its RETURN value).
+--   FROM @Details         a table-valued parameter is a TEMP table (tvp_details) with the TABLE header's column names.
+--   Functions defined here can be called from bodies and from the C# text (sp_executesql / batches), as
+--   [Plus].[Ufn_X](@a, ...) or Plus.Ufn_X(...). A function body is run like a procedure body with the arguments
+--   bound to its parameters; the result is RETURN's value or else the first column of the first row of the first SELECT.
+--   Schema prefixes of tables (dbo.T, [Mob].[T], ClinicSystem.dbo.T) are dropped: all tables live in one SQLite schema.
+--   @@IDENTITY / SCOPE_IDENTITY() -> last_insert_rowid(); @@ROWCOUNT -> changes(); N'..' -> '..';
+--   extra functions: GETDATE() (local time text), ISNULL(a, b), LEN(s), NEWID().
+--   SET NOCOUNT ..., SET <option>, PRINT, BEGIN/COMMIT/ROLLBACK TRAN, IF @@TRANCOUNT ...  are ignored (no-ops).
+--   last_insert_rowid(), changes(), datetime('now', 'localtime') etc. are SQLite's.
+-- Every statement that returns rows is a result set sent to the caller, in order (the first one fills the DataTable);
+-- every INSERT/UPDATE/DELETE adds its row count to the value ExecuteNonQuery returns (no NOCOUNT: counts always sent).
+--
+-- TABLES (schema/*.sql): CREATE TABLE IF NOT EXISTS with SQL Server-like types; a table declared in several part files
+--   has the union of the declared columns. SAMPLE ROWS (data/*.sql): INSERT with a column list.
+-- RESULT COLUMN TYPES (what the C# side sees: Field<int>, Field<decimal> ...), by column name:
+--   1. the procedure's RETURNS header, 2. the declared type of a column of that name in any table (schema/*.sql, first
+--   declaration wins), 3. the values: integer -> int (bigint when too big), real -> float, blob -> byte[], else string.
+--   int/integer, bigint, smallint, tinyint, bit, decimal(p,s)/numeric (decimal alone = 18,2), money (19,4),
+--   float (double), real (System.Single), datetime/smalldatetime/datetime2 (DateTime), date (DateTime), time (TimeSpan),
+--   datetimeoffset, char/varchar/nchar/nvarchar/text/ntext (string), varbinary/binary/image (byte[]),
+--   uniqueidentifier (Guid). Stored values are converted (ISO text -> DateTime, '12' -> 12, 'true'/1 -> bit);
+--   a value that cannot be converted is sent as NULL. A computed column without an alias has an empty name.
+-- VALUES RECEIVED: dates as text 'YYYY-MM-DD HH:MM:SS[.fff]', date 'YYYY-MM-DD', time 'HH:MM:SS[.fff]', decimal/money
+--   as integer or float, bit as 0/1, Guid as upper-case text, byte[] as blob.
+-- =====================================================================================================================
