@@ -92,7 +92,7 @@ namespace MitaRen.Controllers
                 Response.AddHeader("content-length", bytes.Length.ToString());
                 Response.BinaryWrite(bytes);
             }
-            return Json(Response);
+            return Ok();
         }
 
         [HttpGet]
@@ -108,7 +108,7 @@ namespace MitaRen.Controllers
                 Response.AddHeader("content-length", bytes.Length.ToString());
                 Response.BinaryWrite(bytes);
             }
-            return Json(Response);
+            return Ok();
         }
 
         [HttpGet]
@@ -223,7 +223,7 @@ namespace MitaRen.Controllers
 
                 Report_LabResultPrint.CreateDocument();
 
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                 if (!Directory.Exists(FileName))
                 {
                     try
@@ -232,7 +232,7 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
 
@@ -638,7 +638,7 @@ namespace MitaRen.Controllers
                 }
 
                 var pdfExportOptionsx = new PdfExportOptions { PdfACompatibility = PdfACompatibility.PdfA2b };
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
 
                 if (!Directory.Exists(FileName))
                 {
@@ -648,7 +648,7 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
                 }
@@ -718,7 +718,7 @@ namespace MitaRen.Controllers
 
 
                 Report.CreateDocument();
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                 if (!Directory.Exists(FileName))
                 {
                     try
@@ -727,7 +727,7 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
 
@@ -1107,7 +1107,7 @@ namespace MitaRen.Controllers
         public IHttpActionResult downloadFilePatientFtp(string filePath) // get by Ftp;
         {
             string urlTemp = "";
-            string filePatientsTempFolder = HttpContext.Current.Server.MapPath(@"~\Uploaded_Files\Patient\");
+            string filePatientsTempFolder = HttpContext.Current.Server.MapPath(@"~/Uploaded_Files/Patient/");
             if (!Directory.Exists(filePatientsTempFolder))
             {
                 try
@@ -1116,7 +1116,7 @@ namespace MitaRen.Controllers
                 }
                 catch
                 {
-                    filePatientsTempFolder = HttpContext.Current.Server.MapPath(@"~\Uploaded_Files\Patient\");
+                    filePatientsTempFolder = HttpContext.Current.Server.MapPath(@"~/Uploaded_Files/Patient/");
                     var CreateDirectoryInfo = Directory.CreateDirectory(filePatientsTempFolder);
                 }
 
@@ -1265,7 +1265,7 @@ namespace MitaRen.Controllers
         public IHttpActionResult downloadFileDoctorFtp(string filePath) // get by Ftp;
         {
             string urlTemp = "";
-            string fileDoctorsTempFolder = HttpContext.Current.Server.MapPath(@"~\Uploaded_Files\Doctor\");
+            string fileDoctorsTempFolder = HttpContext.Current.Server.MapPath(@"~/Uploaded_Files/Doctor/");
             if (!Directory.Exists(fileDoctorsTempFolder))
             {
                 try
@@ -1274,7 +1274,7 @@ namespace MitaRen.Controllers
                 }
                 catch
                 {
-                    fileDoctorsTempFolder = HttpContext.Current.Server.MapPath(@"~\Uploaded_Files\Doctor\");
+                    fileDoctorsTempFolder = HttpContext.Current.Server.MapPath(@"~/Uploaded_Files/Doctor/");
                     var CreateDirectoryInfo = Directory.CreateDirectory(fileDoctorsTempFolder);
                 }
 
@@ -1396,7 +1396,7 @@ namespace MitaRen.Controllers
         public IHttpActionResult GetFilePath(string filePath) // get by Ftp;
         {
             string urlTemp = "";
-            string filePatientsTempFolder = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+            string filePatientsTempFolder = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
             if (!Directory.Exists(filePatientsTempFolder))
             {
                 try
@@ -1405,7 +1405,7 @@ namespace MitaRen.Controllers
                 }
                 catch
                 {
-                    filePatientsTempFolder = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                    filePatientsTempFolder = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                     var CreateDirectoryInfo = Directory.CreateDirectory(filePatientsTempFolder);
                 }
 
@@ -1576,7 +1576,7 @@ namespace MitaRen.Controllers
                         return Json(ex.Message);
                     }
 
-                    string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                    string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                     if (!Directory.Exists(FileName))
                     {
                         try
@@ -1585,7 +1585,7 @@ namespace MitaRen.Controllers
                         }
                         catch
                         {
-                            FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                            FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                             var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                         }
                     }
@@ -1672,7 +1672,7 @@ namespace MitaRen.Controllers
 
 
                 Report.CreateDocument();
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                 if (!Directory.Exists(FileName))
                 {
                     try
@@ -1681,7 +1681,7 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
 
@@ -1769,7 +1769,7 @@ namespace MitaRen.Controllers
                         return Json(ex.Message);
                     }
 
-                    string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                    string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                     if (!Directory.Exists(FileName))
                     {
                         try
@@ -1778,7 +1778,7 @@ namespace MitaRen.Controllers
                         }
                         catch
                         {
-                            FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                            FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                             var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                         }
                     }
@@ -1906,7 +1906,7 @@ namespace MitaRen.Controllers
             try
             {
                 string PRLayout1thType = "DoctorPrescriptionJson";
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
 
                 if (!Directory.Exists(FileName))
                 {
@@ -1916,7 +1916,7 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
                 }
@@ -1997,7 +1997,7 @@ namespace MitaRen.Controllers
                 var pdfExportOptionsx = new PdfExportOptions { PdfACompatibility = PdfACompatibility.PdfA2b };
 
                 Report.CreateDocument();
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
 
                 if (!Directory.Exists(FileName))
                 {
@@ -2007,7 +2007,7 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
 
@@ -2090,7 +2090,7 @@ namespace MitaRen.Controllers
 
 
                 Report.CreateDocument();
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                 if (!Directory.Exists(FileName))
                 {
                     try
@@ -2099,7 +2099,7 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
 

@@ -95,7 +95,7 @@ namespace DevExpress.XtraReports.UI
             if (data is DataTable table)
             {
                 foreach (DataRow row in table.Rows)
-                    lines.Add(Cells(table.Columns.Cast<DataColumn>().Select(c => new KeyValuePair<string, object>(c.ColumnName, row[c]))));
+                    lines.Add(Cells(table.Columns.Cast<DataColumn>().Where(c => !c.AutoIncrement).Select(c => new KeyValuePair<string, object>(c.ColumnName, row[c]))));
             }
             else if (data is IEnumerable items && !(data is string))
             {
