@@ -60,9 +60,7 @@ namespace MitaRen.Reports {
             
             private global::System.Data.DataColumn columnDoctorNameEn;
             
-            private global::System.Data.DataColumn columnRad_RequestNo;
-            
-            private global::System.Data.DataColumn columnRad_RequestDate;
+            private global::System.Data.DataColumn columnRad_Date;
             
             private global::System.Data.DataColumn columnServiceCode;
             
@@ -70,9 +68,9 @@ namespace MitaRen.Reports {
             
             private global::System.Data.DataColumn columnServiceNameEn;
             
-            private global::System.Data.DataColumn columnRad_Result;
+            private global::System.Data.DataColumn columnRad_Report;
             
-            private global::System.Data.DataColumn columnRad_ReportDate;
+            private global::System.Data.DataColumn columnRad_FileName;
             
             private global::System.Data.DataColumn columnDiag_HD_Code;
             
@@ -100,20 +98,18 @@ namespace MitaRen.Reports {
                 base.Columns.Add(this.columnDoctorNameAr);
                 this.columnDoctorNameEn = new global::System.Data.DataColumn("DoctorNameEn", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDoctorNameEn);
-                this.columnRad_RequestNo = new global::System.Data.DataColumn("Rad_RequestNo", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRad_RequestNo);
-                this.columnRad_RequestDate = new global::System.Data.DataColumn("Rad_RequestDate", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRad_RequestDate);
+                this.columnRad_Date = new global::System.Data.DataColumn("Rad_Date", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRad_Date);
                 this.columnServiceCode = new global::System.Data.DataColumn("ServiceCode", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnServiceCode);
                 this.columnServiceNameAr = new global::System.Data.DataColumn("ServiceNameAr", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnServiceNameAr);
                 this.columnServiceNameEn = new global::System.Data.DataColumn("ServiceNameEn", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnServiceNameEn);
-                this.columnRad_Result = new global::System.Data.DataColumn("Rad_Result", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRad_Result);
-                this.columnRad_ReportDate = new global::System.Data.DataColumn("Rad_ReportDate", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRad_ReportDate);
+                this.columnRad_Report = new global::System.Data.DataColumn("Rad_Report", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRad_Report);
+                this.columnRad_FileName = new global::System.Data.DataColumn("Rad_FileName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRad_FileName);
                 this.columnDiag_HD_Code = new global::System.Data.DataColumn("Diag_HD_Code", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDiag_HD_Code);
                 this.columnFk_Branch_ID = new global::System.Data.DataColumn("Fk_Branch_ID", typeof(long), null, global::System.Data.MappingType.Element);
@@ -123,12 +119,11 @@ namespace MitaRen.Reports {
                 this.columnPatient_Name_En.MaxLength = 203;
                 this.columnDoctorNameAr.MaxLength = 50;
                 this.columnDoctorNameEn.MaxLength = 50;
-                this.columnRad_RequestDate.MaxLength = 10;
                 this.columnServiceCode.MaxLength = 50;
                 this.columnServiceNameAr.MaxLength = 200;
                 this.columnServiceNameEn.MaxLength = 200;
-                this.columnRad_Result.MaxLength = 4000;
-                this.columnRad_ReportDate.MaxLength = 10;
+                this.columnRad_Report.MaxLength = 4000;
+                this.columnRad_FileName.MaxLength = 250;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

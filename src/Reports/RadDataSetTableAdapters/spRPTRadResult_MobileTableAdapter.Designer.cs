@@ -81,13 +81,12 @@ namespace MitaRen.Reports.RadDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("Patient_Name_En", "Patient_Name_En");
             tableMapping.ColumnMappings.Add("DoctorNameAr", "DoctorNameAr");
             tableMapping.ColumnMappings.Add("DoctorNameEn", "DoctorNameEn");
-            tableMapping.ColumnMappings.Add("Rad_RequestNo", "Rad_RequestNo");
-            tableMapping.ColumnMappings.Add("Rad_RequestDate", "Rad_RequestDate");
+            tableMapping.ColumnMappings.Add("Rad_Date", "Rad_Date");
             tableMapping.ColumnMappings.Add("ServiceCode", "ServiceCode");
             tableMapping.ColumnMappings.Add("ServiceNameAr", "ServiceNameAr");
             tableMapping.ColumnMappings.Add("ServiceNameEn", "ServiceNameEn");
-            tableMapping.ColumnMappings.Add("Rad_Result", "Rad_Result");
-            tableMapping.ColumnMappings.Add("Rad_ReportDate", "Rad_ReportDate");
+            tableMapping.ColumnMappings.Add("Rad_Report", "Rad_Report");
+            tableMapping.ColumnMappings.Add("Rad_FileName", "Rad_FileName");
             tableMapping.ColumnMappings.Add("Diag_HD_Code", "Diag_HD_Code");
             tableMapping.ColumnMappings.Add("Fk_Branch_ID", "Fk_Branch_ID");
             this._adapter.TableMappings.Add(tableMapping);

@@ -2,67 +2,67 @@
 -- and chronic-disease look-ups, patient files and the branch's FTP settings. @IS_EngLang = 1 gives English names.
 
 CREATE PROCEDURE Plus.spRPTLabResultReport
-RETURNS Labtype float, Lab_No decimal(18,0), Lab_RequestNo decimal(18,0)
+RETURNS Labtype float, Lab_No decimal(18,0), Lab_RequestNo decimal(18,0), Lab_TestCode decimal(18,0)
 AS
-SELECT r.Labtype, r.Lab_No, r.Patient_Code AS Lab_Patno, r.Lab_RequestNo, r.Lab_RequestDate, r.Lab_ReportDate, r.Lab_GroupCode,
-       r.Lab_GroupName, r.Lab_GroupLayout,
-       CASE WHEN @IS_EngLang = 1 THEN s.Service_Name_En ELSE s.Service_Name_Ar END AS Lab_TestName,
+SELECT r.Labtype, r.Lab_No, r.Lab_Patno, r.Lab_RequestNo, strftime('%Y-%m-%d', r.Visit_Date) AS Lab_RequestDate, r.Lab_ReportDate,
+       r.Lab_GroupCode, r.Lab_GroupName, r.Lab_GroupLayout, r.Lab_TestCode,
+       CASE WHEN @IS_EngLang = 1 THEN ifnull(s.Service_Name_En, r.Lab_TestName) ELSE ifnull(s.Service_Name_Ar, r.Lab_TestName) END AS Lab_TestName,
        r.Lab_TestResult, r.Lab_TestUnit, r.Lab_TestMinRange, r.Lab_TestMaxRange, r.Lab_TestHL,
        CASE WHEN @IS_EngLang = 1 THEN p.Patient_Name_En ELSE p.Patient_Name_Ar END AS LabPatientName,
        CASE WHEN @IS_EngLang = 1 THEN d.DoctorNameEn ELSE d.DoctorNameAr END AS LabDoctorName,
        p.Patient_Name_Ar, p.Patient_Name_En, p.Sex, p.Patient_Mobile
 FROM TrnLabResult r
-JOIN MstPatient p ON p.Patient_Code = r.Patient_Code
+JOIN MstPatient p ON p.Patient_Code = r.Lab_Patno
 LEFT JOIN MstService s ON s.Service_Code = r.Service_Code
 LEFT JOIN MstDoctor d ON d.DoctorCode = r.DoctorCode
-WHERE r.Patient_Code = @LabPatient AND r.Fk_Branch_ID = @Fk_Branch_ID
+WHERE r.Lab_Patno = @LabPatient AND r.Fk_Branch_ID = @Fk_Branch_ID
   AND (@Lab_No IS NULL OR @AllinBill_No = 1 OR r.Lab_No = @Lab_No)
   AND (@Lab_Type IS NULL OR r.Labtype = @Lab_Type)
   AND (@Lab_RequestNo IS NULL OR r.Lab_RequestNo = @Lab_RequestNo)
   AND (@Lab_GroupCode IS NULL OR r.Lab_GroupCode = @Lab_GroupCode)
-  AND (@Lab_RequestDate IS NULL OR r.Lab_RequestDate = @Lab_RequestDate)
-  AND (@Diag_Header_Code IS NULL OR r.Diag_HD_Code = @Diag_Header_Code)
-ORDER BY r.Lab_RequestNo, r.Lab_No;
+  AND (@Lab_RequestDate IS NULL OR date(r.Visit_Date) = @Lab_RequestDate)
+  AND (@Diag_Header_Code IS NULL OR r.Fk_Diag_HD_Code = @Diag_Header_Code)
+ORDER BY r.Lab_RequestNo, r.Lab_No, r.Lab_TestCode;
 GO
 
 CREATE PROCEDURE Plus.spRPTLabResultReport_Mobile
 RETURNS Lab_No decimal(18,0), Lab_RequestNo decimal(18,0), Diag_HD_Code decimal(18,0), Fk_Branch_ID bigint
 AS
-SELECT r.Patient_Code,
+SELECT r.Lab_Patno AS Patient_Code,
        CASE WHEN @IS_EngLang = 1 THEN p.Patient_Name_En ELSE p.Patient_Name_Ar END AS LabPatientName,
        CASE WHEN @IS_EngLang = 1 THEN d.DoctorNameEn ELSE d.DoctorNameAr END AS LabDoctorName,
-       r.Lab_No, r.Lab_RequestNo, r.Lab_RequestDate, r.Lab_GroupCode, r.Lab_GroupName,
-       CASE WHEN @IS_EngLang = 1 THEN s.Service_Name_En ELSE s.Service_Name_Ar END AS Lab_TestName,
+       r.Lab_No, r.Lab_RequestNo, strftime('%Y-%m-%d', r.Visit_Date) AS Lab_RequestDate, r.Lab_GroupCode, r.Lab_GroupName,
+       CASE WHEN @IS_EngLang = 1 THEN ifnull(s.Service_Name_En, r.Lab_TestName) ELSE ifnull(s.Service_Name_Ar, r.Lab_TestName) END AS Lab_TestName,
        r.Lab_TestResult, r.Lab_TestUnit, r.Lab_TestMinRange, r.Lab_TestMaxRange, r.Lab_TestHL, r.Lab_ReportDate,
-       r.Diag_HD_Code, r.Fk_Branch_ID
+       r.Fk_Diag_HD_Code AS Diag_HD_Code, r.Fk_Branch_ID
 FROM TrnLabResult r
-JOIN MstPatient p ON p.Patient_Code = r.Patient_Code
+JOIN MstPatient p ON p.Patient_Code = r.Lab_Patno
 LEFT JOIN MstService s ON s.Service_Code = r.Service_Code
 LEFT JOIN MstDoctor d ON d.DoctorCode = r.DoctorCode
 LEFT JOIN MstBranch b ON b.Branch_ID = r.Fk_Branch_ID
-WHERE r.Patient_Code = @Patient_Code AND r.Fk_Branch_ID = @Fk_Branch_ID AND (@Org_ID IS NULL OR b.Fk_Org_ID = @Org_ID)
-  AND r.Lab_RequestDate BETWEEN @FromDate AND @ToDate
+WHERE r.Lab_Patno = @Patient_Code AND r.Fk_Branch_ID = @Fk_Branch_ID AND (@Org_ID IS NULL OR b.Fk_Org_ID = @Org_ID)
+  AND date(r.Visit_Date) BETWEEN @FromDate AND @ToDate
   AND (@DoctorCode IS NULL OR r.DoctorCode = @DoctorCode)
-  AND (@Diag_HD_Code IS NULL OR @Diag_HD_Code = 0 OR r.Diag_HD_Code = @Diag_HD_Code)
-ORDER BY r.Lab_RequestNo, r.Lab_No;
+  AND (@Diag_HD_Code IS NULL OR @Diag_HD_Code = 0 OR r.Fk_Diag_HD_Code = @Diag_HD_Code)
+ORDER BY r.Lab_RequestNo, r.Lab_No, r.Lab_TestCode;
 GO
 
 CREATE PROCEDURE Plus.spRPTRadResult_Mobile
-RETURNS Rad_RequestNo decimal(18,0), Diag_HD_Code decimal(18,0), Fk_Branch_ID bigint
+RETURNS Rad_Date datetime, Diag_HD_Code decimal(18,0), Fk_Branch_ID bigint
 AS
-SELECT r.Patient_Code, p.Patient_Name_Ar, p.Patient_Name_En, d.DoctorNameAr, d.DoctorNameEn, r.Rad_RequestNo, r.Rad_RequestDate,
-       r.Service_Code AS ServiceCode, s.Service_Name_Ar AS ServiceNameAr, s.Service_Name_En AS ServiceNameEn, r.Rad_Result,
-       r.Rad_ReportDate, r.Diag_HD_Code, r.Fk_Branch_ID
-FROM TrnRadResult r
+SELECT r.Patient_Code, p.Patient_Name_Ar, p.Patient_Name_En, d.DoctorNameAr, d.DoctorNameEn, r.Rad_Date, r.Service_Code AS ServiceCode,
+       s.Service_Name_Ar AS ServiceNameAr, s.Service_Name_En AS ServiceNameEn, r.Rad_Report, r.Rad_FileName,
+       r.Fk_Diag_HD_Code AS Diag_HD_Code, r.Fk_Branch_ID
+FROM TrnRadiologyResult r
 JOIN MstPatient p ON p.Patient_Code = r.Patient_Code
 LEFT JOIN MstService s ON s.Service_Code = r.Service_Code
 LEFT JOIN MstDoctor d ON d.DoctorCode = r.DoctorCode
 LEFT JOIN MstBranch b ON b.Branch_ID = r.Fk_Branch_ID
 WHERE r.Patient_Code = @Patient_Code AND r.Fk_Branch_ID = @Fk_Branch_ID AND (@Org_ID IS NULL OR b.Fk_Org_ID = @Org_ID)
-  AND r.Rad_RequestDate BETWEEN @FromDate AND @ToDate
+  AND date(r.Rad_Date) BETWEEN @FromDate AND @ToDate
   AND (@DoctorCode IS NULL OR r.DoctorCode = @DoctorCode)
-  AND (@Diag_HD_Code IS NULL OR @Diag_HD_Code = 0 OR r.Diag_HD_Code = @Diag_HD_Code)
-ORDER BY r.Rad_RequestNo;
+  AND (@Diag_HD_Code IS NULL OR @Diag_HD_Code = 0 OR r.Fk_Diag_HD_Code = @Diag_HD_Code)
+ORDER BY r.Rad_Date;
 GO
 
 CREATE PROCEDURE Plus.spGetTrnPharmacy_Detail_Mobile
@@ -70,7 +70,7 @@ RETURNS Entry_Date datetime, Quantity decimal(18,2), PrecsriptionStartDate datet
 AS
 SELECT m.Patient_Code, p.Patient_Name_Ar, p.Patient_Name_En, m.DoctorCode, d.DoctorNameAr, d.DoctorNameEn, c.ClinicDept_Name_Ar,
        c.ClinicDept_Name_En, m.Entry_Date, m.ItemCode, m.ItemNameAr, m.ItemNameEn, m.Quantity, m.Prescription,
-       m.PrecsriptionStartDate, m.PrecsriptionEndDate, m.Diag_HD_Code, m.Fk_Branch_ID
+       m.PrecsriptionStartDate, m.PrecsriptionEndDate, m.Fk_Diag_HD_Code AS Diag_HD_Code, m.Fk_Branch_ID
 FROM TrnPharmacy_Detail m
 JOIN MstPatient p ON p.Patient_Code = m.Patient_Code
 LEFT JOIN MstDoctor d ON d.DoctorCode = m.DoctorCode
@@ -79,7 +79,7 @@ LEFT JOIN MstBranch b ON b.Branch_ID = m.Fk_Branch_ID
 WHERE m.Patient_Code = @Patient_Code AND m.Fk_Branch_ID = @Fk_Branch_ID AND (@Org_ID IS NULL OR b.Fk_Org_ID = @Org_ID)
   AND date(m.Entry_Date) BETWEEN @FromDate AND @ToDate
   AND (@DoctorCode IS NULL OR m.DoctorCode = @DoctorCode)
-  AND (@Diag_HD_Code IS NULL OR @Diag_HD_Code = 0 OR m.Diag_HD_Code = @Diag_HD_Code)
+  AND (@Diag_HD_Code IS NULL OR @Diag_HD_Code = 0 OR m.Fk_Diag_HD_Code = @Diag_HD_Code)
 ORDER BY m.Entry_Date, m.ID;
 GO
 
@@ -90,7 +90,9 @@ AS
 SELECT strftime('%Y-%m-%d %H:%M', h.Visit_Date) AS FullDate, h.Patient_Code, h.DoctorCode, h.Visit_Date, h.ClinicDept_Code,
        p.Patient_Name_Ar, p.Patient_Name_En, c.ClinicDept_Name_En, c.ClinicDept_Name_Ar, d.DoctorNameAr, d.DoctorNameEn,
        d.DoctorPic, d.DoctorCategoryEn, d.DoctorCategoryAr, h.Fk_Branch_ID, h.Patient_History, h.Recommendation, h.DocNotes,
-       h.Significant_Signs, h.ICD_Code, h.ICD_Desc, h.Bill_No, h.Diag_HD_Code, p.Patient_Mobile, p.Sex, h.Disease_History,
+       h.Significant_Signs,
+       (SELECT group_concat(i.ICD_Code, ', ') FROM TrnICDData i WHERE i.Fk_Diag_HD_Code = h.Diag_HD_Code) AS ICD_Code,
+       (SELECT group_concat(i.ICD_Desc, ', ') FROM TrnICDData i WHERE i.Fk_Diag_HD_Code = h.Diag_HD_Code) AS ICD_Desc, h.Bill_No, h.Diag_HD_Code, p.Patient_Mobile, p.Sex, h.Disease_History,
        h.NurseNotes, h.HT, h.WT, h.BP, h.TEMPERATURE, h.PULSE, h.Duration_Illness
 FROM TrnDiagnosis_Header h
 JOIN MstPatient p ON p.Patient_Code = h.Patient_Code

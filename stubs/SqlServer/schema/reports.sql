@@ -30,7 +30,12 @@ CREATE TABLE IF NOT EXISTS TrnDiagnosis_Header (
     Disease_History NVARCHAR(4000),
     Recommendation NVARCHAR(4000),
     DocNotes NVARCHAR(1000),
-    NurseNotes NVARCHAR(4000),
+    NurseNotes NVARCHAR(4000)
+);
+-- diagnoses (ICD) of a visit
+CREATE TABLE IF NOT EXISTS TrnICDData (
+    TrnICD_ID INTEGER PRIMARY KEY,
+    Fk_Diag_HD_Code DECIMAL(18,0),
     ICD_Code NVARCHAR(10),
     ICD_Desc NVARCHAR(500)
 );
@@ -73,7 +78,7 @@ CREATE TABLE IF NOT EXISTS TrnEmergency_Detail (
 -- prescription lines of a visit
 CREATE TABLE IF NOT EXISTS TrnPharmacy_Detail (
     ID INTEGER PRIMARY KEY,
-    Diag_HD_Code DECIMAL(18,0),
+    Fk_Diag_HD_Code DECIMAL(18,0),
     Patient_Code NVARCHAR(10),
     DoctorCode NVARCHAR(10),
     ClinicDept_Code NVARCHAR(10),
@@ -87,39 +92,40 @@ CREATE TABLE IF NOT EXISTS TrnPharmacy_Detail (
     PrecsriptionStartDate DATETIME,
     PrecsriptionEndDate DATETIME
 );
--- one row per lab test of a request; the test is a service (MstService), Labtype its kind (1..5)
+-- one row per lab test (Lab_Patno: the patient); Service_Code names the test in both languages, Labtype is its kind (1..5)
 CREATE TABLE IF NOT EXISTS TrnLabResult (
-    ID INTEGER PRIMARY KEY,
-    Diag_HD_Code DECIMAL(18,0),
-    Patient_Code NVARCHAR(10),
-    DoctorCode NVARCHAR(10),
-    Fk_Branch_ID BIGINT,
-    Labtype FLOAT,
+    Lab_ID INTEGER PRIMARY KEY,
     Lab_No DECIMAL(18,0),
-    Lab_RequestNo DECIMAL(18,0),
-    Lab_RequestDate NVARCHAR(10),
+    Lab_Patno NVARCHAR(10),
+    Fk_Diag_HD_Code DECIMAL(18,0),
+    Fk_Branch_ID BIGINT,
+    Visit_Date DATETIME,
     Lab_ReportDate NVARCHAR(10),
-    Lab_GroupCode NVARCHAR(10),
-    Lab_GroupName NVARCHAR(50),
-    Lab_GroupLayout NVARCHAR(150),
-    Service_Code NVARCHAR(20),
+    Lab_TestCode DECIMAL(18,0),
+    Lab_TestName NVARCHAR(50),
     Lab_TestResult NVARCHAR(4000),
     Lab_TestUnit NVARCHAR(50),
     Lab_TestMinRange NVARCHAR(50),
     Lab_TestMaxRange NVARCHAR(50),
-    Lab_TestHL NVARCHAR(1)
-);
-CREATE TABLE IF NOT EXISTS TrnRadResult (
-    ID INTEGER PRIMARY KEY,
-    Diag_HD_Code DECIMAL(18,0),
-    Patient_Code NVARCHAR(10),
+    Lab_TestHL NVARCHAR(1),
     DoctorCode NVARCHAR(10),
-    Fk_Branch_ID BIGINT,
-    Rad_RequestNo DECIMAL(18,0),
-    Rad_RequestDate NVARCHAR(10),
-    Rad_ReportDate NVARCHAR(10),
     Service_Code NVARCHAR(20),
-    Rad_Result NVARCHAR(4000)
+    Labtype FLOAT,
+    Lab_RequestNo DECIMAL(18,0),
+    Lab_GroupCode NVARCHAR(10),
+    Lab_GroupName NVARCHAR(50),
+    Lab_GroupLayout NVARCHAR(150)
+);
+CREATE TABLE IF NOT EXISTS TrnRadiologyResult (
+    Rad_ID INTEGER PRIMARY KEY,
+    Patient_Code NVARCHAR(10),
+    Fk_Diag_HD_Code DECIMAL(18,0),
+    Fk_Branch_ID BIGINT,
+    Service_Code NVARCHAR(20),
+    Rad_Date DATETIME,
+    Rad_Report NVARCHAR(4000),
+    Rad_FileName NVARCHAR(250),
+    DoctorCode NVARCHAR(10)
 );
 CREATE TABLE IF NOT EXISTS PatientChronicDisease (
     ID INTEGER PRIMARY KEY,
