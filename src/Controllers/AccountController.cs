@@ -1032,7 +1032,7 @@ namespace MitaRen.Controllers
         {
             string convertedBody = JsonConvert.SerializeObject(request);
             string token = "SMS_API_TOKEN";
-            string baseURL = "https://api.taqnyat.sa";
+            string baseURL = ConfigurationManager.AppSettings["TaqnyatUrl"];
 
             var endpoint = baseURL + string.Format("/v1/{0}", endPoint);
 
@@ -1070,7 +1070,7 @@ namespace MitaRen.Controllers
             string UserName = "SMS_USERNAME";
             string Password = "SMS_PASSWORD";
             string Sender = "SMS_SENDER";
-            string Url = "https://bms-api.bab.sa/websmpp/json/sms";
+            string Url = ConfigurationManager.AppSettings["BabSmsUrl"];
 
             int Codesms = SMSManagement.SendBabSms(phone, UserName, "verification code " + code + "", Password, Sender, Url, null);
 

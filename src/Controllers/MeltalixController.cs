@@ -31,7 +31,7 @@ namespace MitaRen.Controllers
                 {
                     if (!string.IsNullOrEmpty(item.hostName))
                     {
-                        string api = "http://" + item.hostName.Trim() + "/api/Account/SignUp?Patient_FirstName_Ar=" + Patient_FirstName_Ar + "&Patient_FatherName_Ar=" + Patient_FatherName_Ar + "&Patient_MiddleName_Ar=" + Patient_MiddleName_Ar + "&Patient_LastName_Ar=" + Patient_LastName_Ar + "&Patient_Name_Ar=" + Patient_Name_Ar + "&Patient_FirstName_En=" + Patient_FirstName_En + "&Patient_FatherName_En=" + Patient_FatherName_En + "&Patient_MiddleName_En=" + Patient_MiddleName_En + "&Patient_LastName_En=" + Patient_LastName_En + "&Patient_Name_En=" + Patient_Name_En + "&Sex=" + Sex + "&Patient_BirthDate=" + Patient_BirthDate + "&Patient_Mobile=" + Patient_Mobile + "&Patient_Phone=" + Patient_Phone + "&User_Name="+ User_Name + "&Password="+ Password + "&IMG=&Email=" + Email + "&CountryCode="+ CountryCode + "&org=9999";
+                        string api = "http://" + item.hostName.Trim() + "/api/Account/SignUp?Patient_FirstName_Ar=" + Patient_FirstName_Ar + "&Patient_FatherName_Ar=" + Patient_FatherName_Ar + "&Patient_MiddleName_Ar=" + Patient_MiddleName_Ar + "&Patient_LastName_Ar=" + Patient_LastName_Ar + "&Patient_Name_Ar=" + Patient_Name_Ar + "&Patient_FirstName_En=" + Patient_FirstName_En + "&Patient_FatherName_En=" + Patient_FatherName_En + "&Patient_MiddleName_En=" + Patient_MiddleName_En + "&Patient_LastName_En=" + Patient_LastName_En + "&Patient_Name_En=" + Patient_Name_En + "&Sex=" + Sex + "&Patient_BirthDate=" + Patient_BirthDate + "&Patient_Mobile=" + Patient_Mobile + "&Patient_Phone=" + Patient_Phone + "&ID_Number=" + ID_Number + "&User_Name="+ User_Name + "&Password="+ Password + "&IMG=&Email=" + Email + "&CountryCode="+ CountryCode + "&org=9999";
                         var handler = new HttpClient();
                         var response = await handler.GetAsync(api);
                         if (response.IsSuccessStatusCode)
@@ -68,7 +68,7 @@ namespace MitaRen.Controllers
                 {
                     if (!string.IsNullOrEmpty(item.hostName))
                     {
-                        string api = "http://" + item.hostName.Trim() + "/api/Account/LoginForMobile?username="+ username ;
+                        string api = "http://" + item.hostName.Trim() + "/api/Account/LoginForMobile?username="+ username + "&OrgId=9999";
                         var handler = new HttpClient();
                         var response = await handler.GetAsync(api);
                         if (response.IsSuccessStatusCode)

@@ -38,8 +38,76 @@ def push(req):
                  "results": [{"message_id": str(uuid.uuid4())} if ok else {"error": "MissingRegistration"}]}
 
 
+# --- SMS gateways (AccountController through Infrastructure.SMSManagement and Taqnyat's REST call) ---------------
+# Each accepts a message as its client sends it, records it with "number" and "text" in <gateway>.jsonl when every
+# number is valid (digits, optional leading +, 8 to 15 long) and answers as its client reads it: 100 = sent,
+# 101 = number or text missing, 102 = a number not valid.
+def sms_status(numbers, text):
+    nums = [n.strip() for n in (numbers or "").split(",") if n.strip()]
+    if not nums or not text:
+        return 101, nums
+    if not all(n.lstrip("+").isdigit() and 8 <= len(n.lstrip("+")) <= 15 for n in nums):
+        return 102, nums
+    return 100, nums
+
+
+def sms_send(gateway, req, numbers, text):
+    status, nums = sms_status(numbers, text)
+    if status == 100:
+        for n in nums:
+            record(gateway, dict(req, number=n, text=text))
+    return status
+
+
+def sms_4jawaly(req):
+    """GET ?username&password&numbers&message&sender: the status code as text."""
+    q = req["query"]
+    return 200, str(sms_send("4jawaly", req, q.get("numbers"), q.get("message")))
+
+
+def sms_gateway(req):
+    """POST form UserName, Password, Numbers, Message, Sender: the status code as text."""
+    b = req["body"] if isinstance(req["body"], dict) else {}
+    return 200, str(sms_send("sms", req, b.get("Numbers"), b.get("Message")))
+
+
+def sms_bab(req):
+    """POST JSON {username, password, sender, mobile, text}: {"status": code, "messageId"}."""
+    b = req["body"] if isinstance(req["body"], dict) else {}
+    status = sms_send("bab", req, b.get("mobile"), b.get("text"))
+    return 200, {"status": status, "messageId": str(uuid.uuid4()) if status == 100 else None}
+
+
+def sms_welronia(req):
+    """POST form mobile, message: 200 {"status": "sent", "id"}, or 400 when refused."""
+    b = req["body"] if isinstance(req["body"], dict) else {}
+    status = sms_send("welronia", req, b.get("mobile"), b.get("message"))
+    if status != 100:
+        return 400, {"status": "rejected", "code": status}
+    return 200, {"status": "sent", "id": str(uuid.uuid4())}
+
+
+def sms_taqnyat(req):
+    """POST /v1/messages JSON {recipients, body, sender} with a Bearer token: 201 with the message id, else 400/401."""
+    b = req["body"] if isinstance(req["body"], dict) else {}
+    if not req["headers"].get("authorization", "").startswith("Bearer ") or req["headers"]["authorization"] == "Bearer ":
+        return 401, {"statusCode": 401, "message": "Unauthorized"}
+    recipients = b.get("recipients") if isinstance(b.get("recipients"), list) else []
+    status = sms_send("taqnyat", req, ",".join(str(r) for r in recipients), b.get("body"))
+    if status != 100:
+        return 400, {"statusCode": 400, "message": "recipients or body not valid"}
+    return 201, {"statusCode": 201, "messageId": int(time.time() * 1000), "accepted": str(recipients), "rejected": "[]"}
+
+# --- end of SMS gateways ----------------------------------------------------------------------------------------
+
+
 # path prefix -> handler(request) -> (status, JSON-able answer or text)
 ROUTES = {
+    "/4jawaly/": sms_4jawaly,
+    "/sms/": sms_gateway,
+    "/bab/": sms_bab,
+    "/welronia/": sms_welronia,
+    "/taqnyat/v1/messages": sms_taqnyat,
     "/push": push,
 }
 

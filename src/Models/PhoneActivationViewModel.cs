@@ -1,0 +1,7 @@
+namespace MitaRen.Models
+{
+    public class PhoneActivationViewModel
+    {
+        public string PhoneNumber { get; set; }
+    }
+}

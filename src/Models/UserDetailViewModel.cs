@@ -1,0 +1,8 @@
+namespace MitaRen.Models
+{
+    public class UserDetailViewModel
+    {
+        public string Patient_Code { get; set; }
+        public long? Fk_Company_ID { get; set; }
+    }
+}
