@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Net.Configuration;
 using System.Net.Mail;
 using System.Web;
 
@@ -17,6 +19,10 @@ namespace Infrastructure
             using (var message = new MailMessage { Subject = subject, Body = body, IsBodyHtml = true })
             {
                 message.To.Add(to);
+                // Mono's SmtpClient does not take the delivery method and the pickup folder from mailSettings
+                var smtp = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+                client.DeliveryMethod = smtp.DeliveryMethod;
+                client.PickupDirectoryLocation = smtp.SpecifiedPickupDirectory.PickupDirectoryLocation;
                 if (client.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory && !Path.IsPathRooted(client.PickupDirectoryLocation))
                 {
                     client.PickupDirectoryLocation = Path.GetFullPath(Path.Combine(HttpRuntime.AppDomainAppPath, client.PickupDirectoryLocation));
