@@ -394,20 +394,20 @@ namespace MitaRen.Tests
         [InlineData("getCountOfLabTests?Branch_ID=1&ClinicCode=C01&DoctorCode=", "CountOfLabTests", "3")]
         [InlineData("getCountOfPrescriptionsIssued?Branch_ID=1&ClinicCode=&DoctorCode=D002", "CountOfPrescriptions", "1")]
         [InlineData("getAverageWaitingTime?Branch_ID=&ClinicCode=&DoctorCode=", "AverageWaitingMinutes", "32.5")]
-        [InlineData("getMissingMedicationInPeriod?Branch_ID=&ClinicCode=&DoctorCode=", "Item_Name", "Omeprazole 20mg")]
+        [InlineData("getMissingMedicationInPeriod?Branch_ID=&ClinicCode=&DoctorCode=", "ItemNameEn", "Omeprazole 20mg")]
         [InlineData("getCountOfinternalreferrals?Branch_ID=2&ClinicCode=&DoctorCode=", "CountOfReferrals", "1")]
         [InlineData("getPercentageOfCompletedTestsOnTime?Branch_ID=1&ClinicCode=&DoctorCode=", "Percentage", "60")]
         public void StatisticsCountTheSamplePeriod(string route, string column, string expected)
         {
-            var row = api.Get($"api/Account/{route}&Org_ID=1&DateFrom=2024-03-01&DateTo=2024-03-31")["result"][0];
+            var row = api.Get($"api/Account/{route}&Org_ID=1&DateFrom=2023-11-01&DateTo=2023-11-30")["result"][0];
             Assert.Equal(expected, ((JValue)row[column]).ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         [Fact]
         public void HrStatisticsCountTheBranchsEmployees()
         {
-            Assert.Equal(2, (int)api.Get("api/Account/GetEmployeeComplaintCount?Branch_ID=1&DateFrom=2024-03-01&DateTo=2024-03-31")["result"][0]["ComplaintCount"]);
-            var hours = api.Get("api/Account/Get_Employee_WorkingHours_ByBranchAndDate?Branch_ID=1&DateFrom=2024-03-01&DateTo=2024-03-31")["result"];
+            Assert.Equal(2, (int)api.Get("api/Account/GetEmployeeComplaintCount?Branch_ID=1&DateFrom=2023-11-01&DateTo=2023-11-30")["result"][0]["ComplaintCount"]);
+            var hours = api.Get("api/Account/Get_Employee_WorkingHours_ByBranchAndDate?Branch_ID=1&DateFrom=2023-11-01&DateTo=2023-11-30")["result"];
             Assert.Equal(new[] { 14m, 4m }, hours.Select(h => (decimal)h["WorkingHours"]));
         }
 

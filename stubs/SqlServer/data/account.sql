@@ -1,5 +1,5 @@
 -- Sample rows for the account part: look-up codes, name translations, the branches' SMS accounts, doctor file types,
--- notifications sent to a sample device, and March 2024 history (visits, tests, prescriptions, referrals, HR) that the
+-- notifications sent to a sample device, and November 2023 history (visits, tests, prescriptions, referrals, HR) that the
 -- statistics count.
 INSERT INTO MstGenCodes (CodeType, Code, Name_Ar, Name_En) VALUES ('IDT', '1', 'هوية وطنية', 'National ID');
 INSERT INTO MstGenCodes (CodeType, Code, Name_Ar, Name_En) VALUES ('IDT', '2', 'إقامة', 'Residence permit');
@@ -31,29 +31,29 @@ INSERT INTO MobileNotifications (DeviceID, Title, Body, Seen, Created_at) VALUES
 INSERT INTO MobileNotifications (DeviceID, Title, Body, Seen, Created_at) VALUES ('sample-device-1', 'موعدك غدا', 'موعدك مع د. أحمد علي غدا الساعة 10', 0, '2024-03-02 09:00:00');
 INSERT INTO MobileNotifications (DeviceID, Title, Body, Seen, Created_at) VALUES ('sample-device-1', 'نتيجة التحليل', 'نتيجة تحليل الدم جاهزة', 0, '2024-03-03 09:00:00');
 
-INSERT INTO Appointment (Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, App_Date, App_Time, Arrival_Time, Enter_Time) VALUES ('S001', 'D001', 'C01', 1, 1, '2024-03-10', '10:00:00', '2024-03-10 09:50:00', '2024-03-10 10:10:00');
-INSERT INTO Appointment (Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, App_Date, App_Time, Arrival_Time, Enter_Time) VALUES ('S002', 'D001', 'C01', 1, 1, '2024-03-11', '11:00:00', '2024-03-11 10:55:00', '2024-03-11 11:35:00');
-INSERT INTO Appointment (Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, App_Date, App_Time, Arrival_Time, Enter_Time) VALUES ('S003', 'D002', 'C02', 1, 1, '2024-03-12', '09:00:00', '2024-03-12 08:50:00', '2024-03-12 09:00:00');
-INSERT INTO Appointment (Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, App_Date, App_Time, Arrival_Time, Enter_Time) VALUES ('S004', 'D003', 'C03', 2, 1, '2024-03-12', '12:00:00', '2024-03-12 11:40:00', '2024-03-12 12:40:00');
+INSERT INTO Appointment (Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, App_Date, App_Time, Arrival_Time, Enter_Time) VALUES ('S001', 'D001', 'C01', 1, 1, '2023-11-10', '10:00:00', '2023-11-10 09:50:00', '2023-11-10 10:10:00');
+INSERT INTO Appointment (Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, App_Date, App_Time, Arrival_Time, Enter_Time) VALUES ('S002', 'D001', 'C01', 1, 1, '2023-11-11', '11:00:00', '2023-11-11 10:55:00', '2023-11-11 11:35:00');
+INSERT INTO Appointment (Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, App_Date, App_Time, Arrival_Time, Enter_Time) VALUES ('S003', 'D002', 'C02', 1, 1, '2023-11-12', '09:00:00', '2023-11-12 08:50:00', '2023-11-12 09:00:00');
+INSERT INTO Appointment (Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, App_Date, App_Time, Arrival_Time, Enter_Time) VALUES ('S004', 'D003', 'C03', 2, 1, '2023-11-12', '12:00:00', '2023-11-12 11:40:00', '2023-11-12 12:40:00');
 
-INSERT INTO TrnPatientFile (Patient_Code, Service_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Request_Date, Due_Date, Result_Date) VALUES ('S001', 'L001', 'D001', 'C01', 1, 1, '2024-03-10 10:20:00', '2024-03-10 14:00:00', '2024-03-10 12:00:00');
-INSERT INTO TrnPatientFile (Patient_Code, Service_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Request_Date, Due_Date, Result_Date) VALUES ('S001', 'L002', 'D001', 'C01', 1, 1, '2024-03-10 10:20:00', '2024-03-10 14:00:00', '2024-03-11 09:00:00');
-INSERT INTO TrnPatientFile (Patient_Code, Service_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Request_Date, Due_Date, Result_Date) VALUES ('S002', 'L001', 'D001', 'C01', 1, 1, '2024-03-11 11:40:00', '2024-03-11 16:00:00', NULL);
-INSERT INTO TrnPatientFile (Patient_Code, Service_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Request_Date, Due_Date, Result_Date) VALUES ('S003', 'L001', 'D002', 'C02', 1, 1, '2024-03-12 09:10:00', '2024-03-12 13:00:00', '2024-03-12 11:00:00');
-INSERT INTO TrnPatientFile (Patient_Code, Service_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Request_Date, Due_Date, Result_Date) VALUES ('S002', 'R001', 'D001', 'C01', 1, 1, '2024-03-11 11:40:00', '2024-03-11 13:00:00', '2024-03-11 12:30:00');
-INSERT INTO TrnPatientFile (Patient_Code, Service_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Request_Date, Due_Date, Result_Date) VALUES ('S001', 'S001', 'D001', 'C01', 1, 1, '2024-03-10 10:10:00', NULL, '2024-03-10 10:30:00');
+INSERT INTO TrnLabRadRequest (Patient_Code, Service_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Request_Date, Due_Date, Result_Date) VALUES ('S001', 'L001', 'D001', 'C01', 1, 1, '2023-11-10 10:20:00', '2023-11-10 14:00:00', '2023-11-10 12:00:00');
+INSERT INTO TrnLabRadRequest (Patient_Code, Service_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Request_Date, Due_Date, Result_Date) VALUES ('S001', 'L002', 'D001', 'C01', 1, 1, '2023-11-10 10:20:00', '2023-11-10 14:00:00', '2023-11-11 09:00:00');
+INSERT INTO TrnLabRadRequest (Patient_Code, Service_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Request_Date, Due_Date, Result_Date) VALUES ('S002', 'L001', 'D001', 'C01', 1, 1, '2023-11-11 11:40:00', '2023-11-11 16:00:00', NULL);
+INSERT INTO TrnLabRadRequest (Patient_Code, Service_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Request_Date, Due_Date, Result_Date) VALUES ('S003', 'L001', 'D002', 'C02', 1, 1, '2023-11-12 09:10:00', '2023-11-12 13:00:00', '2023-11-12 11:00:00');
+INSERT INTO TrnLabRadRequest (Patient_Code, Service_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Request_Date, Due_Date, Result_Date) VALUES ('S002', 'R001', 'D001', 'C01', 1, 1, '2023-11-11 11:40:00', '2023-11-11 13:00:00', '2023-11-11 12:30:00');
+INSERT INTO TrnLabRadRequest (Patient_Code, Service_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Request_Date, Due_Date, Result_Date) VALUES ('S001', 'S001', 'D001', 'C01', 1, 1, '2023-11-10 10:10:00', NULL, '2023-11-10 10:30:00');
 
-INSERT INTO TrnPharmacy_Detail (Prescription_No, Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Item_Name, Prescription_Date, Is_Available) VALUES ('RX1', 'S001', 'D001', 'C01', 1, 1, 'Paracetamol 500mg', '2024-03-10 10:30:00', 1);
-INSERT INTO TrnPharmacy_Detail (Prescription_No, Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Item_Name, Prescription_Date, Is_Available) VALUES ('RX1', 'S001', 'D001', 'C01', 1, 1, 'Omeprazole 20mg', '2024-03-10 10:30:00', 0);
-INSERT INTO TrnPharmacy_Detail (Prescription_No, Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Item_Name, Prescription_Date, Is_Available) VALUES ('RX2', 'S003', 'D002', 'C02', 1, 1, 'Amoxicillin syrup', '2024-03-12 09:20:00', 1);
+INSERT INTO TrnPharmacy_Detail (Diag_HD_Code, Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, ItemNameEn, Entry_Date, Is_Available) VALUES (8101, 'S001', 'D001', 'C01', 1, 'Paracetamol 500mg', '2023-11-10 10:30:00', 1);
+INSERT INTO TrnPharmacy_Detail (Diag_HD_Code, Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, ItemNameEn, Entry_Date, Is_Available) VALUES (8101, 'S001', 'D001', 'C01', 1, 'Omeprazole 20mg', '2023-11-10 10:30:00', 0);
+INSERT INTO TrnPharmacy_Detail (Diag_HD_Code, Patient_Code, DoctorCode, ClinicDept_Code, Fk_Branch_ID, ItemNameEn, Entry_Date, Is_Available) VALUES (8102, 'S003', 'D002', 'C02', 1, 'Amoxicillin syrup', '2023-11-12 09:20:00', 1);
 
-INSERT INTO TrnInternalReferral (Patient_Code, DoctorCode, ClinicDept_Code, To_ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Referral_Date) VALUES ('S001', 'D001', 'C01', 'C02', 1, 1, '2024-03-10 10:40:00');
-INSERT INTO TrnInternalReferral (Patient_Code, DoctorCode, ClinicDept_Code, To_ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Referral_Date) VALUES ('S004', 'D003', 'C03', 'C01', 2, 1, '2024-03-12 12:50:00');
+INSERT INTO TrnInternalReferral (Patient_Code, DoctorCode, ClinicDept_Code, To_ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Referral_Date) VALUES ('S001', 'D001', 'C01', 'C02', 1, 1, '2023-11-10 10:40:00');
+INSERT INTO TrnInternalReferral (Patient_Code, DoctorCode, ClinicDept_Code, To_ClinicDept_Code, Fk_Branch_ID, Fk_Org_ID, Referral_Date) VALUES ('S004', 'D003', 'C03', 'C01', 2, 1, '2023-11-12 12:50:00');
 
-INSERT INTO HrEmployeeComplaint (Emp_ID, Fk_Branch_ID, Complaint_Date, Complaint_Subject) VALUES (11, 1, '2024-03-05 08:00:00', 'Late salary');
-INSERT INTO HrEmployeeComplaint (Emp_ID, Fk_Branch_ID, Complaint_Date, Complaint_Subject) VALUES (12, 1, '2024-03-20 08:00:00', 'Shift change');
-INSERT INTO HrEmployeeComplaint (Emp_ID, Fk_Branch_ID, Complaint_Date, Complaint_Subject) VALUES (21, 2, '2024-03-07 08:00:00', 'Parking');
-INSERT INTO HrEmployeeAttendance (Emp_ID, Emp_Name, Fk_Branch_ID, Att_Date, Check_In, Check_Out) VALUES (11, 'Nora Saleh', 1, '2024-03-10', '2024-03-10 08:00:00', '2024-03-10 16:00:00');
-INSERT INTO HrEmployeeAttendance (Emp_ID, Emp_Name, Fk_Branch_ID, Att_Date, Check_In, Check_Out) VALUES (11, 'Nora Saleh', 1, '2024-03-11', '2024-03-11 08:30:00', '2024-03-11 14:30:00');
-INSERT INTO HrEmployeeAttendance (Emp_ID, Emp_Name, Fk_Branch_ID, Att_Date, Check_In, Check_Out) VALUES (12, 'Omar Fahad', 1, '2024-03-10', '2024-03-10 09:00:00', '2024-03-10 13:00:00');
-INSERT INTO HrEmployeeAttendance (Emp_ID, Emp_Name, Fk_Branch_ID, Att_Date, Check_In, Check_Out) VALUES (21, 'Huda Ali', 2, '2024-03-10', '2024-03-10 08:00:00', '2024-03-10 17:00:00');
+INSERT INTO HrEmployeeComplaint (Emp_ID, Fk_Branch_ID, Complaint_Date, Complaint_Subject) VALUES (11, 1, '2023-11-05 08:00:00', 'Late salary');
+INSERT INTO HrEmployeeComplaint (Emp_ID, Fk_Branch_ID, Complaint_Date, Complaint_Subject) VALUES (12, 1, '2023-11-20 08:00:00', 'Shift change');
+INSERT INTO HrEmployeeComplaint (Emp_ID, Fk_Branch_ID, Complaint_Date, Complaint_Subject) VALUES (21, 2, '2023-11-07 08:00:00', 'Parking');
+INSERT INTO HrEmployeeAttendance (Emp_ID, Emp_Name, Fk_Branch_ID, Att_Date, Check_In, Check_Out) VALUES (11, 'Nora Saleh', 1, '2023-11-10', '2023-11-10 08:00:00', '2023-11-10 16:00:00');
+INSERT INTO HrEmployeeAttendance (Emp_ID, Emp_Name, Fk_Branch_ID, Att_Date, Check_In, Check_Out) VALUES (11, 'Nora Saleh', 1, '2023-11-11', '2023-11-11 08:30:00', '2023-11-11 14:30:00');
+INSERT INTO HrEmployeeAttendance (Emp_ID, Emp_Name, Fk_Branch_ID, Att_Date, Check_In, Check_Out) VALUES (12, 'Omar Fahad', 1, '2023-11-10', '2023-11-10 09:00:00', '2023-11-10 13:00:00');
+INSERT INTO HrEmployeeAttendance (Emp_ID, Emp_Name, Fk_Branch_ID, Att_Date, Check_In, Check_Out) VALUES (21, 'Huda Ali', 2, '2023-11-10', '2023-11-10 08:00:00', '2023-11-10 17:00:00');

@@ -63,7 +63,7 @@ SET @NewID = (SELECT last_insert_rowid());
 UPDATE MstPatient SET Patient_Code = CAST(@NewID AS TEXT) WHERE Patient_ID = @NewID;
 IF IFNULL(@Patient_Code_M, '') <> '' THEN
 INSERT INTO TrnFamilyPatient (Patient_Code_M, Patient_Code_F, Relation, Fk_Branch_Id, Fk_Company_ID)
-SELECT Patient_Code, CAST(@NewID AS TEXT), @Relation, IFNULL(Fk_Branch_ID, 0), @Fk_Company_ID FROM MstPatient WHERE Patient_Code = @Patient_Code_M;
+SELECT Patient_Code, CAST(@NewID AS TEXT), @Relation, Fk_Branch_ID, @Fk_Company_ID FROM MstPatient WHERE Patient_Code = @Patient_Code_M;
 END IF;
 SELECT Patient_ID, Patient_Code, User_Name, Fk_Company_ID FROM MstPatient WHERE Patient_ID = @NewID;
 GO
@@ -186,7 +186,7 @@ AS
 SET @Main = IFNULL((SELECT Patient_Code_M FROM TrnFamilyPatient WHERE Patient_Code_F = @Patient_Code LIMIT 1), @Patient_Code);
 SELECT p.Patient_Code, p.User_Name, p.Patient_Name_Ar, p.Patient_Name_En, f.Relation
 FROM MstPatient p LEFT JOIN TrnFamilyPatient f ON f.Patient_Code_F = p.Patient_Code AND f.Patient_Code_M = @Main
-WHERE p.Patient_Code = @Main OR f.Family_ID IS NOT NULL
+WHERE p.Patient_Code = @Main OR f.Patient_Code_F IS NOT NULL
 ORDER BY p.Patient_ID;
 GO
 
@@ -224,12 +224,12 @@ WHERE IFNULL(@Patient_ID, '') <> '' AND IFNULL(@Con_Name, '') <> ''
   AND NOT EXISTS (SELECT 1 FROM UserConfiguration WHERE Patient_ID = @Patient_ID AND Con_Name = @Con_Name);
 GO
 
--- the notifications sent to the patient's device, newest first, ten a page from @OffSet
+-- the notifications sent to the patient or his device, newest first, ten a page from @OffSet
 CREATE PROCEDURE Mob.Usp_Notifications_Select
 AS
 SELECT n.Noti_ID, n.Title, n.Body, n.Seen, n.Created_at
-FROM MobileNotifications n JOIN MstPatient p ON p.DeviceID = n.DeviceID
-WHERE p.Patient_Code = @Patient_Code
+FROM MobileNotifications n JOIN MstPatient p ON p.Patient_Code = @Patient_Code
+WHERE n.Patient_Code = @Patient_Code OR n.DeviceID = p.DeviceID
 ORDER BY n.Created_at DESC, n.Noti_ID DESC
 LIMIT 10 OFFSET CAST(IFNULL(@OffSet, 0) AS INTEGER);
 GO
@@ -298,7 +298,7 @@ GO
 CREATE PROCEDURE API.Usp_SelectCountOfLabTests
 RETURNS CountOfLabTests int
 AS
-SELECT count(*) AS CountOfLabTests FROM TrnPatientFile f JOIN MstService s ON s.Service_Code = f.Service_Code
+SELECT count(*) AS CountOfLabTests FROM TrnLabRadRequest f JOIN MstService s ON s.Service_Code = f.Service_Code
 WHERE s.Service_Type = 2 AND f.Fk_Org_ID = @Org_ID AND (@Branch_ID IS NULL OR f.Fk_Branch_ID = @Branch_ID)
   AND date(f.Request_Date) BETWEEN date(@DateFrom) AND date(@DateTo)
   AND (@ClinicCode IS NULL OR f.ClinicDept_Code = @ClinicCode) AND (@DoctorCode IS NULL OR f.DoctorCode = @DoctorCode);
@@ -307,7 +307,7 @@ GO
 CREATE PROCEDURE API.Usp_SelectCountOfRadTests
 RETURNS CountOfRadTests int
 AS
-SELECT count(*) AS CountOfRadTests FROM TrnPatientFile f JOIN MstService s ON s.Service_Code = f.Service_Code
+SELECT count(*) AS CountOfRadTests FROM TrnLabRadRequest f JOIN MstService s ON s.Service_Code = f.Service_Code
 WHERE s.Service_Type = 3 AND f.Fk_Org_ID = @Org_ID AND (@Branch_ID IS NULL OR f.Fk_Branch_ID = @Branch_ID)
   AND date(f.Request_Date) BETWEEN date(@DateFrom) AND date(@DateTo)
   AND (@ClinicCode IS NULL OR f.ClinicDept_Code = @ClinicCode) AND (@DoctorCode IS NULL OR f.DoctorCode = @DoctorCode);
@@ -319,7 +319,7 @@ RETURNS CountOfTests int, CountOnTime int, Percentage decimal(18,2)
 AS
 SELECT count(*) AS CountOfTests, IFNULL(sum(f.Result_Date <= f.Due_Date), 0) AS CountOnTime,
        round(CASE WHEN count(*) = 0 THEN 0 ELSE 100.0 * IFNULL(sum(f.Result_Date <= f.Due_Date), 0) / count(*) END, 2) AS Percentage
-FROM TrnPatientFile f JOIN MstService s ON s.Service_Code = f.Service_Code
+FROM TrnLabRadRequest f JOIN MstService s ON s.Service_Code = f.Service_Code
 WHERE s.Service_Type IN (2, 3) AND f.Fk_Org_ID = @Org_ID AND (@Branch_ID IS NULL OR f.Fk_Branch_ID = @Branch_ID)
   AND date(f.Request_Date) BETWEEN date(@DateFrom) AND date(@DateTo)
   AND (@ClinicCode IS NULL OR f.ClinicDept_Code = @ClinicCode) AND (@DoctorCode IS NULL OR f.DoctorCode = @DoctorCode);
@@ -328,21 +328,21 @@ GO
 CREATE PROCEDURE API.Usp_SelectCountOfPrescriptionsIssued
 RETURNS CountOfPrescriptions int
 AS
-SELECT count(DISTINCT Prescription_No) AS CountOfPrescriptions FROM TrnPharmacy_Detail
-WHERE Fk_Org_ID = @Org_ID AND (@Branch_ID IS NULL OR Fk_Branch_ID = @Branch_ID)
-  AND date(Prescription_Date) BETWEEN date(@DateFrom) AND date(@DateTo)
-  AND (@ClinicCode IS NULL OR ClinicDept_Code = @ClinicCode) AND (@DoctorCode IS NULL OR DoctorCode = @DoctorCode);
+SELECT count(DISTINCT d.Diag_HD_Code) AS CountOfPrescriptions FROM TrnPharmacy_Detail d JOIN MstBranch b ON b.Branch_ID = d.Fk_Branch_ID
+WHERE b.Fk_Org_ID = @Org_ID AND (@Branch_ID IS NULL OR d.Fk_Branch_ID = @Branch_ID)
+  AND date(d.Entry_Date) BETWEEN date(@DateFrom) AND date(@DateTo)
+  AND (@ClinicCode IS NULL OR d.ClinicDept_Code = @ClinicCode) AND (@DoctorCode IS NULL OR d.DoctorCode = @DoctorCode);
 GO
 
 -- prescribed medicines the pharmacy did not have
 CREATE PROCEDURE API.Usp_SelectMissingMedicationInPeriod
 RETURNS CountMissing int
 AS
-SELECT Item_Name, count(*) AS CountMissing FROM TrnPharmacy_Detail
-WHERE Is_Available = 0 AND Fk_Org_ID = @Org_ID AND (@Branch_ID IS NULL OR Fk_Branch_ID = @Branch_ID)
-  AND date(Prescription_Date) BETWEEN date(@DateFrom) AND date(@DateTo)
-  AND (@ClinicCode IS NULL OR ClinicDept_Code = @ClinicCode) AND (@DoctorCode IS NULL OR DoctorCode = @DoctorCode)
-GROUP BY Item_Name ORDER BY Item_Name;
+SELECT d.ItemNameEn, count(*) AS CountMissing FROM TrnPharmacy_Detail d JOIN MstBranch b ON b.Branch_ID = d.Fk_Branch_ID
+WHERE d.Is_Available = 0 AND b.Fk_Org_ID = @Org_ID AND (@Branch_ID IS NULL OR d.Fk_Branch_ID = @Branch_ID)
+  AND date(d.Entry_Date) BETWEEN date(@DateFrom) AND date(@DateTo)
+  AND (@ClinicCode IS NULL OR d.ClinicDept_Code = @ClinicCode) AND (@DoctorCode IS NULL OR d.DoctorCode = @DoctorCode)
+GROUP BY d.ItemNameEn ORDER BY d.ItemNameEn;
 GO
 
 CREATE PROCEDURE API.Usp_SelectCountOfinternalreferrals

@@ -47,7 +47,6 @@ CREATE TABLE IF NOT EXISTS MstPatient (
 );
 -- a follower (family member) Patient_Code_F registered by the main member Patient_Code_M
 CREATE TABLE IF NOT EXISTS TrnFamilyPatient (
-    Family_ID INTEGER PRIMARY KEY AUTOINCREMENT,
     Patient_Code_M NVARCHAR(10),
     Patient_Code_F NVARCHAR(10),
     Relation NVARCHAR(10),
@@ -84,9 +83,10 @@ CREATE TABLE IF NOT EXISTS UserConfiguration (
 -- messages sent to a patient's device
 CREATE TABLE IF NOT EXISTS MobileNotifications (
     Noti_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Patient_Code NVARCHAR(10),
     DeviceID NVARCHAR(500),
     Title NVARCHAR(200),
-    Body NVARCHAR(2000),
+    Body NVARCHAR(1000),
     Seen BIT DEFAULT 0,
     Created_at DATETIME
 );
@@ -118,9 +118,9 @@ CREATE TABLE IF NOT EXISTS Appointment (
     Arrival_Time DATETIME,
     Enter_Time DATETIME
 );
--- services a doctor ordered in a visit (lab and radiology tests are services of type 2 and 3), with their result times
-CREATE TABLE IF NOT EXISTS TrnPatientFile (
-    File_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+-- lab and radiology tests (services of type 2 and 3) a doctor ordered, with the time their result was due and came
+CREATE TABLE IF NOT EXISTS TrnLabRadRequest (
+    Request_ID INTEGER PRIMARY KEY AUTOINCREMENT,
     Patient_Code NVARCHAR(10),
     Service_Code NVARCHAR(20),
     DoctorCode NVARCHAR(10),
@@ -131,17 +131,16 @@ CREATE TABLE IF NOT EXISTS TrnPatientFile (
     Due_Date DATETIME,
     Result_Date DATETIME
 );
--- prescribed medicines; Is_Available = 0 when the pharmacy did not have it
+-- prescribed medicines, one prescription a diagnosis (Diag_HD_Code); Is_Available = 0 when the pharmacy did not have it
 CREATE TABLE IF NOT EXISTS TrnPharmacy_Detail (
-    Pharmacy_Det_ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    Prescription_No NVARCHAR(20),
+    ID INTEGER PRIMARY KEY,
+    Diag_HD_Code DECIMAL(18,0),
     Patient_Code NVARCHAR(10),
     DoctorCode NVARCHAR(10),
     ClinicDept_Code NVARCHAR(10),
     Fk_Branch_ID BIGINT,
-    Fk_Org_ID BIGINT,
-    Item_Name NVARCHAR(200),
-    Prescription_Date DATETIME,
+    Entry_Date DATETIME,
+    ItemNameEn NVARCHAR(200),
     Is_Available BIT
 );
 CREATE TABLE IF NOT EXISTS TrnInternalReferral (
