@@ -70,7 +70,7 @@ RETURNS Entry_Date datetime, Quantity decimal(18,2), PrecsriptionStartDate datet
 AS
 SELECT m.Patient_Code, p.Patient_Name_Ar, p.Patient_Name_En, m.DoctorCode, d.DoctorNameAr, d.DoctorNameEn, c.ClinicDept_Name_Ar,
        c.ClinicDept_Name_En, m.Entry_Date, m.ItemCode, m.ItemNameAr, m.ItemNameEn, m.Quantity, m.Prescription,
-       m.PrecsriptionStartDate, m.PrecsriptionEndDate, m.Fk_Diag_HD_Code AS Diag_HD_Code, m.Fk_Branch_ID
+       m.PrecsriptionStartDate, m.PrecsriptionEndDate, m.Diag_HD_Code, m.Fk_Branch_ID
 FROM TrnPharmacy_Detail m
 JOIN MstPatient p ON p.Patient_Code = m.Patient_Code
 LEFT JOIN MstDoctor d ON d.DoctorCode = m.DoctorCode
@@ -79,7 +79,7 @@ LEFT JOIN MstBranch b ON b.Branch_ID = m.Fk_Branch_ID
 WHERE m.Patient_Code = @Patient_Code AND m.Fk_Branch_ID = @Fk_Branch_ID AND (@Org_ID IS NULL OR b.Fk_Org_ID = @Org_ID)
   AND date(m.Entry_Date) BETWEEN @FromDate AND @ToDate
   AND (@DoctorCode IS NULL OR m.DoctorCode = @DoctorCode)
-  AND (@Diag_HD_Code IS NULL OR @Diag_HD_Code = 0 OR m.Fk_Diag_HD_Code = @Diag_HD_Code)
+  AND (@Diag_HD_Code IS NULL OR @Diag_HD_Code = 0 OR m.Diag_HD_Code = @Diag_HD_Code)
 ORDER BY m.Entry_Date, m.ID;
 GO
 

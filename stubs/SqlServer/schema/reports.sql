@@ -78,7 +78,7 @@ CREATE TABLE IF NOT EXISTS TrnEmergency_Detail (
 -- prescription lines of a visit
 CREATE TABLE IF NOT EXISTS TrnPharmacy_Detail (
     ID INTEGER PRIMARY KEY,
-    Fk_Diag_HD_Code DECIMAL(18,0),
+    Diag_HD_Code DECIMAL(18,0),
     Patient_Code NVARCHAR(10),
     DoctorCode NVARCHAR(10),
     ClinicDept_Code NVARCHAR(10),
