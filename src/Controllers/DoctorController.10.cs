@@ -1,4 +1,3 @@
-using MitaRen.Models.BaseResponse;
 using System;
 using System.Collections.Generic;
 using System.Web.Http;
@@ -11,7 +10,6 @@ using System.Web.Http.Results;
 using static System.Net.Mime.MediaTypeNames;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using MitaRen.Imodel;
 
 namespace MitaRen.Controllers
 {

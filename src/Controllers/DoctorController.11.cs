@@ -9,7 +9,6 @@ using System.Web.Http.Results;
 
 namespace MitaRen.Controllers
 {
-    [RoutePrefix("api/Doctor")]
     public partial class DoctorController : ApiController
     {
 

@@ -1,7 +1,4 @@
 using FenteVia.DataModelsManager;
-using DevExpress.Data;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using MitaRen.Controllers.API.Invoices.Models;

@@ -1,5 +1,3 @@
-using DevExpress.Drawing;
-using MitaRen.Dal;
 using MitaRen.Models;
 using System;
 using System.Data.SqlClient;

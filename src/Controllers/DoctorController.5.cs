@@ -11,7 +11,7 @@ namespace MitaRen.Controllers
 {
     public partial class DoctorController : ApiController
     {
-        public int GetLabRadServiceValidation(decimal? BillCode, long BranchId, string Patient_Code, string DoctorCode, DateTime BillDate, string ServiceCode, string ServiceType, int? package_Code)
+        public int GetLabRadServiceValidation(decimal? BillCode, long BranchId, string Patient_Code, string DoctorCode, DateTime BillDate, string ServiceCode, string ServiceType, int? package_Code = null)
         {
             SqlParameter RsltParam = new SqlParameter("@RSLT", SqlDbType.Int) { Direction = ParameterDirection.Output };
 

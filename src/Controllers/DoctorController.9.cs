@@ -1,5 +1,4 @@
 using FenteVia.DataModelsManager;
-using DevExpress.XtraPrinting;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using MitaRen.Models;

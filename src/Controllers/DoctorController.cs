@@ -1,6 +1,5 @@
 using FenteVia.DataModelsManager;
 using MitaRen.Models;
-using MitaRen.Models.Profiles;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -13,5 +13,8 @@ namespace MitaRen.Models
         public decimal? DocDistanceKilos { get; set; }
         public int CurrentPage { get; set; }
         public int PageSize { get; set; }
+        public bool UseLocation { get; set; }
+        /// <summary>The searcher's point (Lat, Long) and the distance in km (DistanceKilos) the doctors must lie within.</summary>
+        public MitaRen.Services.Position position => new MitaRen.Services.Position { Lat = Lat, Long = Long, DistanceKilos = DistanceKilos };
     }
 }
