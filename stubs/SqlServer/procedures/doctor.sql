@@ -263,9 +263,9 @@ SELECT date(s) AS Appo_Date, s AS Appo_Start, datetime(s, '+' || @Duration || ' 
                          WHERE w.DoctorCode = @DoctorCode AND (IFNULL(@Fk_Branch_ID, 0) = 0 OR w.Fk_Branch_ID = @Fk_Branch_ID)
                            AND w.Day_No = CAST(strftime('%w', s) AS INT) AND date(s) BETWEEN w.DWD_StartDate AND w.DWD_EndDate
                            AND IFNULL(w.IsException, 0) = 0
-                           AND ((time(s) >= w.DS_FirstShift_TimeFrom AND time(s, '+' || @Duration || ' minutes') <= w.DS_FirstShift_TimeTo)
-                             OR (time(s) >= w.DS_SecondShift_TimeFrom AND time(s, '+' || @Duration || ' minutes') <= w.DS_SecondShift_TimeTo)
-                             OR (time(s) >= w.DS_ThirdShift_TimeFrom AND time(s, '+' || @Duration || ' minutes') <= w.DS_ThirdShift_TimeTo)))
+                           AND ((s >= date(s) || ' ' || w.DS_FirstShift_TimeFrom AND datetime(s, '+' || @Duration || ' minutes') <= date(s) || ' ' || w.DS_FirstShift_TimeTo)
+                             OR (s >= date(s) || ' ' || w.DS_SecondShift_TimeFrom AND datetime(s, '+' || @Duration || ' minutes') <= date(s) || ' ' || w.DS_SecondShift_TimeTo)
+                             OR (s >= date(s) || ' ' || w.DS_ThirdShift_TimeFrom AND datetime(s, '+' || @Duration || ' minutes') <= date(s) || ' ' || w.DS_ThirdShift_TimeTo)))
              AND NOT EXISTS (SELECT 1 FROM DoctorWorkDays x WHERE x.DoctorCode = @DoctorCode AND x.IsException = 1
                              AND x.Day_No = CAST(strftime('%w', s) AS INT) AND date(s) BETWEEN x.DWD_StartDate AND x.DWD_EndDate)
             THEN 1 ELSE 0 END AS ISDr_Shift,
@@ -320,7 +320,7 @@ AS
 SELECT a.Appointment_ID AS Appo_ID, IFNULL(a.Appo_Start, datetime(a.App_Date || ' ' || a.App_Time)) AS Appo_Start, a.Appo_End, a.Patient_Code,
        IFNULL(p.Patient_Name_Ar, a.Patient_Name) AS Patient_Name_Ar, IFNULL(p.Patient_Name_En, a.Patient_Name) AS Patient_Name_En,
        a.Appo_Patient_Mobile, a.DoctorCode, d.DoctorNameAr, d.DoctorNameEn, a.ClinicDept_Code, c.ClinicDept_Name_Ar, c.ClinicDept_Name_En,
-       a.Fk_Branch_ID, a.STATUS, a.Confirm_Status
+       a.Fk_Branch_ID, a.STATUS, a.Confirm_Status, a.PatientAppo_Eval
 FROM Appointment a LEFT JOIN MstDoctor d ON d.DoctorCode = a.DoctorCode LEFT JOIN MstClinicDept c ON c.ClinicDept_Code = a.ClinicDept_Code
      LEFT JOIN MstPatient p ON p.Patient_Code = a.Patient_Code
 WHERE IFNULL(a.IsActive, 1) = 1 AND (@DoctorID IS NOT NULL OR @PatientID IS NOT NULL)
