@@ -23,22 +23,22 @@ namespace MitaRen.Tests
 
         (HttpStatusCode, string) Send(string path, object body = null) => DoctorTests.Send(api, path, body);
 
-        long Visit(string patient = "70002", string doctor = "7001", string clinic = "C01") =>
-            (long)api.Post("api/Doctor/AddNewBillByAppoID", new { pat_code = patient, BranchId = 1, OrgId = 1, User_Id = "1", ClinicDept_Code = clinic, dr_code = doctor })["Data"][0]["Diag_HD_Code"];
+        long Visit(string patient = "70002", string doctor = "7001") =>
+            (long)api.Post("api/Doctor/AddNewBillByAppoID", new { pat_code = patient, BranchId = 2, OrgId = 1, User_Id = "1", ClinicDept_Code = "C03", dr_code = doctor })["Data"][0]["Diag_HD_Code"];
 
         JToken Diagnosis(long visit) =>
-            Doctor($"GetPatientDiagnosis?PatientCode=70002&DoctorCode=7001&BranchID=1&EntryDate={Today}&Diag_HD_Code={visit}&VisitType=1&fkCompanyId=1&Fk_Org_ID=1")["PatientDiagnosis"][0];
+            Doctor($"GetPatientDiagnosis?PatientCode=70002&DoctorCode=7001&BranchID=2&EntryDate={Today}&Diag_HD_Code={visit}&VisitType=1&fkCompanyId=1&Fk_Org_ID=1")["PatientDiagnosis"][0];
 
-        decimal Balance() => (decimal)Doctor($"GetPatientBalanceForDoctor?PatientCode=70002&Fk_Branch_ID=1&DateTo={Today}")["PatientBalance"];
+        decimal Balance() => (decimal)Doctor($"GetPatientBalanceForDoctor?PatientCode=70002&Fk_Branch_ID=2&DateTo={Today}")["PatientBalance"];
 
         string PostDiagnosis(long visit, string history) =>
-            $"api/Doctor/PostDiagnosis?PatientCode=70002&DoctorCode=7001&ClinicCode=C01&EntryDate={Today}&EntryTime=10:00&Temp=37.5&BP=130/85&WT=72&HT=171" +
+            $"api/Doctor/PostDiagnosis?PatientCode=70002&DoctorCode=7001&ClinicCode=C03&EntryDate={Today}&EntryTime=10:00&Temp=37.5&BP=130/85&WT=72&HT=171" +
             $"&Pulse=88&PatientHistory={history}&SignificantSigns=Thirst&UserName=dr.7001&DurationIllness=3d&IsApproved=true&Oxygen=97&Diag_HD_Code={visit}" +
             "&HeadCircumference=&Hemoglobin=13&Sugar=140";
 
         string AddService(long visit, string code, string type, decimal amount, bool cash, bool notCovered) =>
-            $"api/Doctor/AddServices?PatientCode=70002&DoctorCode=7001&ClinicCode=C01&Visit_Date={Today}&VisitTime=10:20&ServiceCode={code}&ServiceAmount={amount}" +
-            $"&Quantity=1&DiscountAmount=0&NetAmount={amount}&ServiceTypeCode={type}&BillNo=0&UserName=dr.7001&ER_STATUS=false&IsNotCovered={notCovered}&BranchId=1" +
+            $"api/Doctor/AddServices?PatientCode=70002&DoctorCode=7001&ClinicCode=C03&Visit_Date={Today}&VisitTime=10:20&ServiceCode={code}&ServiceAmount={amount}" +
+            $"&Quantity=1&DiscountAmount=0&NetAmount={amount}&ServiceTypeCode={type}&BillNo=0&UserName=dr.7001&ER_STATUS=false&IsNotCovered={notCovered}&BranchId=2" +
             $"&IsCash={cash}&Is_Dermatology=false&ServiceModifiedBy=&DiagHeaderCode={visit}&Fk_Pat_ID=2";
 
         /// <summary>Rows of a query on the stand-in's database (for writes no route reads back).</summary>
@@ -55,16 +55,16 @@ namespace MitaRen.Tests
         [Fact]
         public void ClosedVisitLeavesTheWaitingListAndComesBackWhenReopened()
         {
-            long visit = Visit("70001", "7002", "C02");
+            long visit = Visit("70001", "7002");
             bool Waiting()
             {
-                var (status, body) = Send("api/Doctor/GetPatientWaitingList?DoctorCode=7002&Fk_Org_ID=1&Fk_Branch_ID=1");
+                var (status, body) = Send("api/Doctor/GetPatientWaitingList?DoctorCode=7002&Fk_Org_ID=1&Fk_Branch_ID=2");
                 return status == HttpStatusCode.OK && JObject.Parse(body)["DoctorWaitingList"].Any(v => (long)v["Diag_HD_Code"] == visit);
             }
             Assert.True(Waiting());
-            Assert.Equal("1", (string)Doctor($"CloseVisit?PatientCode=70001&EntryDate={Today}&ClinicCode=C02&DoctorCode=7002"));
+            Assert.Equal("1", (string)Doctor($"CloseVisit?PatientCode=70001&EntryDate={Today}&ClinicCode=C03&DoctorCode=7002"));
             Assert.False(Waiting());
-            Doctor($"CloseVisit?PatientCode=70001&EntryDate={Today}&ClinicCode=C02&DoctorCode=7002&CloseVisit=false");
+            Doctor($"CloseVisit?PatientCode=70001&EntryDate={Today}&ClinicCode=C03&DoctorCode=7002&CloseVisit=false");
             Assert.True(Waiting());
         }
 
@@ -72,8 +72,8 @@ namespace MitaRen.Tests
         public void GetAllPatientVisitsFiltersByVisitAndState()
         {
             long visit = Visit();
-            Assert.Equal(visit, (long)Doctor($"GetAllPatientVisits?Patient_Code=70002&Fk_Branch_ID=1&Fk_Org_ID=1&Diag_Header_Code={visit}")["PatientAllVisit"].Single()["Diag_HD_Code"]);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send($"api/Doctor/GetAllPatientVisits?Patient_Code=70002&Fk_Branch_ID=1&Fk_Org_ID=1&Diag_Header_Code={visit}&PAT_FILE_CLOSED=true").Item1);
+            Assert.Equal(visit, (long)Doctor($"GetAllPatientVisits?Patient_Code=70002&Fk_Branch_ID=2&Fk_Org_ID=1&Diag_Header_Code={visit}")["PatientAllVisit"].Single()["Diag_HD_Code"]);
+            Assert.Equal(HttpStatusCode.InternalServerError, Send($"api/Doctor/GetAllPatientVisits?Patient_Code=70002&Fk_Branch_ID=2&Fk_Org_ID=1&Diag_Header_Code={visit}&PAT_FILE_CLOSED=true").Item1);
         }
 
         [Fact]
@@ -166,8 +166,8 @@ namespace MitaRen.Tests
         [Fact]
         public void GetDoctorAssginedServicesListsTheDoctorsServices()
         {
-            var list = JArray.Parse((string)Doctor("GetDoctorAssginedServices?BranchId=1&DoctorCode=7001&ClinicCode=C01")["DoctorAssginedServices"]);
-            Assert.Equal(new[] { "L001", "R001", "S001" }, list.Select(s => (string)s["service_Code"]));
+            var list = JArray.Parse((string)Doctor("GetDoctorAssginedServices?BranchId=2&DoctorCode=7001&ClinicCode=C03")["DoctorAssginedServices"]);
+            Assert.Equal(new[] { "L001", "R001", "S003" }, list.Select(s => (string)s["service_Code"]));
         }
 
         [Fact]
@@ -185,9 +185,9 @@ namespace MitaRen.Tests
         {
             long visit = Visit();
             object Line(string code, string type, decimal amount, bool cash, bool need) => new { Entry_Date = Today, Entry_Time = "10:10:00", ServiceType_Code = type,
-                Patient_Code = "70002", ClinicDept_Code = "C01", ServiceCode = code, ServiceAmount = amount.ToString(), Quantity = "1", DiscountAmount = "0",
+                Patient_Code = "70002", ClinicDept_Code = "C03", ServiceCode = code, ServiceAmount = amount.ToString(), Quantity = "1", DiscountAmount = "0",
                 NetAmount = amount.ToString(), IsCash = cash, IsNotCovered = false, Fk_Diag_HD_Code = visit.ToString(), NeedApproval = need, ServiceCovered = !cash, ServiceNameEn = code };
-            var request = new { DiagHeaderCode = visit, FileType = "2", Usr_ID = 1, DoctorCode = "7001", Usr_User_Name = "dr.7001", FK_BranchID = 1, InsCompanyCode = "INS1", Fk_Pat_ID = 2,
+            var request = new { DiagHeaderCode = visit, FileType = "2", Usr_ID = 1, DoctorCode = "7001", Usr_User_Name = "dr.7001", FK_BranchID = 2, InsCompanyCode = "INS1", Fk_Pat_ID = 2,
                 Services = new[] { Line("L001", "3", 80, false, false), Line("R001", "4", 120, false, true), Line("S001", "1", 200, true, false) } };
             decimal before = Balance();
             Assert.Equal("OK", (string)api.Post("api/Doctor/AddServicesWithDiagnosisDetail", request)["Result"]);
@@ -209,8 +209,8 @@ namespace MitaRen.Tests
         [Fact]
         public void GetTestAnalysisFiltersByVisitDate()
         {
-            Assert.Equal(2, ((JArray)Doctor("GetTestAnalysis?patientCode=70001&branchId=1&VisitDate=2024-05-10")["TestAnalysisInfo"]).Count);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send("api/Doctor/GetTestAnalysis?patientCode=70001&branchId=1&VisitDate=2024-05-11").Item1);
+            Assert.Equal(2, ((JArray)Doctor("GetTestAnalysis?patientCode=70001&branchId=2&VisitDate=2024-05-10")["TestAnalysisInfo"]).Count);
+            Assert.Equal(HttpStatusCode.InternalServerError, Send("api/Doctor/GetTestAnalysis?patientCode=70001&branchId=2&VisitDate=2024-05-11").Item1);
         }
 
         [Fact]
@@ -236,7 +236,7 @@ namespace MitaRen.Tests
         {
             long visit = Visit();
             api.Post(AddService(visit, "S004", "1", 220, true, false), new { });
-            var lines = (JArray)Doctor($"GetPatientAccountStatementReport?Patient_Code=70002&Fk_Branch_ID=1&Fk_Org_ID=1&FromDate={Today}&ToDate={Today}&DoctorCode=7001&AddTreatmentPlan=false")["PatientAccountStatement"];
+            var lines = (JArray)Doctor($"GetPatientAccountStatementReport?Patient_Code=70002&Fk_Branch_ID=2&Fk_Org_ID=1&FromDate={Today}&ToDate={Today}&DoctorCode=7001&AddTreatmentPlan=false")["PatientAccountStatement"];
             Assert.Contains(lines, l => (string)l["Service_Code"] == "S004" && (decimal)l["Debit"] == 220);
         }
 
@@ -244,7 +244,7 @@ namespace MitaRen.Tests
         [Fact]
         public void AddNewSickLeaveDoctorGivesANewNumberAndNeedsThePatient()
         {
-            object Leave(string patient) => new { PatientCode = patient, EntryDate = Today, DoctorCode = "7001", FK_BranchID = 1, DateHijri = "1448/06/24", SickLeaveDaysNumber = 3,
+            object Leave(string patient) => new { PatientCode = patient, EntryDate = Today, DoctorCode = "7001", FK_BranchID = 2, DateHijri = "1448/06/24", SickLeaveDaysNumber = 3,
                 EndDateHijri = "1448/06/27", BranchName = "Riyadh", Usr_User_Name = "dr.7001", StartGeoDate = Today, EndGeoDate = Today, Usr_ID = 1, Fk_Pat_ID = 2 };
             long first = long.Parse((string)api.Post("api/Doctor/AddNewSickLeaveDoctor", Leave("70002"))["Data"]);
             long second = long.Parse((string)api.Post("api/Doctor/AddNewSickLeaveDoctor", Leave("70002"))["Data"]);

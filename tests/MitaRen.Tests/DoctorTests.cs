@@ -32,16 +32,16 @@ namespace MitaRen.Tests
         {
             var day = DateTime.Today.AddDays(offset);
             var rows = api.Post("api/Doctor/InsertDoctorWorkDays", new { StartDate = Day(offset), EndDate = Day(offset), WorkDays = ((int)day.DayOfWeek).ToString(),
-                FK_Doctor_ID = "7001", DoctorName = "Dr. Fahd", ClinicCode = "C01", ClinicName = "Internal", BranchId = 1, IsException = false })["Data"];
+                FK_Doctor_ID = "7001", DoctorName = "Dr. Fahd", ClinicCode = "C03", ClinicName = "Dental", BranchId = 2, IsException = false })["Data"];
             long id = (long)rows[0]["DWD_ID"];
             var saved = api.PostJson("api/Doctor/InsertDoctorSchedule", new { WDCode = (int)day.DayOfWeek, FirstShiftTimeFrom = "09:00", FirstShiftTimeTo = "12:00",
-                ShiftDuration = 30, DoctorWDId = id, Fk_Branch_ID = 1, OverBooking = false, MaxBookingUse = 1 });
+                ShiftDuration = 30, DoctorWDId = id, Fk_Branch_ID = 2, OverBooking = false, MaxBookingUse = 1 });
             Assert.Equal(HttpStatusCode.OK, saved.StatusCode);
             return id;
         }
 
         /// <summary>Books doctor 7001 for patient 70001 on Day(offset) at slot "HH:mm-HH:mm" through the chat-bot route; returns the new id (0: refused).</summary>
-        internal static long Book(ApiFixture api, int offset, string slot, string doctor = "7001", int branch = 1)
+        internal static long Book(ApiFixture api, int offset, string slot, string doctor = "7001", int branch = 2)
         {
             return (long)api.Post("api/Doctor/createapp", new { app_id = Day(offset), slot_id = slot, pat_code = "70001", pat_nameAr = "سالم", identity_no = "1070000001",
                 mobile_no = "0557000001", pat_age = "30", dr_code = doctor, BranchId = branch, dr_codeText = "د. فهد", codeText_dr = " Dr. Fahd", app_idText = Day(offset), slot_idText = slot })["Id"];
@@ -62,10 +62,10 @@ namespace MitaRen.Tests
         [Fact]
         public void GetDoctorsWithUseLocationKeepsOnlyTheDoctorsWithinTheDistance()
         {
-            var near = ((JArray)Doctor("GetDoctors?Branch_ID=1&Lat=24.70&Long=46.67&DistanceKilos=10&UseLocation=true")).Select(d => (string)d["DoctorCode"]).ToList();
+            var near = ((JArray)Doctor("GetDoctors?Branch_ID=2&Lat=21.50&Long=39.20&DistanceKilos=10&UseLocation=true")).Select(d => (string)d["DoctorCode"]).ToList();
             Assert.Contains("7001", near);
             Assert.DoesNotContain("7002", near);                      // about 22 km away
-            var all = ((JArray)Doctor("GetDoctors?Branch_ID=1&Lat=24.70&Long=46.67&DistanceKilos=10")).Select(d => (string)d["DoctorCode"]).ToList();
+            var all = ((JArray)Doctor("GetDoctors?Branch_ID=2&Lat=21.50&Long=39.20&DistanceKilos=10")).Select(d => (string)d["DoctorCode"]).ToList();
             Assert.Contains("7002", all);
             Assert.Equal("7001", all[0]);                               // nearest first
         }
@@ -74,14 +74,14 @@ namespace MitaRen.Tests
         public void GetDoctorsBySpecListsTheDoctorsOfTheSpeciality()
         {
             var rows = (JArray)Doctor("GetDoctorsBySpec?DoctorSpeciality=3")["result"];
-            Assert.Contains(rows, d => (string)d["DoctorCode"] == "7003");
+            Assert.Contains(rows, d => (string)d["DoctorCode"] == "7001");
             Assert.All(rows, d => Assert.Equal("3", (string)d["DoctorCategory"]));
         }
 
         [Fact]
         public void GetDoctorsByPriceHighFirst()
         {
-            var prices = ((JArray)Doctor("GetDoctorsByPrice?DoctorSpeciality=&ClinicDept_Code=null&Branch_ID=1&Org_ID=1&Doctor_Code=&HighPrice=true"))
+            var prices = ((JArray)Doctor("GetDoctorsByPrice?DoctorSpeciality=&ClinicDept_Code=null&Branch_ID=2&Org_ID=1&Doctor_Code=&HighPrice=true"))
                 .Select(d => (decimal)d["Doctor_Price"]).ToList();
             Assert.True(prices.Count > 1);
             Assert.Equal(prices.OrderByDescending(p => p), prices);
@@ -90,7 +90,7 @@ namespace MitaRen.Tests
         [Fact]
         public void GetDoctorsByRateLowFirst()
         {
-            var rates = ((JArray)Doctor("GetDoctorsByRate?DoctorSpeciality=&ClinicDept_Code=&Branch_ID=1&Org_ID=0&Doctor_Code=&HighRate=false"))
+            var rates = ((JArray)Doctor("GetDoctorsByRate?DoctorSpeciality=&ClinicDept_Code=&Branch_ID=2&Org_ID=0&Doctor_Code=&HighRate=false"))
                 .Select(d => (decimal)d["Doctor_Rate"]).ToList();
             Assert.True(rates.Count > 1);
             Assert.Equal(rates.OrderBy(p => p), rates);
@@ -99,11 +99,11 @@ namespace MitaRen.Tests
         [Fact]
         public void DoctorLocationUpdateKeepsTheCoordinateNotSent()
         {
-            var (status, _) = Send(api, "api/Doctor/Doctor_Location_Update", new { DoctorCode = "7003", Long = 0, Lat = 21.6, IsAvialable = true });
+            var (status, _) = Send(api, "api/Doctor/Doctor_Location_Update", new { DoctorCode = "7003", Long = 0, Lat = 26.5, IsAvialable = true });
             Assert.Equal(HttpStatusCode.OK, status);
             var loc = Doctor("GetDoctorsLocation?DoctorCode=7003")["result"][0];
-            Assert.Equal(21.6m, (decimal)loc["Lat"]);
-            Assert.Equal(39.2m, (decimal)loc["Long"]);
+            Assert.Equal(26.5m, (decimal)loc["Lat"]);
+            Assert.Equal(50.09m, (decimal)loc["Long"]);
             Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/Doctor_Location_Update", new { DoctorCode = "0000", Long = 1, Lat = 1, IsAvialable = true }).Item1);
         }
 
@@ -125,7 +125,7 @@ namespace MitaRen.Tests
         [Fact]
         public void GetDoctorDetailsByCodeReadsTheAlternativeCodeWhenAsked()
         {
-            Assert.Equal("7001", (string)Doctor("GetDoctorDetailsByCode?DoctorCode=A7001&BranchId=1&UseDoctorAlternativeCode=true")["data"][0]["DoctorCode"]);
+            Assert.Equal("7001", (string)Doctor("GetDoctorDetailsByCode?DoctorCode=A7001&BranchId=2&UseDoctorAlternativeCode=true")["data"][0]["DoctorCode"]);
             Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/GetDoctorDetailsByCode?DoctorCode=7003&BranchId=1").Item1);   // other branch
         }
 
@@ -203,9 +203,9 @@ namespace MitaRen.Tests
         [Fact]
         public void InsertDoctorWorkDaysMakesOneRowPerDayAndRefusesAReversedPeriod()
         {
-            var rows = (JArray)api.Post("api/Doctor/InsertDoctorWorkDays", new { StartDate = Day(200), EndDate = Day(230), WorkDays = "1,3", FK_Doctor_ID = "7002", BranchId = 1, ClinicCode = "C02" })["Data"];
+            var rows = (JArray)api.Post("api/Doctor/InsertDoctorWorkDays", new { StartDate = Day(200), EndDate = Day(230), WorkDays = "1,3", FK_Doctor_ID = "7001", BranchId = 2, ClinicCode = "C03" })["Data"];
             Assert.Equal(new[] { 1, 3 }, rows.Select(r => (int)r["Day_No"]));
-            Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/InsertDoctorWorkDays", new { StartDate = Day(230), EndDate = Day(200), WorkDays = "1", FK_Doctor_ID = "7002" }).Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/InsertDoctorWorkDays", new { StartDate = Day(230), EndDate = Day(200), WorkDays = "1", FK_Doctor_ID = "7001" }).Item1);
         }
 
         [Fact]
@@ -213,7 +213,7 @@ namespace MitaRen.Tests
         {
             long id = WorkDay(33);
             int day = (int)DateTime.Today.AddDays(33).DayOfWeek;
-            var (status, _) = Send(api, "api/Doctor/InsertDoctorSchedule", new { WDCode = day, FirstShiftTimeFrom = "12:00", FirstShiftTimeTo = "09:00", DoctorWDId = id, Fk_Branch_ID = 1 });
+            var (status, _) = Send(api, "api/Doctor/InsertDoctorSchedule", new { WDCode = day, FirstShiftTimeFrom = "12:00", FirstShiftTimeTo = "09:00", DoctorWDId = id, Fk_Branch_ID = 2 });
             Assert.Equal(HttpStatusCode.Conflict, status);
             Assert.Equal(HttpStatusCode.Conflict, Send(api, "api/Doctor/InsertDoctorSchedule", new { WDCode = (day + 1) % 7, FirstShiftTimeFrom = "09:00", FirstShiftTimeTo = "10:00", DoctorWDId = id }).Item1);
         }
@@ -224,7 +224,7 @@ namespace MitaRen.Tests
             WorkDay(34);
             var dates = ((JArray)Doctor($"GetDoctorAvailbleWorkDays?DoctorCode=7001&FromDate={Day(34)}&ToDate={Day(34)}")["DoctorAvailbleWorkDays"]).Select(d => (DateTime)d["Work_Date"]);
             Assert.Equal(new[] { DateTime.Today.AddDays(34) }, dates);
-            api.Post("api/Doctor/InsertDoctorWorkDays", new { StartDate = Day(34), EndDate = Day(34), WorkDays = ((int)DateTime.Today.AddDays(34).DayOfWeek).ToString(), FK_Doctor_ID = "7001", BranchId = 1, IsException = true });
+            api.Post("api/Doctor/InsertDoctorWorkDays", new { StartDate = Day(34), EndDate = Day(34), WorkDays = ((int)DateTime.Today.AddDays(34).DayOfWeek).ToString(), FK_Doctor_ID = "7001", BranchId = 2, IsException = true });
             Assert.Equal(HttpStatusCode.InternalServerError, Send(api, $"api/Doctor/GetDoctorAvailbleWorkDays?DoctorCode=7001&FromDate={Day(34)}&ToDate={Day(34)}").Item1);
         }
 
@@ -232,7 +232,7 @@ namespace MitaRen.Tests
         public void GetDoctorShiftsByClinicDateGivesTheShiftOfTheDay()
         {
             WorkDay(35);
-            var shift = Doctor($"GetDoctorShiftsBy_Clinic_Date?Day={(int)DateTime.Today.AddDays(35).DayOfWeek}&Date={Day(35)}&branchID=1&Doctor_ID=7001&ClinicDept_Code=C01")["Shifts"][0];
+            var shift = Doctor($"GetDoctorShiftsBy_Clinic_Date?Day={(int)DateTime.Today.AddDays(35).DayOfWeek}&Date={Day(35)}&branchID=2&Doctor_ID=7001&ClinicDept_Code=C03")["Shifts"][0];
             Assert.Equal("09:00:00", (string)shift["DS_FirstShift_TimeFrom"]);
             Assert.Equal("12:00:00", (string)shift["DS_FirstShift_TimeTo"]);
         }
@@ -243,7 +243,7 @@ namespace MitaRen.Tests
         {
             WorkDay(40);
             Assert.NotEqual(0, Book(api, 40, "09:30-10:00"));
-            var days = (JArray)Doctor($"GetDoctorAppointments?StartDate={Day(40)}&DoctorCode=7001&Fk_Branch_ID=1")["result"];
+            var days = (JArray)Doctor($"GetDoctorAppointments?StartDate={Day(40)}&DoctorCode=7001&Fk_Branch_ID=2")["result"];
             var day = days.Single(d => (string)d["Date"] == Day(40));
             var slots = day["DoctorAppointments"];
             Assert.Equal(new[] { "09:00-09:30", "09:30-10:00", "10:00-10:30", "10:30-11:00", "11:00-11:30", "11:30-12:00" }, slots.Select(s => (string)s["Appo_Period"]));
@@ -254,7 +254,7 @@ namespace MitaRen.Tests
         public void BindAppointmentsGivesTheWholeGridWithTheShiftMarked()
         {
             WorkDay(41);
-            var grid = (JArray)Doctor($"BindAppointments?SatrtTime={Day(41)}T08:00:00&EndTime={Day(41)}&Duration=60&DoctorCode=7001&BranchId=1&Date={Day(41)}&orgId=1")["Taskresult"]["Response"];
+            var grid = (JArray)Doctor($"BindAppointments?SatrtTime={Day(41)}T08:00:00&EndTime={Day(41)}&Duration=60&DoctorCode=7001&BranchId=2&Date={Day(41)}&orgId=1")["Taskresult"]["Response"];
             Assert.Equal(16, grid.Count);                                             // 08:00 .. 23:00
             Assert.Equal(new[] { "09:00-10:00", "10:00-11:00", "11:00-12:00" }, grid.Where(s => (bool)s["ISDr_Shift"]).Select(s => (string)s["Appo_Period"]));
         }
@@ -264,7 +264,7 @@ namespace MitaRen.Tests
         {
             long id = Book(api, 50, "10:00-10:30");
             string Check(string from, string to, long appo) =>
-                Doctor($"CheckIfAppointmentAvailable?AppoStart={AmPm(50, from)}&AppoEnd={AmPm(50, to)}&BrnachId=1&AppoId={appo}&DoctorCode=7001&ClinicCode=C01")["Taskresult"]["Response"][0].First.First.ToString();
+                Doctor($"CheckIfAppointmentAvailable?AppoStart={AmPm(50, from)}&AppoEnd={AmPm(50, to)}&BrnachId=2&AppoId={appo}&DoctorCode=7001&ClinicCode=C03")["Taskresult"]["Response"][0].First.First.ToString();
             Assert.Equal("1", Check("10:15", "10:45", 0));
             Assert.Equal("0", Check("10:30", "11:00", 0));                             // touching, not overlapping
             Assert.Equal("0", Check("10:00", "10:30", id));                            // the appointment itself
@@ -276,7 +276,7 @@ namespace MitaRen.Tests
             long id = Book(api, 51, "11:00-11:30");
             Assert.NotEqual(0, id);
             Assert.Equal(0, Book(api, 51, "11:15-11:45"));
-            var mine = ((JArray)Doctor("AppointmentSearchByDoctor?DoctorCode=7001&Branch_ID=1")["Taskresult"]["Response"])
+            var mine = ((JArray)Doctor("AppointmentSearchByDoctor?DoctorCode=7001&Branch_ID=2")["Taskresult"]["Response"])
                 .Where(a => ((DateTime)a["Appo_Start"]).Date == DateTime.Today.AddDays(51)).ToList();
             Assert.Equal(id, (long)Assert.Single(mine)["Appo_ID"]);
             Assert.Equal(DateTime.Today.AddDays(51).AddHours(11), (DateTime)mine[0]["Appo_Start"]);
@@ -295,29 +295,29 @@ namespace MitaRen.Tests
         [Fact]
         public void CreateZeroAppBillsAnAppointmentOnceAndOpensItsVisit()
         {
-            long id = Book(api, 60, "09:00-09:30", "7003", 2);
-            var ok = api.Post("api/Doctor/createZeroApp", new { pat_code = "70001", BranchId = 2, OrgId = 1, app_id = id.ToString(), User_Id = "1", ClinicDept_Code = "C03" });
+            long id = Book(api, 60, "09:00-09:30", "7003", 3);
+            var ok = api.Post("api/Doctor/createZeroApp", new { pat_code = "70001", BranchId = 3, OrgId = 2, app_id = id.ToString(), User_Id = "1", ClinicDept_Code = "C04" });
             Assert.Equal("The bill has been successfully booked", (string)ok["Message"]);
-            api.Post("api/Doctor/createZeroApp", new { pat_code = "70001", BranchId = 2, OrgId = 1, app_id = id.ToString(), User_Id = "1", ClinicDept_Code = "C03" });
-            var visits = ((JArray)Doctor("GetPatientWaitingList?DoctorCode=7003&Fk_Org_ID=1&Fk_Branch_ID=2")["DoctorWaitingList"]).Where(v => (long?)v["Fk_Appo_ID"] == id);
+            api.Post("api/Doctor/createZeroApp", new { pat_code = "70001", BranchId = 3, OrgId = 2, app_id = id.ToString(), User_Id = "1", ClinicDept_Code = "C04" });
+            var visits = ((JArray)Doctor("GetPatientWaitingList?DoctorCode=7003&Fk_Org_ID=2&Fk_Branch_ID=3")["DoctorWaitingList"]).Where(v => (long?)v["Fk_Appo_ID"] == id);
             Assert.Single(visits);
-            Assert.Equal("failed to book bill", (string)api.Post("api/Doctor/createZeroApp", new { pat_code = "70001", BranchId = 2, OrgId = 1, app_id = "999999", User_Id = "1" })["Message"]);
+            Assert.Equal("failed to book bill", (string)api.Post("api/Doctor/createZeroApp", new { pat_code = "70001", BranchId = 3, OrgId = 2, app_id = "999999", User_Id = "1" })["Message"]);
         }
 
         [Fact]
         public void AddNewBillByAppoIdBillsAKnownPatientOnly()
         {
-            var bill = api.Post("api/Doctor/AddNewBillByAppoID", new { pat_code = "70002", BranchId = 2, OrgId = 1, User_Id = "1", ClinicDept_Code = "C03", dr_code = "7003" });
+            var bill = api.Post("api/Doctor/AddNewBillByAppoID", new { pat_code = "70002", BranchId = 3, OrgId = 2, User_Id = "1", ClinicDept_Code = "C04", dr_code = "7003" });
             Assert.Equal("70002", (string)bill["Data"][0]["Patient_Code"]);
             Assert.True((decimal)bill["Data"][0]["Diag_HD_Code"] > 0);
-            Assert.Equal("failed to book bill", (string)api.Post("api/Doctor/AddNewBillByAppoID", new { pat_code = "", BranchId = 2, OrgId = 1, User_Id = "1", dr_code = "7003" })["Message"]);
+            Assert.Equal("failed to book bill", (string)api.Post("api/Doctor/AddNewBillByAppoID", new { pat_code = "", BranchId = 3, OrgId = 2, User_Id = "1", dr_code = "7003" })["Message"]);
         }
 
         [Fact]
         public void CreateFullCycleOfCloseAppClosesTheVisitAndCancelsTheAppointment()
         {
-            long id = Book(api, 61, "09:00-09:30", "7003", 2);
-            var body = new { pat_code = "70001", BranchId = 2, OrgId = 1, app_id = id.ToString(), User_Id = "1", ClinicDept_Code = "C03", UserName = "dr.7001" };
+            long id = Book(api, 61, "09:00-09:30", "7003", 3);
+            var body = new { pat_code = "70001", BranchId = 3, OrgId = 2, app_id = id.ToString(), User_Id = "1", ClinicDept_Code = "C04", UserName = "dr.7001" };
             var closed = (JArray)api.Post("api/Doctor/createFullCycleOfCloseApp", body);
             Assert.True((bool)closed[0]["PAT_FILE_CLOSED"]);
             Assert.DoesNotContain((JArray)Doctor("AppointmentSearch?PatientCode=70001")["Taskresult"]["Response"], a => (long)a["Appo_ID"] == id);
