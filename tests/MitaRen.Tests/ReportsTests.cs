@@ -42,7 +42,9 @@ namespace MitaRen.Tests
         [Fact]
         public void LabResultPrintShowsEveryTestOfThePatientAndNoOther()
         {
-            var text = PdfText(Report("Report_LabResultPrint?Lab_No=&LabPatient=R0001&Labtype=&IS_EngLang=true&branch=1&Diag_Header_Code=&Lab_RequestNo=&Lab_GroupCode=&AllinBill_No=false&ForPrint="));
+            var report = Report("Report_LabResultPrint?Lab_No=&LabPatient=R0001&Labtype=&IS_EngLang=true&branch=1&Diag_Header_Code=&Lab_RequestNo=&Lab_GroupCode=&AllinBill_No=false&ForPrint=");
+            Assert.EndsWith("/LabResultLayout1_R0001_01-01-0001.pdf", (string)report["Url"]);
+            var text = PdfText(report);
             Assert.Contains("Lab_TestName: Complete blood count Lab_TestResult: 13.5", text);
             Assert.Contains("Lab_TestName: Fasting blood sugar Lab_TestResult: 162", text);
             Assert.Contains("LabPatientName: Salem Abdullah", text);

@@ -1,5 +1,6 @@
 -- Report patients R0001 (two visits' worth of results), R0002 (one lab test) and R0003 (no visit), their visits, services,
--- medicines, lab and radiology results and chronic diseases; the branch's FTP settings pointing at the local FTP server.
+-- medicines, lab and radiology results and chronic diseases; branch 1's lab result layouts; the branch's FTP settings pointing
+-- at the local FTP server.
 INSERT INTO MstPatient (Patient_Code, Patient_Name_Ar, Patient_Name_En, Fk_Company_ID, Fk_Branch_ID, Sex, Patient_Mobile) VALUES ('R0001', 'سالم عبدالله', 'Salem Abdullah', 1, 1, 'M', '0502000001');
 INSERT INTO MstPatient (Patient_Code, Patient_Name_Ar, Patient_Name_En, Fk_Company_ID, Fk_Branch_ID, Sex, Patient_Mobile) VALUES ('R0002', 'نورة فهد', 'Noura Fahad', 1, 1, 'F', '0502000002');
 INSERT INTO MstPatient (Patient_Code, Patient_Name_Ar, Patient_Name_En, Fk_Company_ID, Fk_Branch_ID, Sex, Patient_Mobile) VALUES ('R0003', 'ماجد سعد', 'Majed Saad', 1, 1, 'M', '0502000003');
@@ -30,6 +31,12 @@ INSERT INTO TrnRadiologyResult (Patient_Code, Fk_Diag_HD_Code, Fk_Branch_ID, Ser
 
 INSERT INTO PatientChronicDisease (Patient_Code, Disease_Code, Disease_Name_Ar, Disease_Name_En, Start_Date) VALUES ('R0001', 'E11', 'السكري النوع الثاني', 'Type 2 diabetes', '2019-05-01');
 INSERT INTO PatientChronicDisease (Patient_Code, Disease_Code, Disease_Name_Ar, Disease_Name_En, Start_Date) VALUES ('R0001', 'I10', 'ارتفاع ضغط الدم', 'Hypertension', '2021-01-15');
+
+INSERT INTO Configuration (Con_Name, Con_Value, Con_Status, Fk_Branch_ID, Fk_Org_ID) VALUES ('LabResultLayout1stType', 'LabResultLayout1', 1, 1, 1);
+INSERT INTO Configuration (Con_Name, Con_Value, Con_Status, Fk_Branch_ID, Fk_Org_ID) VALUES ('LabResultLayout2ndType', 'LabResultLayout2', 1, 1, 1);
+INSERT INTO Configuration (Con_Name, Con_Value, Con_Status, Fk_Branch_ID, Fk_Org_ID) VALUES ('LabResultLayout3rdType', 'LabResultLayout3', 1, 1, 1);
+INSERT INTO Configuration (Con_Name, Con_Value, Con_Status, Fk_Branch_ID, Fk_Org_ID) VALUES ('LabResultLayout4thType', 'LabResultLayout4', 1, 1, 1);
+INSERT INTO Configuration (Con_Name, Con_Value, Con_Status, Fk_Branch_ID, Fk_Org_ID) VALUES ('LabResultLayout5thType', 'LabResultLayout5', 1, 1, 1);
 
 INSERT INTO FTP_Branch_Config (CONFIG_ID, CONFIG_NAME, CONFIG_VALUE) VALUES (1, 'Branch_ID', '1');
 INSERT INTO FTP_Branch_Config (CONFIG_ID, CONFIG_NAME, CONFIG_VALUE) VALUES (2, 'Branch_Name', 'Riyadh Branch');

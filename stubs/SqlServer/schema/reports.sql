@@ -150,6 +150,15 @@ CREATE TABLE IF NOT EXISTS PatientFile (
     ServiceCode NVARCHAR(20),
     Fk_Pat_ID DECIMAL(18,0)
 );
+-- branch settings: the lab result layouts (LabResultLayout1stType .. 5thType)
+CREATE TABLE IF NOT EXISTS Configuration (
+    Con_ID INTEGER PRIMARY KEY,
+    Con_Name NVARCHAR(100),
+    Con_Value NVARCHAR(500),
+    Con_Status BIT,
+    Fk_Branch_ID BIGINT,
+    Fk_Org_ID BIGINT
+);
 -- the branch's settings read by position: rows 8, 9 and 10 are the FTP server's address, user and password
 CREATE TABLE IF NOT EXISTS FTP_Branch_Config (
     CONFIG_ID INTEGER PRIMARY KEY,
