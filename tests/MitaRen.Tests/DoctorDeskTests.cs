@@ -171,6 +171,14 @@ namespace MitaRen.Tests
         }
 
         [Fact]
+        public void BalanceOfEachBranchOfTheOrganisation()
+        {
+            var rows = JArray.Parse((string)Doctor("GetPatientBalanceAllBranches?Org_ID=1&PatientCode=70002&DoctorCode=7001&PlanDoctorCode=7001")["data"]);
+            Assert.Equal(new[] { 1, 2 }, rows.Select(r => (int)r["branch_ID"]));
+            Assert.Equal(Balance(), (decimal)rows[1]["balance"]);
+        }
+
+        [Fact]
         public void AddServicesSavesOrdersAndOtherServices()
         {
             long visit = Visit();

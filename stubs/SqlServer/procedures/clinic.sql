@@ -7,7 +7,7 @@ GO
 
 CREATE PROCEDURE dbo.Usp_GetOrganizationBranches
 AS
-SELECT Branch_ID, Fk_Org_ID AS Org_ID, Branch_Name_Ar, Branch_Name_En, Branch_Status, Branch_Address
+SELECT Branch_ID, Fk_Org_ID AS Org_ID, Branch_Name_En AS Branch_Name, Branch_Name_Ar, Branch_Name_En, Branch_Status, Branch_Address
 FROM MstBranch
 WHERE (@Org_ID IS NULL OR Fk_Org_ID = @Org_ID) AND (@Branch_Status IS NULL OR Branch_Status = @Branch_Status)
 ORDER BY Branch_ID;
@@ -119,6 +119,7 @@ AS
 SELECT Service_Code, Service_Name_Ar, Service_Name_En, Service_Type, Service_Price, ClinicDept_Code
 FROM MstService
 WHERE Service_Status = 1 AND (@BranchId IS NULL OR Fk_Branch_ID = @BranchId)
+  AND (@ClinicDept_Code IS NULL OR ClinicDept_Code = @ClinicDept_Code)
 ORDER BY Service_Code;
 GO
 
