@@ -120,6 +120,18 @@ namespace MitaRen.Tests
         }
 
         [Fact]
+        public void AppointmentsOfABranchAndPatientsOfADoctorFollowBookings()
+        {
+            int Count(string path) => api.Client.GetAsync(path).Result.IsSuccessStatusCode ? (int)api.Get(path)["Count"] : 0;
+            int visits = Count("api/Clinic/GetDoctorCountOfPatients?orgID=1&DoctorCode=7001") == 0 ? 0
+                : (int)api.Get("api/Clinic/GetDoctorCountOfPatients?orgID=1&DoctorCode=7001")["Data"].Single(r => (string)r["Patient_Code"] == "70001")["Visits"];
+            int booked = Count("api/Clinic/Appointment_Search?branchID=2");
+            Assert.NotEqual(0, DoctorTests.Book(api, 70, "08:00-08:30"));
+            Assert.Equal(booked + 1, Count("api/Clinic/Appointment_Search?branchID=2"));
+            Assert.Equal(visits + 1, (int)api.Get("api/Clinic/GetDoctorCountOfPatients?orgID=1&DoctorCode=7001")["Data"].Single(r => (string)r["Patient_Code"] == "70001")["Visits"]);
+        }
+
+        [Fact]
         public void ComplaintIsInsertedAndListedAndAnEmptyOneRefused()
         {
             var complaint = new { ClientID = "CMP1", Request_Date = "2026-12-01", Request_Subject = "Waiting", Request_body = "Too long", Fk_RequestType_ID = 1, Fk_Branch_ID = 1, Fk_Org_ID = 1 };
