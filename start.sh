@@ -25,7 +25,7 @@ stop() {
 
 if [ "$1" = "stop" ]; then stop; exit 0; fi
 stop
-mkdir -p "$RUN" "$RUN/ftp" "$RUN/mail"
+mkdir -p "$RUN" "$RUN/ftp/Uploaded_Files/Patient" "$RUN/ftp/Uploaded_Files/Doctor" "$RUN/mail"
 [ "$1" = "--reset" ] && rm -f "$RUN/clinic.db"
 
 setsid /usr/bin/python3 stubs/SqlServer/server.py --port 14330 --db "$RUN/clinic.db" > "$RUN/sqlserver.log" 2>&1 < /dev/null &
