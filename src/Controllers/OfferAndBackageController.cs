@@ -34,7 +34,7 @@ namespace MitaRen.Controllers
                 ParameterName = "@Status",
                 Value = true
             });
-            if (!String.IsNullOrEmpty(model.DateTo))
+            if (!String.IsNullOrEmpty(model.DateFrom))
             {
                 parameters.Add(new SqlParameter
                 {
@@ -42,7 +42,7 @@ namespace MitaRen.Controllers
                     Value = model.DateFrom
                 });
             }
-            if (!String.IsNullOrEmpty(model.DateFrom))
+            if (!String.IsNullOrEmpty(model.DateTo))
             {
                 parameters.Add(new SqlParameter
                 {
@@ -484,10 +484,11 @@ namespace MitaRen.Controllers
             if (DeviceId != null && DeviceId.Rows.Count > 0)
             {
                 for (int i = 0; i < OffersHeader.Rows.Count; i++)
+                for (int j = 0; j < DeviceId.Rows.Count; j++)
                 {
                     MobileNotifications MobileNotifications = new MobileNotifications();
-                    MobileNotifications.DeviceID = DeviceId.Rows[i]["DeviceID"].ToString();
-                    MobileNotifications.Body = model.DateTo + "     الى الفترة  " + model.DateFrom.ToString() + " فى الفترة من  تم اضافة الباقات ";
+                    MobileNotifications.DeviceID = DeviceId.Rows[j]["DeviceID"].ToString();
+                    MobileNotifications.Body = model.DateTo + "     الى الفترة  " + model.DateFrom + " فى الفترة من  تم اضافة الباقات ";
                     MobileNotifications.Title = "باقات جديدة";
                     parameters.Add(new SqlParameter
                     {
@@ -507,7 +508,7 @@ namespace MitaRen.Controllers
                     int MobileNotificationsInsert = dal.ExecuteNonQueryStoredProcedure("[Mob].[USP_MobileNotifications_Insert]", parameters.ToArray());
                     NotificationResult = Shared.SendPushNotification(MobileNotifications.Title, MobileNotifications.Body, MobileNotifications.DeviceID, new
                     {
-                        PackageID = OffersHeader.Rows[i][" MstServiceOffers.ID"],
+                        PackageID = OffersHeader.Rows[i]["ID"],
                         DateFrom = model.DateFrom,
                         DateTo = model.DateTo,
                         Type = 2

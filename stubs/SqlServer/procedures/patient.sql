@@ -108,17 +108,16 @@ GO
 
 -- packages running at some time between @FromDate and @ToDate; a page of @Fetch rows after @OffSet (@Fetch 0: all)
 CREATE PROCEDURE Mob.Usp_MstPackage_select
-RETURNS " MstServiceOffers.ID" bigint
 AS
 SET @From = CASE WHEN @FromDate LIKE '%/%/%' THEN printf('%s-%02d-%02d', substr(@FromDate, -4), substr(@FromDate, 1, instr(@FromDate, '/') - 1), substr(substr(@FromDate, instr(@FromDate, '/') + 1), 1, instr(substr(@FromDate, instr(@FromDate, '/') + 1), '/') - 1)) ELSE date(@FromDate) END;
 SET @To = CASE WHEN @ToDate LIKE '%/%/%' THEN printf('%s-%02d-%02d', substr(@ToDate, -4), substr(@ToDate, 1, instr(@ToDate, '/') - 1), substr(substr(@ToDate, instr(@ToDate, '/') + 1), 1, instr(substr(@ToDate, instr(@ToDate, '/') + 1), '/') - 1)) ELSE date(@ToDate) END;
-SELECT package_Id, package_Id AS " MstServiceOffers.ID", Package_Name_Ar, Package_Name_En, Package_Image, Package_Price, FromDate, ToDate,
+SELECT ID, Package_Name_Ar, Package_Name_En, Package_Image, Package_Price, FromDate, ToDate,
        package_status, Fk_Branch_Id, Fk_Org_ID
 FROM MstPackage
 WHERE (@package_status IS NULL OR package_status = @package_status) AND (@Org_ID IS NULL OR Fk_Org_ID = @Org_ID)
   AND (@Fk_Branch_Id IS NULL OR Fk_Branch_Id = @Fk_Branch_Id)
   AND (@From IS NULL OR ToDate >= @From) AND (@To IS NULL OR FromDate <= @To)
-ORDER BY package_Id
+ORDER BY ID
 LIMIT CASE WHEN IFNULL(@Fetch, 0) > 0 THEN @Fetch ELSE -1 END OFFSET IFNULL(@OffSet, 0);
 GO
 
@@ -126,7 +125,7 @@ CREATE PROCEDURE Mob.Usp_PacageDetails_select_ByCode
 AS
 SELECT d.ID, d.Fk_Package_ID AS package_Id, p.Package_Name_Ar, p.Package_Name_En, p.Package_Price, d.Service_Code, s.Service_Name_Ar,
        s.Service_Name_En, d.Quantity
-FROM MstPackage_Details d JOIN MstPackage p ON p.package_Id = d.Fk_Package_ID LEFT JOIN MstService s ON s.Service_Code = d.Service_Code
+FROM MstPackage_Details d JOIN MstPackage p ON p.ID = d.Fk_Package_ID LEFT JOIN MstService s ON s.Service_Code = d.Service_Code
 WHERE d.Fk_Package_ID = @package_Id
 ORDER BY d.ID;
 GO
@@ -135,7 +134,7 @@ CREATE PROCEDURE Mob.usp_GetTrnPatientPackage_ByPatient
 AS
 SELECT pp.PatientPackage_ID, pp.Patient_Code, pp.Fk_Package_ID, p.Package_Name_Ar, p.Package_Name_En, p.Package_Price, pp.Purchase_Date,
        pp.Expiry_Date
-FROM TrnPatientPackage pp JOIN MstPackage p ON p.package_Id = pp.Fk_Package_ID
+FROM TrnPatientPackage pp JOIN MstPackage p ON p.ID = pp.Fk_Package_ID
 WHERE pp.Patient_Code = @PatientID
 ORDER BY pp.Purchase_Date DESC, pp.PatientPackage_ID
 LIMIT CASE WHEN IFNULL(@Fetch, 0) > 0 THEN @Fetch ELSE -1 END OFFSET IFNULL(@OffSet, 0);

@@ -91,7 +91,7 @@ CREATE TABLE IF NOT EXISTS MstServiceOffers_Details (
     Offer_Price DECIMAL(18,2)
 );
 CREATE TABLE IF NOT EXISTS MstPackage (
-    package_Id INTEGER PRIMARY KEY,
+    ID INTEGER PRIMARY KEY,
     Package_Name_Ar NVARCHAR(200),
     Package_Name_En NVARCHAR(200),
     Package_Image NVARCHAR(500),
