@@ -41,11 +41,11 @@ AS
 INSERT INTO TrnReceiptVoucher_Header (BillDate, BillTime, Patient_Code, Patient_Type, ClinicDept_Code, DoctorCode, Total_Amount, sUserID,
     rUserID, Amount_Paid, Balance_Amount, Bill_Type, Payment_Type, Cash, ATM1, ATM2, CreditPayment_Paied, FK_Branch_Id, Bill_Passed, Details,
     Serial_No, Pat_Share, ValueAddedTax, GoverVat, VATPatient, AuthKey, Payment_Type2, Fk_Org_ID, Fk_Pat_ID, CountryCode, CountryNameEn,
-    CountryNameAr, IsFundReceipt, isFundReceiptForAll, MobTransactionType_ID, IsSettlement)
+    CountryNameAr, IsFundReceipt, isFundReceiptForAll, MobTransactionType_ID)
 VALUES (@BillDate, @BillTime, @Patient_Code, @Patient_Type, @ClinicDept_Code, @DoctorCode, @Total_Amount, @sUserID, @rUserID, @Amount_Paid,
     @Balance_Amount, @Bill_Type, @Payment_Type, @Cash, @ATM1, @ATM2, @CreditPayment_Paied, @FK_Branch_Id, @Bill_Passed, @Details, @Serial_No,
     @Pat_Share, @ValueAddedTax, @GoverVat, @VATPatient, @AuthKey, @Payment_Type2, @Fk_Org_ID, @Fk_Pat_ID, @CountryCode, @CountryNameEn,
-    @CountryNameAr, @IsFundReceipt, @isFundReceiptForAll, @MobTransactionType_ID, 1);
+    @CountryNameAr, @IsFundReceipt, @isFundReceiptForAll, @MobTransactionType_ID);
 SET @Code = (SELECT last_insert_rowid());
 UPDATE TrnReceiptVoucher_Header SET Bill_No = IFNULL(@Bill_No, 'RV' || @Code) WHERE Bill_Code = @Code;
 SELECT Bill_Code AS bill_code, Bill_No, BillDate, Patient_Code, Total_Amount, Amount_Paid, Balance_Amount
@@ -217,4 +217,15 @@ AS
 SELECT Transaction_ID, Ivp_Cart_Telr, Patient_Code, DoctorCode, FK_DoctorsSchedule_ID, Amount, FK_Org_ID, FK_Branch_ID, IsPaid, Created_at
 FROM Telr_Transaction WHERE Ivp_Cart_Telr = @Ivp_Cart_Telr
 ORDER BY Transaction_ID;
+GO
+
+-- closes (@PAT_FILE_CLOSED = 1) or reopens the patient's visits with the doctor in the clinic of the branch on that day
+-- ('yyyy-MM-dd' or 'dd/MM/yyyy')
+CREATE PROCEDURE dbo.spClosePatientFile
+AS
+SET @Day = CASE WHEN @ApptDate_STR LIKE '__/__/____%' THEN substr(@ApptDate_STR, 7, 4) || '-' || substr(@ApptDate_STR, 4, 2) || '-' || substr(@ApptDate_STR, 1, 2) ELSE date(@ApptDate_STR) END;
+UPDATE TrnDiagnosis_Header SET PAT_FILE_CLOSED = @PAT_FILE_CLOSED, UserName = IFNULL(@UserName, UserName),
+    Closed_DateTime = CASE WHEN @PAT_FILE_CLOSED = 1 THEN datetime('now', 'localtime') END
+WHERE Patient_Code = @Patient_Code AND DoctorCode = @DoctorCode AND ClinicDept_Code = @ClinicDept_Code AND Fk_Branch_ID = @FK_Branch_ID
+  AND date(Visit_Date) = @Day;
 GO
