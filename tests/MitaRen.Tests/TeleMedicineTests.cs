@@ -13,7 +13,7 @@ namespace MitaRen.Tests
 
         JToken PostQuery(string path) => JToken.Parse(api.Client.PostAsync(path, null).Result.Content.ReadAsStringAsync().Result);
 
-        static string Payment(string amount) => "api/TeleMedicine/AddTelrPayment?ivp_amount=" + amount + "&ivp_currency=SAR&bill_fname=Sami&bill_sname=Telr"
+        static string Payment(string amount, string currency = "SAR") => "api/TeleMedicine/AddTelrPayment?ivp_amount=" + amount + "&ivp_currency=" + currency + "&bill_fname=Sami&bill_sname=Telr"
             + "&bill_addr1=Street&bill_city=Riyadh&bill_country=SA&bill_email=sami@example.com&Description=Consultation&TestMode=1"
             + "&Patient_Code=TELR01&DoctorCode=D001&FK_DoctorsSchedule_ID=7&FK_Org_ID=1&FK_Branch_ID=1";
 
@@ -36,7 +36,7 @@ namespace MitaRen.Tests
         public void AddTelrPaymentRefusesWhatTheGatewayRejects()
         {
             Assert.Equal("Incorrect Data Entered", (string)PostQuery(Payment("0")));
-            Assert.Equal("Incorrect Data Entered", (string)PostQuery(Payment("abc")));
+            Assert.Equal("Incorrect Data Entered", (string)PostQuery(Payment("10", "RIYAL")));
         }
 
         [Fact]
