@@ -26,6 +26,19 @@ namespace MitaRen.Tests
         }
 
         [Fact]
+        public void OutputParametersAreWrittenBackToTheCallersObjects()
+        {
+            int Insert()
+            {
+                var output = new SqlParameter("@RSLT", SqlDbType.Int) { Direction = ParameterDirection.Output };
+                Assert.Equal(1, dal.ExecuteNonQueryStoredProcedure("[Plus].[UspAddNewMstSickLeaveDoctor]", new SqlParameter("@Patient_Code", "70001"), new SqlParameter("@Doctor_Code", "7001"), output));
+                return (int)output.Value;
+            }
+            int first = Insert();
+            Assert.Equal(first + 1, Insert());
+        }
+
+        [Fact]
         public void RowsAreMappedToObjectsByColumnName()
         {
             dal.ExecuteNonQueryStoredProcedure("Mob.Usp_ClientRequests_Insert", new SqlParameter("@ClientID", "MAP1"), new SqlParameter("@Request_Date", new System.DateTime(2026, 5, 1)),
