@@ -11,12 +11,10 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using MitaRen.Helpers;
 using System.Web;
 using System.Web.Hosting;
 using System.Web.Http;
 using System.Web.Http.Results;
-using static MitaRen.Responses.DynamicClasses;
 
 
 namespace MitaRen.Controllers
@@ -94,7 +92,7 @@ namespace MitaRen.Controllers
                 Response.AddHeader("content-length", bytes.Length.ToString());
                 Response.BinaryWrite(bytes);
             }
-            return Json(Response);
+            return Ok();
         }
 
         [HttpGet]
@@ -110,7 +108,7 @@ namespace MitaRen.Controllers
                 Response.AddHeader("content-length", bytes.Length.ToString());
                 Response.BinaryWrite(bytes);
             }
-            return Json(Response);
+            return Ok();
         }
 
         [HttpGet]
@@ -225,7 +223,7 @@ namespace MitaRen.Controllers
 
                 Report_LabResultPrint.CreateDocument();
 
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                 if (!Directory.Exists(FileName))
                 {
                     try
@@ -234,12 +232,12 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
 
                 }
-                FileName = FileName + " \\" + LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
                 Report_LabResultPrint.ExportToPdf(FileName);
                 string currentPath = GetBaseUrl() + "//MobileReports//" + LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
 
@@ -628,8 +626,8 @@ namespace MitaRen.Controllers
                 string LabResultLayout4 = IsArabic ? HostingEnvironment.MapPath($"~/Layout/Ar/{LabResultLayout4thType}") : HostingEnvironment.MapPath($"~/Layout/En/{LabResultLayout4thType}");
                 string LabResultLayout5 = IsArabic ? HostingEnvironment.MapPath($"~/Layout/Ar/{LabResultLayout5thType}") : HostingEnvironment.MapPath($"~/Layout/En/{LabResultLayout5thType}");
 
-                var Report_LabResultPrint = Report_LabResultPrintFunction(IsArabic, arbicLayoutPath, englishLayoutPath, LabNo, LabRequestDate,
-                PatientCode, LabType, BranchId, IsArabic, RequestNo, LabGroupCode, arbicLayoutPath, currentLayout, LabResultLayout2, LabResultLayout3, LabResultLayout4, LabResultLayout5,
+                var Report_LabResultPrint = Report_LabResultPrintFunction(IsArabic, englishLayoutPath, arbicLayoutPath, LabNo, LabRequestDate,
+                PatientCode, LabType, BranchId, !IsArabic, RequestNo, LabGroupCode, currentLayout, currentLayout, LabResultLayout2, LabResultLayout3, LabResultLayout4, LabResultLayout5,
                 ShowAllLabDetails, PrintAllRequest, OnePage, Withdate,null,null, ScreenID, Diag_Header_Code, PrintLabfiles);
                 var stream = new MemoryStream();
                 Report_LabResultPrint.SaveLayout(stream);
@@ -640,7 +638,7 @@ namespace MitaRen.Controllers
                 }
 
                 var pdfExportOptionsx = new PdfExportOptions { PdfACompatibility = PdfACompatibility.PdfA2b };
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
 
                 if (!Directory.Exists(FileName))
                 {
@@ -650,11 +648,11 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
                 }
-                FileName = FileName + " \\" + "LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + "LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
                 Report_LabResultPrint.ExportToPdf(FileName);
                 string currentPath = GetBaseUrl() + "//MobileReports//LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
 
@@ -720,7 +718,7 @@ namespace MitaRen.Controllers
 
 
                 Report.CreateDocument();
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                 if (!Directory.Exists(FileName))
                 {
                     try
@@ -729,12 +727,12 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
 
                 }
-                FileName = FileName + " \\" + LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf";
                 Report.ExportToPdf(FileName);
                 string currentPath = GetBaseUrl() + "//MobileReports//" + LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf";
 
@@ -988,6 +986,7 @@ namespace MitaRen.Controllers
                     // Save the uploaded file to the patient upload folder
                     
                     fileSavePath = System.Web.HttpContext.Current.Server.MapPath("/Uploaded_Files/Patient/") + fileExtensionNames;
+                    Directory.CreateDirectory(Path.GetDirectoryName(fileSavePath));
                     httpPostedFile.SaveAs(fileSavePath);
                     urlPath = urlPath + fileExtensionNames;
                     var FTP = UploadFile(fileSavePath, urlPath, ftpUserName, ftpPassword, ftpUrlPath);
@@ -1056,6 +1055,7 @@ namespace MitaRen.Controllers
                 {
                     // Save the uploaded file to the patient upload folder
                     fileSavePath = System.Web.HttpContext.Current.Server.MapPath("/Uploaded_Files/Patient/") + fileExtensionNames;
+                    Directory.CreateDirectory(Path.GetDirectoryName(fileSavePath));
                     httpPostedFile.SaveAs(fileSavePath);
                     urlPath = urlPath + fileExtensionNames;
                     var FTP = UploadFile(fileSavePath, urlPath, ftpUserName, ftpPassword, ftpUrlPath);
@@ -1107,7 +1107,7 @@ namespace MitaRen.Controllers
         public IHttpActionResult downloadFilePatientFtp(string filePath) // get by Ftp;
         {
             string urlTemp = "";
-            string filePatientsTempFolder = HttpContext.Current.Server.MapPath(@"~\Uploaded_Files\Patient\");
+            string filePatientsTempFolder = HttpContext.Current.Server.MapPath(@"~/Uploaded_Files/Patient/");
             if (!Directory.Exists(filePatientsTempFolder))
             {
                 try
@@ -1116,7 +1116,7 @@ namespace MitaRen.Controllers
                 }
                 catch
                 {
-                    filePatientsTempFolder = HttpContext.Current.Server.MapPath(@"~\Uploaded_Files\Patient\");
+                    filePatientsTempFolder = HttpContext.Current.Server.MapPath(@"~/Uploaded_Files/Patient/");
                     var CreateDirectoryInfo = Directory.CreateDirectory(filePatientsTempFolder);
                 }
 
@@ -1265,7 +1265,7 @@ namespace MitaRen.Controllers
         public IHttpActionResult downloadFileDoctorFtp(string filePath) // get by Ftp;
         {
             string urlTemp = "";
-            string fileDoctorsTempFolder = HttpContext.Current.Server.MapPath(@"~\Uploaded_Files\Doctor\");
+            string fileDoctorsTempFolder = HttpContext.Current.Server.MapPath(@"~/Uploaded_Files/Doctor/");
             if (!Directory.Exists(fileDoctorsTempFolder))
             {
                 try
@@ -1274,7 +1274,7 @@ namespace MitaRen.Controllers
                 }
                 catch
                 {
-                    fileDoctorsTempFolder = HttpContext.Current.Server.MapPath(@"~\Uploaded_Files\Doctor\");
+                    fileDoctorsTempFolder = HttpContext.Current.Server.MapPath(@"~/Uploaded_Files/Doctor/");
                     var CreateDirectoryInfo = Directory.CreateDirectory(fileDoctorsTempFolder);
                 }
 
@@ -1396,7 +1396,7 @@ namespace MitaRen.Controllers
         public IHttpActionResult GetFilePath(string filePath) // get by Ftp;
         {
             string urlTemp = "";
-            string filePatientsTempFolder = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+            string filePatientsTempFolder = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
             if (!Directory.Exists(filePatientsTempFolder))
             {
                 try
@@ -1405,7 +1405,7 @@ namespace MitaRen.Controllers
                 }
                 catch
                 {
-                    filePatientsTempFolder = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                    filePatientsTempFolder = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                     var CreateDirectoryInfo = Directory.CreateDirectory(filePatientsTempFolder);
                 }
 
@@ -1576,7 +1576,7 @@ namespace MitaRen.Controllers
                         return Json(ex.Message);
                     }
 
-                    string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                    string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                     if (!Directory.Exists(FileName))
                     {
                         try
@@ -1585,7 +1585,7 @@ namespace MitaRen.Controllers
                         }
                         catch
                         {
-                            FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                            FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                             var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                         }
                     }
@@ -1672,7 +1672,7 @@ namespace MitaRen.Controllers
 
 
                 Report.CreateDocument();
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                 if (!Directory.Exists(FileName))
                 {
                     try
@@ -1681,12 +1681,12 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
 
                 }
-                FileName = FileName + " \\" + LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf";
                 Report.ExportToPdf(FileName);
                 string currentPath = GetBaseUrl() + "//MobileReports//" + LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf";
 
@@ -1769,7 +1769,7 @@ namespace MitaRen.Controllers
                         return Json(ex.Message);
                     }
 
-                    string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                    string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                     if (!Directory.Exists(FileName))
                     {
                         try
@@ -1778,7 +1778,7 @@ namespace MitaRen.Controllers
                         }
                         catch
                         {
-                            FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                            FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                             var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                         }
                     }
@@ -1906,7 +1906,7 @@ namespace MitaRen.Controllers
             try
             {
                 string PRLayout1thType = "DoctorPrescriptionJson";
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
 
                 if (!Directory.Exists(FileName))
                 {
@@ -1916,11 +1916,11 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
                 }
-                FileName = FileName + " \\" + PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf";
+                FileName = FileName + PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf";
                 string currentPath = GetBaseUrl() + "//MobileReports//" + PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf";
 
                 if (File.Exists(FileName))
@@ -1997,7 +1997,7 @@ namespace MitaRen.Controllers
                 var pdfExportOptionsx = new PdfExportOptions { PdfACompatibility = PdfACompatibility.PdfA2b };
 
                 Report.CreateDocument();
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
 
                 if (!Directory.Exists(FileName))
                 {
@@ -2007,12 +2007,12 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
 
                 }
-                FileName = FileName + " \\" + PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf";
+                FileName = FileName + PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf";
                 Report.ExportToPdf(FileName);
                 string currentPath = GetBaseUrl() + "//MobileReports//" + PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf";
 
@@ -2090,7 +2090,7 @@ namespace MitaRen.Controllers
 
 
                 Report.CreateDocument();
-                string FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                 if (!Directory.Exists(FileName))
                 {
                     try
@@ -2099,12 +2099,12 @@ namespace MitaRen.Controllers
                     }
                     catch
                     {
-                        FileName = System.Web.HttpContext.Current.Server.MapPath("~\\MobileReports\\");
+                        FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
 
                 }
-                FileName = FileName + " \\" + PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf";
+                FileName = FileName + PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf";
                 Report.ExportToPdf(FileName);
                 string currentPath = GetBaseUrl() + "//MobileReports//" + PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf";
 
