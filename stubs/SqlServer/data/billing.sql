@@ -1,5 +1,5 @@
--- Sample rows of the billing part: the pharmacy items (medicines) with their stock in branches 1 and 2, the follow-up
--- consultation service, the repeat (test) periods of services, and branch 2's medicine settings (zero stock hidden,
+-- Sample rows of the billing part: the pharmacy items (medicines) with their stock in branches 1 to 3, the follow-up
+-- consultation service, the repeat (test) periods of services, and branch 3's medicine settings (zero stock hidden,
 -- dosages kept per doctor, names shown by scientific name).
 INSERT INTO InvItems (ItemCode, ItemPharmCode, ItemNameAr, ItemNameEn, Scientific_Name, StrengthValue, DosageForm, ItemPrice, I_Dosage, NeedApproval, Is_Active) VALUES
     ('MED-METF-500', 'P1001', 'جلوكوفاج 500 مجم', 'Glucophage 500 mg', 'Metformin', '500 mg', 'Tablet', 12.50, 'One tablet twice daily after meals', 0, 1),
@@ -13,7 +13,8 @@ INSERT INTO InvItems (ItemCode, ItemPharmCode, ItemNameAr, ItemNameEn, Scientifi
 INSERT INTO InvItemStock (ItemCode, Fk_Branch_ID, StockQty) VALUES
     ('MED-METF-500', 1, 240), ('MED-METF-850', 1, 120), ('MED-AMOX-500', 1, 60), ('MED-AMOX-250S', 1, 15), ('MED-PARA-500', 1, 300),
     ('MED-OMEP-20', 1, 0), ('MED-INSG-100', 1, 10), ('MED-ATOR-20', 1, 90),
-    ('MED-METF-500', 2, 80), ('MED-AMOX-500', 2, 0), ('MED-AMOX-250S', 2, 20), ('MED-PARA-500', 2, 100), ('MED-OMEP-20', 2, 0);
+    ('MED-METF-500', 2, 80), ('MED-AMOX-500', 2, 40), ('MED-PARA-500', 2, 100), ('MED-INSG-100', 2, 5), ('MED-ATOR-20', 2, 30),
+    ('MED-METF-500', 3, 50), ('MED-AMOX-500', 3, 0), ('MED-AMOX-250S', 3, 20), ('MED-PARA-500', 3, 100), ('MED-OMEP-20', 3, 0);
 
 INSERT INTO MstService (Service_Code, Service_Name_Ar, Service_Name_En, Service_Type, Service_Price, ClinicDept_Code, Fk_Branch_ID, Service_Status) VALUES
     ('F001', 'متابعة باطنة', 'Internal medicine follow-up', 50, 0, 'C01', 1, 1);
@@ -23,6 +24,6 @@ INSERT INTO MstServiceTestPeriod (Service_Code, Fk_Branch_ID, Ins_Company_Code, 
     ('L002', 1, '', 3);
 
 INSERT INTO Configuration (Con_Name, Con_Value, Con_Status, Fk_Branch_ID, Fk_Org_ID, Fk_Cat_ID) VALUES
-    ('Hide_Zero_Quntity_Medicens', '1', 1, 2, 1, 2),
-    ('PrescriptionByDoctor', '1', 1, 2, 1, 2),
-    ('UseScientificNameInMedicines', '1', 1, 2, 1, 2);
+    ('Hide_Zero_Quntity_Medicens', '1', 1, 3, 2, 2),
+    ('PrescriptionByDoctor', '1', 1, 3, 2, 2),
+    ('UseScientificNameInMedicines', '1', 1, 3, 2, 2);
