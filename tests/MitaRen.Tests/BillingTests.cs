@@ -91,9 +91,9 @@ namespace MitaRen.Tests
         [Fact]
         public void ConsultationAndFollowUpServicesOfAClinic()
         {
-            var res = api.Get("api/Doctor/GetCons_FollowServices?BranchId=1&ClinicCode=C01&InsCompanyCode=");
-            Assert.Equal("S001", (string)res["cons"].Single()["Service_Code"]);
-            Assert.Equal("F001", (string)res["follow"].Single()["Service_Code"]);
+            var res = api.Get("api/Doctor/GetCons_FollowServices?BranchId=1&ClinicCode=C02&InsCompanyCode=");
+            Assert.Equal("S002", (string)res["cons"].Single()["Service_Code"]);
+            Assert.Equal("F002", (string)res["follow"].Single()["Service_Code"]);
         }
     }
 }

@@ -17,7 +17,7 @@ INSERT INTO InvItemStock (ItemCode, Fk_Branch_ID, StockQty) VALUES
     ('MED-METF-500', 3, 50), ('MED-AMOX-500', 3, 0), ('MED-AMOX-250S', 3, 20), ('MED-PARA-500', 3, 100), ('MED-OMEP-20', 3, 0);
 
 INSERT INTO MstService (Service_Code, Service_Name_Ar, Service_Name_En, Service_Type, Service_Price, ClinicDept_Code, Fk_Branch_ID, Service_Status) VALUES
-    ('F001', 'متابعة باطنة', 'Internal medicine follow-up', 50, 0, 'C01', 1, 1);
+    ('F002', 'متابعة أطفال', 'Pediatrics follow-up', 50, 0, 'C02', 1, 1);
 INSERT INTO MstServiceTestPeriod (Service_Code, Fk_Branch_ID, Ins_Company_Code, TestPeriod_Days) VALUES
     ('S001', 1, '', 14),
     ('S001', 1, 'INS1', 30),
