@@ -179,6 +179,18 @@ namespace MitaRen.Tests
         }
 
         [Fact]
+        public void OrdersAndOtherServicesOfAVisitAreListed()
+        {
+            long visit = Visit();
+            api.Post(AddService(visit, "L001", "3", 80, true, false), new { });
+            api.Post(AddService(visit, "S002", "1", 150, true, false), new { });
+            var orders = Doctor($"GetPatientServiceDetails?patientCode=70002&doctorCode=7001&EntryDate={Today}&branchId=2&Fk_Diag_HD_Code={visit}")["PatientServiceDetails"];
+            Assert.Equal("L001", (string)orders.Single()["Service_Code"]);
+            var others = Doctor($"GetPatientEmergency?BranchID=2&DiagHeaderCode={visit}&FkCompanyId=1")["PatientEmergency"];
+            Assert.Equal("S002", (string)others.Single()["Service_Code"]);
+        }
+
+        [Fact]
         public void AddServicesSavesOrdersAndOtherServices()
         {
             long visit = Visit();

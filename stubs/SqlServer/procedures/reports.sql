@@ -111,7 +111,7 @@ WHERE h.Patient_Code = @Patient_Code
 ORDER BY h.Visit_Date;
 GO
 
--- emergency services of a patient in a branch (the columns of UspGetTrnEmergency_Detail1)
+-- emergency services of a patient, or of a visit, in a branch (the columns of UspGetTrnEmergency_Detail1)
 CREATE PROCEDURE Plus.Usp_GetTrnEmergency_Detail1
 RETURNS Code decimal(18,0), ServiceAmount decimal(18,2), Quantity int, DiscountAmount decimal(18,2), NetAmount decimal(18,2), ER_STATUS bit
 AS
@@ -124,14 +124,14 @@ LEFT JOIN MstDoctor d ON d.DoctorCode = e.DoctorCode
 LEFT JOIN MstClinicDept c ON c.ClinicDept_Code = e.ClinicDept_Code
 LEFT JOIN MstService s ON s.Service_Code = e.Service_Code
 LEFT JOIN MstBranch b ON b.Branch_ID = e.Fk_Branch_ID
-WHERE e.Fk_Branch_ID = @Fk_Branch_ID AND e.Patient_Code = @Patient_Code
+WHERE e.Fk_Branch_ID = @Fk_Branch_ID AND (@Patient_Code IS NULL OR e.Patient_Code = @Patient_Code)
   AND (@DoctorCode IS NULL OR e.DoctorCode = @DoctorCode)
   AND (@Fk_Company_ID IS NULL OR b.Fk_Org_ID = @Fk_Company_ID)
   AND (@Diag_HD_Code IS NULL OR e.Fk_Diag_HD_Code = @Diag_HD_Code)
 ORDER BY e.Entry_Date, e.Entry_Time;
 GO
 
--- services ordered on the visits of a patient in a branch (the columns of spGetTrnDiagnosis_Detail1)
+-- services ordered on the visits (or one visit) of a patient in a branch (the columns of spGetTrnDiagnosis_Detail1)
 CREATE PROCEDURE Plus.spGetTrnDiagnosis_Detail1
 RETURNS Diag_Det_Code decimal(18,0), Visit_Date datetime, Visit_Time time, ServiceAmount decimal(18,2), Quantity int, DiscountAmount decimal(18,2), NetAmount decimal(18,2)
 AS
@@ -145,6 +145,7 @@ LEFT JOIN MstDoctor d ON d.DoctorCode = t.DoctorCode
 LEFT JOIN MstClinicDept c ON c.ClinicDept_Code = t.ClinicDept_Code
 LEFT JOIN MstService s ON s.Service_Code = t.Service_Code
 WHERE t.Fk_Branch_ID = @BranchID AND t.Patient_Code = @Patient_Code AND (@DoctorCode IS NULL OR t.DoctorCode = @DoctorCode)
+  AND (@Fk_Diag_HD_Code IS NULL OR t.Fk_Diag_HD_Code = @Fk_Diag_HD_Code)
 ORDER BY t.Visit_Date, t.Diag_Det_Code;
 GO
 
