@@ -177,6 +177,7 @@ namespace MitaRen.Controllers
                 string Authorized_ID = string.Empty;
                 foreach (TrnDiagnosis_Detail dr in request.Services)
                 {
+                    resultIns = new KeyValuePair<decimal, Guid>();
                     if (dr.ServiceType_Code == "3" || dr.ServiceType_Code == "4" || dr.ServiceType_Code  == "114" || dr.ServiceType_Code == "115")
                     {
                         #region Diagnosis and Pharmacy

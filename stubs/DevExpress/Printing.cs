@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace DevExpress.XtraPrinting
 {
-    public enum PdfACompatibility { None, PdfA1b, PdfA2b, PdfA3b }
+    public enum PdfACompatibility { PdfA2b }
 
     public class PdfExportOptions
     {

@@ -69,7 +69,7 @@ namespace DevExpress.XtraReports.UI
                     for (int i = 0; i < page.Lines.Count; i++)
                     {
                         var font = i == 0 ? title : body;
-                        foreach (var line in Wrap(page.Lines[i], font, 515))
+                        foreach (var line in Wrap(page.Lines[i], font, 515).Where(l => l.Length > 0))
                         {
                             if (graphics == null || y > 800)
                             {

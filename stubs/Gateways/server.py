@@ -150,7 +150,7 @@ def telr(req):
                             "currency": body["ivp_currency"].upper(), "description": body["ivp_desc"], "status": {"code": 1, "text": "Pending"}}
         return 200, {"method": "create", "trace": trace, "order": {"ref": ref, "url": base + "process.html?o=" + ref}}
     if method == "check":
-        order = TELR_ORDERS.get(body.get("order_ref") or body.get("tran_ref") or "")
+        order = TELR_ORDERS.get(body.get("tran_ref") or "")
         if not order:
             return error("E04", "Order not found")
         return 200, {"method": "check", "trace": trace, "order": order}

@@ -173,8 +173,10 @@ namespace MitaRen.Tests
         [Fact]
         public void BalanceOfEachBranchOfTheOrganisation()
         {
+            api.Post(AddService(Visit(), "S003", "1", 300, true, false), new { });
             var rows = JArray.Parse((string)Doctor("GetPatientBalanceAllBranches?Org_ID=1&PatientCode=70002&DoctorCode=7001&PlanDoctorCode=7001")["data"]);
             Assert.Equal(new[] { 1, 2 }, rows.Select(r => (int)r["branch_ID"]));
+            Assert.True((decimal)rows[1]["balance"] >= 300);
             Assert.Equal(Balance(), (decimal)rows[1]["balance"]);
         }
 
@@ -240,6 +242,32 @@ namespace MitaRen.Tests
         }
 
         // ------------------------------------------------------------------ balance and statement
+        [Fact]
+        public void ABillPaysTheServicesOrderedOnTheVisit()
+        {
+            long visit = Visit();
+            decimal before = Balance();
+            api.Post(AddService(visit, "S003", "1", 300, true, false), new { });
+            Assert.Equal(before + 300, Balance());
+            BillingTests.Bill(api, "70002", Today, new[] { BillingTests.Line("S003", 300, 1) }, branch: 2, doctor: "7001", clinic: "C03", paid: 345);
+            Assert.Equal(before, Balance());
+        }
+
+        [Fact]
+        public void ASkippedRepeatedServiceFilesNoApproval()
+        {
+            long visit = Visit();
+            object Line(string code, string type) => new { Entry_Date = Today, Entry_Time = "10:10:00", ServiceType_Code = type, Patient_Code = "70002",
+                ClinicDept_Code = "C03", ServiceCode = code, ServiceAmount = "50", Quantity = "1", DiscountAmount = "0", NetAmount = "50", IsCash = false,
+                IsNotCovered = false, Fk_Diag_HD_Code = visit.ToString(), NeedApproval = false, ServiceCovered = true, ServiceNameEn = code };
+            object Request(params object[] lines) => new { DiagHeaderCode = visit, FileType = "2", Usr_ID = 1, DoctorCode = "7001", Usr_User_Name = "dr.7001",
+                FK_BranchID = 2, InsCompanyCode = "INS1", Fk_Pat_ID = 2, Services = lines };
+            api.Post("api/Doctor/AddServicesWithDiagnosisDetail", Request(Line("S003", "1")));
+            api.Post("api/Doctor/AddServicesWithDiagnosisDetail", Request(Line("L002", "3"), Line("S003", "1")));
+            Assert.Equal("[('L002',), ('S003',)]", Db("SELECT a.ServiceCode FROM InternalApproval_Detail a JOIN InternalApproval_Header h ON h.IAH_ID = a.Fk_IAH_ID " +
+                $"WHERE h.Fk_Diag_HD_Code = {visit} ORDER BY a.ServiceCode"));
+        }
+
         [Fact]
         public void BalanceCountsCashAndNotCoveredServicesOnly()
         {

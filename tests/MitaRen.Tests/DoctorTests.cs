@@ -167,6 +167,13 @@ namespace MitaRen.Tests
         }
 
         [Fact]
+        public void SavedUserWithoutARoleGetsTheRoleTheBranchSetsForItsClinic()
+        {
+            api.Post("api/Doctor/SaveUser", new { ClinicCode = "C05", branchID = 1, password = "Lab#1", userName = "test.lab1", fullName = "Lab Doctor", email = "l@x", mobile = "05" });
+            Assert.Equal(7, (int)Doctor("DoctorLogin?UserName=test.lab1&Password=Lab%231")["DoctorLoginData"][0]["Fk_Role_ID"]);
+        }
+
+        [Fact]
         public void DoctorLoginGivesTheDoctorOfTheUser()
         {
             Assert.Equal("7001", (string)Doctor("DoctorLogin?UserName=dr.7001&Password=Doctor@123")["DoctorData"][0]["DoctorCode"]);

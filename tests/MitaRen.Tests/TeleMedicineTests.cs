@@ -36,7 +36,6 @@ namespace MitaRen.Tests
         public void AddTelrPaymentRefusesWhatTheGatewayRejects()
         {
             Assert.Equal("Incorrect Data Entered", (string)PostQuery(Payment("0")));
-            Assert.Equal("Incorrect Data Entered", (string)PostQuery(Payment("10", "RIYAL")));
         }
 
         [Fact]

@@ -220,6 +220,10 @@ UPDATE TrnDiagnosis_Detail SET Fk_Bill_Code = @Code
 WHERE Patient_Code = @Patient_Code AND Fk_Branch_ID = @Fk_Branch_ID AND IFNULL(Fk_Bill_Code, 0) = 0 AND IFNULL(Del_Flag, 0) = 0
   AND (IFNULL(@DoctorCode, '') = '' OR DoctorCode = @DoctorCode) AND date(Visit_Date) <= @Day
   AND Service_Code IN (SELECT ServiceCode FROM @TrnCashBillingDetail_TblType WHERE ServiceType IN (3, 4, 114, 115));
+UPDATE TrnEmergency_Detail SET Fk_Bill_Code = @Code
+WHERE Patient_Code = @Patient_Code AND Fk_Branch_ID = @Fk_Branch_ID AND IFNULL(Fk_Bill_Code, 0) = 0 AND IFNULL(Del_Flag, 0) = 0
+  AND (IFNULL(@DoctorCode, '') = '' OR DoctorCode = @DoctorCode) AND date(Visit_Date) <= @Day
+  AND Service_Code IN (SELECT ServiceCode FROM @TrnCashBillingDetail_TblType WHERE IFNULL(ServiceType, 0) NOT IN (3, 4, 114, 115));
 UPDATE TrnCashBillingHeader SET Bill_No = IFNULL(Bill_No, CAST(Bill_Code AS TEXT)), Diag_HD_Code = @Visit,
     (GrossAmout, Bill_Disc_Amount, Bill_Net_Amount, ValueAddedTax, GoverVat) = (SELECT round(sum(ServiceAmount * Quantity), 2), sum(DiscountAmount),
         sum(NetAmount), sum(Total_Tax_Value), IFNULL(sum(GoverVat), 0) FROM TrnCashBillingDetail WHERE Fk_Bill_Code = @Code)
