@@ -1,8 +1,13 @@
 namespace MitaRen.Models
 {
-    /// <summary>A doctor's request: the fields of a patient's, sent by a doctor.</summary>
-    public class Doctor_Complain_Suggestion : Complain_Suggestion
+    public class Doctor_Complain_Suggestion
     {
         public string DoctorCode { get; set; }
+        public string Request_Date { get; set; }
+        public string Request_Subject { get; set; }
+        public string Request_body { get; set; }
+        public short Fk_RequestType_ID { get; set; }
+        public long Fk_Branch_ID { get; set; }
+        public long Fk_Org_ID { get; set; }
     }
 }

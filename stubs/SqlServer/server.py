@@ -851,6 +851,8 @@ class Session(socketserver.BaseRequestHandler):
             k = pname(p.name) or (routine.params[i] if i < len(routine.params) else 'p%d' % i)
             if p.ti.t == TVP:
                 tvps[k] = (len(p.ti.cols), p.value)
+            elif p.status & 2:                                  # sent as DEFAULT (a null .NET value): not sent
+                continue
             else:
                 ns[k] = p.value
         inner = 0xFF if done_tok == 0xFE else 0xFD             # DONEINPROC inside an RPC, DONE in a batch

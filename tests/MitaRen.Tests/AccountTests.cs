@@ -126,6 +126,15 @@ namespace MitaRen.Tests
         }
 
         [Fact]
+        public void CheckExistMailAndCheckPatientIdFindThePatientOrNull()
+        {
+            var code = SignUp("acc_check");
+            Assert.Equal(code, (string)api.Post("api/Account/CheckExistMail?Email=acc_check@example.com", "")["Patient_Code"]);
+            Assert.Equal(code, (string)api.Post("api/Account/CheckPatientID?ID_Number=acc_check", "")["Patient_Code"]);
+            Assert.Equal(JTokenType.Null, api.Post("api/Account/CheckExistMail?Email=nobody@example.com", "").Type);
+        }
+
+        [Fact]
         public void CompleteDataSetsTheIdNumberLoginforIdNumberFinds()
         {
             var code = SignUp("acc_complete");

@@ -243,6 +243,15 @@ namespace MitaRen.Tests
 
         // ------------------------------------------------------------------ balance and statement
         [Fact]
+        public void LabTestsOrderedOnAVisitAreCountedInTheStatistics()
+        {
+            int Count() => (int)api.Get($"api/Account/getCountOfLabTests?Branch_ID=2&Org_ID=1&DateFrom={Today}&DateTo={Today}&ClinicCode=&DoctorCode=7001")["result"][0].First.First;
+            int before = Count();
+            api.Post(AddService(Visit(), "L002", "3", 40, true, false), new { });
+            Assert.Equal(before + 1, Count());
+        }
+
+        [Fact]
         public void ABillPaysTheServicesOrderedOnTheVisit()
         {
             long visit = Visit();

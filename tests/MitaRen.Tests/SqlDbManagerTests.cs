@@ -22,6 +22,8 @@ namespace MitaRen.Tests
             var parameters = new[] { new SqlParameter { ParameterName = "@Branch_Status", Value = null }, new SqlParameter { ParameterName = "@Org_ID ", Value = 1L } };
             Assert.Equal(3, dal.ExecuteQueryStoredProcedure("[Dbo].[Usp_GetOrganizationBranches]", parameters).Rows.Count);
             parameters[0].Value = true;
+            // @Status defaults to 1 (active offers); SQL NULL means every status, so the stopped offer 6 is listed
+            Assert.Contains(6, dal.ExecuteQueryStoredProcedure("[Mob].[Usp_GetServiceOffers_Header]", new SqlParameter("@Status", null)).AsEnumerable().Select(r => System.Convert.ToInt32(r["ID"])));
             Assert.Equal(2, dal.ExecuteQueryStoredProcedure("[Dbo].[Usp_GetOrganizationBranches]", parameters).Rows.Count);
         }
 

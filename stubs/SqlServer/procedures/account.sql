@@ -298,18 +298,18 @@ GO
 CREATE PROCEDURE API.Usp_SelectCountOfLabTests
 RETURNS CountOfLabTests int
 AS
-SELECT count(*) AS CountOfLabTests FROM TrnLabRadRequest f JOIN MstService s ON s.Service_Code = f.Service_Code
-WHERE s.Service_Type = 2 AND f.Fk_Org_ID = @Org_ID AND (@Branch_ID IS NULL OR f.Fk_Branch_ID = @Branch_ID)
-  AND date(f.Request_Date) BETWEEN date(@DateFrom) AND date(@DateTo)
+SELECT count(*) AS CountOfLabTests FROM TrnDiagnosis_Detail f JOIN MstService s ON s.Service_Code = f.Service_Code JOIN MstBranch b ON b.Branch_ID = f.Fk_Branch_ID
+WHERE s.Service_Type = 2 AND b.Fk_Org_ID = @Org_ID AND IFNULL(f.Del_Flag, 0) = 0 AND (@Branch_ID IS NULL OR f.Fk_Branch_ID = @Branch_ID)
+  AND date(f.Visit_Date) BETWEEN date(@DateFrom) AND date(@DateTo)
   AND (@ClinicCode IS NULL OR f.ClinicDept_Code = @ClinicCode) AND (@DoctorCode IS NULL OR f.DoctorCode = @DoctorCode);
 GO
 
 CREATE PROCEDURE API.Usp_SelectCountOfRadTests
 RETURNS CountOfRadTests int
 AS
-SELECT count(*) AS CountOfRadTests FROM TrnLabRadRequest f JOIN MstService s ON s.Service_Code = f.Service_Code
-WHERE s.Service_Type = 3 AND f.Fk_Org_ID = @Org_ID AND (@Branch_ID IS NULL OR f.Fk_Branch_ID = @Branch_ID)
-  AND date(f.Request_Date) BETWEEN date(@DateFrom) AND date(@DateTo)
+SELECT count(*) AS CountOfRadTests FROM TrnDiagnosis_Detail f JOIN MstService s ON s.Service_Code = f.Service_Code JOIN MstBranch b ON b.Branch_ID = f.Fk_Branch_ID
+WHERE s.Service_Type = 3 AND b.Fk_Org_ID = @Org_ID AND IFNULL(f.Del_Flag, 0) = 0 AND (@Branch_ID IS NULL OR f.Fk_Branch_ID = @Branch_ID)
+  AND date(f.Visit_Date) BETWEEN date(@DateFrom) AND date(@DateTo)
   AND (@ClinicCode IS NULL OR f.ClinicDept_Code = @ClinicCode) AND (@DoctorCode IS NULL OR f.DoctorCode = @DoctorCode);
 GO
 
@@ -319,9 +319,9 @@ RETURNS CountOfTests int, CountOnTime int, Percentage decimal(18,2)
 AS
 SELECT count(*) AS CountOfTests, IFNULL(sum(f.Result_Date <= f.Due_Date), 0) AS CountOnTime,
        round(CASE WHEN count(*) = 0 THEN 0 ELSE 100.0 * IFNULL(sum(f.Result_Date <= f.Due_Date), 0) / count(*) END, 2) AS Percentage
-FROM TrnLabRadRequest f JOIN MstService s ON s.Service_Code = f.Service_Code
-WHERE s.Service_Type IN (2, 3) AND f.Fk_Org_ID = @Org_ID AND (@Branch_ID IS NULL OR f.Fk_Branch_ID = @Branch_ID)
-  AND date(f.Request_Date) BETWEEN date(@DateFrom) AND date(@DateTo)
+FROM TrnDiagnosis_Detail f JOIN MstService s ON s.Service_Code = f.Service_Code JOIN MstBranch b ON b.Branch_ID = f.Fk_Branch_ID
+WHERE s.Service_Type IN (2, 3) AND b.Fk_Org_ID = @Org_ID AND IFNULL(f.Del_Flag, 0) = 0 AND (@Branch_ID IS NULL OR f.Fk_Branch_ID = @Branch_ID)
+  AND date(f.Visit_Date) BETWEEN date(@DateFrom) AND date(@DateTo)
   AND (@ClinicCode IS NULL OR f.ClinicDept_Code = @ClinicCode) AND (@DoctorCode IS NULL OR f.DoctorCode = @DoctorCode);
 GO
 
@@ -382,4 +382,14 @@ FROM HrEmployeeAttendance
 WHERE (@BranchID IS NULL OR Fk_Branch_ID = @BranchID) AND date(Att_Date) BETWEEN date(@FromDate) AND date(@ToDate)
 GROUP BY Emp_ID, Emp_Name, Fk_Branch_ID
 ORDER BY Emp_ID;
+GO
+
+CREATE PROCEDURE dbo.Usp_CheckExistMail
+AS
+SELECT * FROM MstPatient WHERE Email = @Mail ORDER BY Patient_ID LIMIT 1;
+GO
+
+CREATE PROCEDURE dbo.usp_CheckPatientExsists
+AS
+SELECT * FROM MstPatient WHERE ID_Number = @ID_Number ORDER BY Patient_ID LIMIT 1;
 GO

@@ -118,16 +118,16 @@ CREATE TABLE IF NOT EXISTS Appointment (
     Arrival_Time DATETIME,
     Enter_Time DATETIME
 );
--- lab and radiology tests (services of type 2 and 3) a doctor ordered, with the time their result was due and came
-CREATE TABLE IF NOT EXISTS TrnLabRadRequest (
-    Request_ID INTEGER PRIMARY KEY AUTOINCREMENT,
+-- lab and radiology tests (services of type 2 and 3) are the service lines a doctor orders on a visit (api/Doctor/AddServices);
+-- when their result was due and came
+CREATE TABLE IF NOT EXISTS TrnDiagnosis_Detail (
+    Diag_Det_Code INTEGER PRIMARY KEY AUTOINCREMENT,
     Patient_Code NVARCHAR(10),
     Service_Code NVARCHAR(20),
     DoctorCode NVARCHAR(10),
     ClinicDept_Code NVARCHAR(10),
     Fk_Branch_ID BIGINT,
-    Fk_Org_ID BIGINT,
-    Request_Date DATETIME,
+    Visit_Date DATETIME,
     Due_Date DATETIME,
     Result_Date DATETIME
 );
