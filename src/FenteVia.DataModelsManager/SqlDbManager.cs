@@ -111,17 +111,20 @@ namespace FenteVia.DataModelsManager
         public List<T> GetStoredProcedureResultToList<T>(string procName, params SqlParameter[] parameters) where T : new()
         {
             var table = ExecuteQueryStoredProcedure(procName, parameters);
+            var columns = table.Columns.Cast<DataColumn>()
+                .Select(column => new { column, property = typeof(T).GetProperty(column.ColumnName,
+                    System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase) })
+                .Where(c => c.property != null && c.property.CanWrite)
+                .Select(c => new { c.column, c.property, type = Nullable.GetUnderlyingType(c.property.PropertyType) ?? c.property.PropertyType })
+                .ToList();
             var list = new List<T>();
             foreach (DataRow row in table.Rows)
             {
                 var item = new T();
-                foreach (DataColumn column in table.Columns)
+                foreach (var c in columns)
                 {
-                    var property = typeof(T).GetProperty(column.ColumnName,
-                        System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
-                    if (property == null || !property.CanWrite || row.IsNull(column)) continue;
-                    var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-                    property.SetValue(item, type.IsInstanceOfType(row[column]) ? row[column] : Convert.ChangeType(row[column], type));
+                    if (row.IsNull(c.column)) continue;
+                    c.property.SetValue(item, c.type.IsInstanceOfType(row[c.column]) ? row[c.column] : Convert.ChangeType(row[c.column], c.type));
                 }
                 list.Add(item);
             }

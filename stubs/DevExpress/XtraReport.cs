@@ -60,6 +60,7 @@ namespace DevExpress.XtraReports.UI
             PdfFonts.Register();
             var title = new XFont("DejaVu Sans", 13, XFontStyleEx.Bold);
             var body = new XFont("DejaVu Sans", 9);
+            var measure = XGraphics.CreateMeasureContext(new XSize(595, 842), XGraphicsUnit.Point, XPageDirection.Downwards);
             using (var document = new PdfDocument())
             {
                 foreach (var page in Pages)
@@ -69,7 +70,7 @@ namespace DevExpress.XtraReports.UI
                     for (int i = 0; i < page.Lines.Count; i++)
                     {
                         var font = i == 0 ? title : body;
-                        foreach (var line in Wrap(page.Lines[i], font, 515).Where(l => l.Length > 0))
+                        foreach (var line in Wrap(page.Lines[i], font, measure, 515))
                         {
                             if (graphics == null || y > 800)
                             {
@@ -121,9 +122,9 @@ namespace DevExpress.XtraReports.UI
             return Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
-        static IEnumerable<string> Wrap(string text, XFont font, double width)
+        /// <summary>The text in lines no wider than width; an empty text gives no line (an empty one damages the PDF).</summary>
+        static IEnumerable<string> Wrap(string text, XFont font, XGraphics measure, double width)
         {
-            var measure = XGraphics.CreateMeasureContext(new XSize(595, 842), XGraphicsUnit.Point, XPageDirection.Downwards);
             var line = "";
             foreach (var word in text.Split(' '))
             {
@@ -135,7 +136,7 @@ namespace DevExpress.XtraReports.UI
                 }
                 line = next;
             }
-            yield return line;
+            if (line.Length > 0) yield return line;
         }
 
         // The writer draws left to right: runs of Arabic are drawn reversed, so a reader of the PDF gets them in their order.

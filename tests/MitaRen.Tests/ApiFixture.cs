@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Net.Http;
 using System.Text;
 using Newtonsoft.Json.Linq;
@@ -52,6 +53,13 @@ namespace MitaRen.Tests
         {
             var json = body as string ?? Newtonsoft.Json.JsonConvert.SerializeObject(body);
             return Client.PostAsync(path, new StringContent(json, Encoding.UTF8, "application/json")).Result;
+        }
+
+        /// <summary>Status and body of a GET (body == null) or a JSON POST, whatever the status.</summary>
+        public (HttpStatusCode, string) Send(string path, object body = null)
+        {
+            var res = body == null ? Client.GetAsync(path).Result : PostJson(path, body);
+            return (res.StatusCode, res.Content.ReadAsStringAsync().Result);
         }
 
         public JToken Post(string path, object body)

@@ -112,10 +112,7 @@ namespace MitaRen.Tests
         public void PatientsCountOfAnOrganisationFollowsSignUps()
         {
             Assert.Equal(HttpStatusCode.InternalServerError, api.Client.GetAsync("api/Clinic/GetPatientsCount?orgID=77").Result.StatusCode);
-            api.Get("api/Account/SignUp?Patient_FirstName_Ar=a&Patient_FatherName_Ar=b&Patient_MiddleName_Ar=c&Patient_LastName_Ar=d&Patient_Name_Ar=a"
-                + "&Patient_FirstName_En=a&Patient_FatherName_En=b&Patient_MiddleName_En=c&Patient_LastName_En=d&Patient_Name_En=a&Sex=M"
-                + "&Patient_BirthDate=1980-01-01&Patient_Mobile=0555000077&User_Name=cli_count&Password=p1&Patient_Phone=&ID_Number=7700000001"
-                + "&Email=cli_count@example.com&CountryCode=003&org=77");
+            PatientTests.SignUp(api, "cli_count", org: 77);
             Assert.Equal(1, (int)api.Get("api/Clinic/GetPatientsCount?orgID=77")["Count"]);
         }
 

@@ -21,8 +21,6 @@ namespace MitaRen.Tests
 
         JToken Doctor(string path) => api.Get("api/Doctor/" + path);
 
-        (HttpStatusCode, string) Send(string path, object body = null) => DoctorTests.Send(api, path, body);
-
         long Visit(string patient = "70002", string doctor = "7001") =>
             (long)api.Post("api/Doctor/AddNewBillByAppoID", new { pat_code = patient, BranchId = 2, OrgId = 1, User_Id = "1", ClinicDept_Code = "C03", dr_code = doctor })["Data"][0]["Diag_HD_Code"];
 
@@ -58,7 +56,7 @@ namespace MitaRen.Tests
             long visit = Visit("70001", "7002");
             bool Waiting()
             {
-                var (status, body) = Send("api/Doctor/GetPatientWaitingList?DoctorCode=7002&Fk_Org_ID=1&Fk_Branch_ID=2");
+                var (status, body) = api.Send("api/Doctor/GetPatientWaitingList?DoctorCode=7002&Fk_Org_ID=1&Fk_Branch_ID=2");
                 return status == HttpStatusCode.OK && JObject.Parse(body)["DoctorWaitingList"].Any(v => (long)v["Diag_HD_Code"] == visit);
             }
             Assert.True(Waiting());
@@ -73,7 +71,7 @@ namespace MitaRen.Tests
         {
             long visit = Visit();
             Assert.Equal(visit, (long)Doctor($"GetAllPatientVisits?Patient_Code=70002&Fk_Branch_ID=2&Fk_Org_ID=1&Diag_Header_Code={visit}")["PatientAllVisit"].Single()["Diag_HD_Code"]);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send($"api/Doctor/GetAllPatientVisits?Patient_Code=70002&Fk_Branch_ID=2&Fk_Org_ID=1&Diag_Header_Code={visit}&PAT_FILE_CLOSED=true").Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send($"api/Doctor/GetAllPatientVisits?Patient_Code=70002&Fk_Branch_ID=2&Fk_Org_ID=1&Diag_Header_Code={visit}&PAT_FILE_CLOSED=true").Item1);
         }
 
         [Fact]
@@ -95,7 +93,7 @@ namespace MitaRen.Tests
             Assert.Equal("130/85", (string)d["BP"]);
             Assert.Equal("Diabetes", (string)d["Patient_History"]);
             Assert.Equal(140, (int)d["Sugar"]);
-            Assert.Equal(HttpStatusCode.Conflict, Send(PostDiagnosis(999999, "x"), new { }).Item1);
+            Assert.Equal(HttpStatusCode.Conflict, api.Send(PostDiagnosis(999999, "x"), new { }).Item1);
         }
 
         [Fact]
@@ -105,7 +103,7 @@ namespace MitaRen.Tests
             Assert.Equal("تم لحفظ بنجاح", (string)api.Post("api/Doctor/UpdateDiseaseHistory", new { Disease_History = "Asthma since 2019", Diag_HD_Code = visit }));
             api.Post(PostDiagnosis(visit, "Cough"), new { });
             Assert.Equal("Asthma since 2019", (string)Diagnosis(visit)["Disease_History"]);
-            Assert.Equal(HttpStatusCode.Conflict, Send("api/Doctor/UpdateDiseaseHistory", new { Disease_History = "x", Diag_HD_Code = 999999 }).Item1);
+            Assert.Equal(HttpStatusCode.Conflict, api.Send("api/Doctor/UpdateDiseaseHistory", new { Disease_History = "x", Diag_HD_Code = 999999 }).Item1);
         }
 
         [Fact]
@@ -160,7 +158,7 @@ namespace MitaRen.Tests
         public void GetServicebyCodeGivesThePrice()
         {
             Assert.Equal(80m, (decimal)Doctor("GetServicebyCode?serviceCode=L001&fkBranchId=1")["Service"][0]["Service_Price"]);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send("api/Doctor/GetServicebyCode?serviceCode=L001&fkBranchId=2").Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/GetServicebyCode?serviceCode=L001&fkBranchId=2").Item1);
         }
 
         [Fact]
@@ -217,7 +215,7 @@ namespace MitaRen.Tests
             Assert.Equal(before + 200, Balance());                                   // the cash line once; covered lines are not the patient's
             Assert.Equal("[('L001', 1, 'dr.7001'), ('R001', 2, None)]", Db("SELECT a.ServiceCode, a.Status, a.Approval_UserName FROM InternalApproval_Detail a " +
                 $"JOIN TrnDiagnosis_Detail d ON d.Diag_Det_ID = a.Fk_Ref_ID WHERE d.Fk_Diag_HD_Code = {visit} ORDER BY a.ServiceCode"));
-            Assert.Equal(HttpStatusCode.BadRequest, Send("api/Doctor/AddServicesWithDiagnosisDetail", new { DiagHeaderCode = visit }).Item1);
+            Assert.Equal(HttpStatusCode.BadRequest, api.Send("api/Doctor/AddServicesWithDiagnosisDetail", new { DiagHeaderCode = visit }).Item1);
         }
 
         // ------------------------------------------------------------------ results and settings
@@ -225,14 +223,14 @@ namespace MitaRen.Tests
         public void GetRadiologyInfoGivesThePatientsReports()
         {
             Assert.Equal("R001", (string)Doctor("GetRadiologyInfo?patientCode=70001")["RadiologyInfo"][0]["Service_Code"]);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send("api/Doctor/GetRadiologyInfo?patientCode=70002").Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/GetRadiologyInfo?patientCode=70002").Item1);
         }
 
         [Fact]
         public void GetTestAnalysisFiltersByVisitDate()
         {
             Assert.Equal(2, ((JArray)Doctor("GetTestAnalysis?patientCode=70001&branchId=2&VisitDate=2024-05-10")["TestAnalysisInfo"]).Count);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send("api/Doctor/GetTestAnalysis?patientCode=70001&branchId=2&VisitDate=2024-05-11").Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/GetTestAnalysis?patientCode=70001&branchId=2&VisitDate=2024-05-11").Item1);
         }
 
         [Fact]
@@ -306,7 +304,7 @@ namespace MitaRen.Tests
             long first = long.Parse((string)api.Post("api/Doctor/AddNewSickLeaveDoctor", Leave("70002"))["Data"]);
             long second = long.Parse((string)api.Post("api/Doctor/AddNewSickLeaveDoctor", Leave("70002"))["Data"]);
             Assert.True(second > first);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send("api/Doctor/AddNewSickLeaveDoctor", Leave(null)).Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/AddNewSickLeaveDoctor", Leave(null)).Item1);
         }
 
         [Fact]

@@ -18,13 +18,6 @@ namespace MitaRen.Tests
 
         internal static string Day(int offset) => DateTime.Today.AddDays(offset).ToString("yyyy-MM-dd");
 
-        /// <summary>Status and body of a GET (body == null) or a JSON POST, whatever the status.</summary>
-        internal static (HttpStatusCode, string) Send(ApiFixture api, string path, object body = null)
-        {
-            var res = body == null ? api.Client.GetAsync(path).Result : api.PostJson(path, body);
-            return (res.StatusCode, res.Content.ReadAsStringAsync().Result);
-        }
-
         JToken Doctor(string path) => api.Get("api/Doctor/" + path);
 
         /// <summary>A one-day work period of doctor 7001 on Day(offset), 09:00-12:00; returns its DWD_ID.</summary>
@@ -99,34 +92,34 @@ namespace MitaRen.Tests
         [Fact]
         public void DoctorLocationUpdateKeepsTheCoordinateNotSent()
         {
-            var (status, _) = Send(api, "api/Doctor/Doctor_Location_Update", new { DoctorCode = "7003", Long = 0, Lat = 26.5, IsAvialable = true });
+            var (status, _) = api.Send("api/Doctor/Doctor_Location_Update", new { DoctorCode = "7003", Long = 0, Lat = 26.5, IsAvialable = true });
             Assert.Equal(HttpStatusCode.OK, status);
             var loc = Doctor("GetDoctorsLocation?DoctorCode=7003")["result"][0];
             Assert.Equal(26.5m, (decimal)loc["Lat"]);
             Assert.Equal(50.09m, (decimal)loc["Long"]);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/Doctor_Location_Update", new { DoctorCode = "0000", Long = 1, Lat = 1, IsAvialable = true }).Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/Doctor_Location_Update", new { DoctorCode = "0000", Long = 1, Lat = 1, IsAvialable = true }).Item1);
         }
 
         [Fact]
         public void GetDoctorDetailGivesTheProfileAndRefusesCodeZero()
         {
             Assert.Equal("Dr. Fahd Nasser", (string)Doctor("GetDoctorDetail/7001")["Table"][0]["DoctorNameEn"]);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/GetDoctorDetail/0").Item1);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/GetDoctorDetail/9999").Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/GetDoctorDetail/0").Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/GetDoctorDetail/9999").Item1);
         }
 
         [Fact]
         public void GetDoctorDetailsByPhoneFindsTheDoctorByEitherNumber()
         {
             Assert.Equal("7002", (string)Doctor("GetDoctorDetailsByPhone?MobileNumber=&phone=0507000002&DoctorCode=")["data"][0]["DoctorCode"]);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/GetDoctorDetailsByPhone?MobileNumber=&phone=&DoctorCode=").Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/GetDoctorDetailsByPhone?MobileNumber=&phone=&DoctorCode=").Item1);
         }
 
         [Fact]
         public void GetDoctorDetailsByCodeReadsTheAlternativeCodeWhenAsked()
         {
             Assert.Equal("7001", (string)Doctor("GetDoctorDetailsByCode?DoctorCode=A7001&BranchId=2&UseDoctorAlternativeCode=true")["data"][0]["DoctorCode"]);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/GetDoctorDetailsByCode?DoctorCode=7003&BranchId=1").Item1);   // other branch
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/GetDoctorDetailsByCode?DoctorCode=7003&BranchId=1").Item1);   // other branch
         }
 
         // ------------------------------------------------------------------ ratings
@@ -156,14 +149,14 @@ namespace MitaRen.Tests
             var user = new { ClinicCode = "C01", branchID = 1, password = "Pass#7001", userName = "test.doctor7", fullName = "Test Doctor", discount = 0, email = "t@x", mobile = "05", userRoleID = 5 };
             var saved = api.Post("api/Doctor/SaveUser", user);
             Assert.Equal("test.doctor7", (string)saved["data"][0]["Usr_User_Name"]);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/SaveUser", user).Item1);     // name taken
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/SaveUser", user).Item1);     // name taken
             var login = Doctor("DoctorLogin?UserName=test.doctor7&Password=Pass%237001");
             Assert.Equal((long)saved["data"][0]["Usr_ID"], (long)login["DoctorLoginData"][0]["Usr_ID"]);
-            var (wrong, message) = Send(api, "api/Doctor/DoctorLogin?UserName=test.doctor7&Password=Pass%237002");
+            var (wrong, message) = api.Send("api/Doctor/DoctorLogin?UserName=test.doctor7&Password=Pass%237002");
             Assert.Equal(HttpStatusCode.InternalServerError, wrong);
             Assert.Contains("كلمة المرور", message);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/DoctorLogin?UserName=TEST.doctor7&Password=Pass%237001").Item1);
-            Assert.Contains("ليس طبيب", Send(api, "api/Doctor/DoctorLogin?UserName=nobody.here&Password=x").Item2);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/DoctorLogin?UserName=TEST.doctor7&Password=Pass%237001").Item1);
+            Assert.Contains("ليس طبيب", api.Send("api/Doctor/DoctorLogin?UserName=nobody.here&Password=x").Item2);
         }
 
         [Fact]
@@ -183,14 +176,14 @@ namespace MitaRen.Tests
         public void CheckIsDoctorNeedsAnApplicationOfTheUser()
         {
             Assert.Equal(6, (int)Doctor("CheckIsDoctor?UserID=1")[0]["App_ID"]);
-            Assert.Contains("ليس طبيب", Send(api, "api/Doctor/CheckIsDoctor?UserID=999").Item2);
+            Assert.Contains("ليس طبيب", api.Send("api/Doctor/CheckIsDoctor?UserID=999").Item2);
         }
 
         [Fact]
         public void GetBranchByUserFiltersByStatusAndOrganisation()
         {
             Assert.Equal(new[] { 1, 2 }, ((JArray)Doctor("GetBranchByUser?Usr_ID=1&Org_ID=1&status=true")["data"]).Select(b => (int)b["Branch_ID"]));
-            Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/GetBranchByUser?Usr_ID=1&Org_ID=2").Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/GetBranchByUser?Usr_ID=1&Org_ID=2").Item1);
         }
 
         [Fact]
@@ -212,7 +205,7 @@ namespace MitaRen.Tests
         {
             var rows = (JArray)api.Post("api/Doctor/InsertDoctorWorkDays", new { StartDate = Day(200), EndDate = Day(230), WorkDays = "1,3", FK_Doctor_ID = "7001", BranchId = 2, ClinicCode = "C03" })["Data"];
             Assert.Equal(new[] { 1, 3 }, rows.Select(r => (int)r["Day_No"]));
-            Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/InsertDoctorWorkDays", new { StartDate = Day(230), EndDate = Day(200), WorkDays = "1", FK_Doctor_ID = "7001" }).Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/InsertDoctorWorkDays", new { StartDate = Day(230), EndDate = Day(200), WorkDays = "1", FK_Doctor_ID = "7001" }).Item1);
         }
 
         [Fact]
@@ -220,9 +213,9 @@ namespace MitaRen.Tests
         {
             long id = WorkDay(33);
             int day = (int)DateTime.Today.AddDays(33).DayOfWeek;
-            var (status, _) = Send(api, "api/Doctor/InsertDoctorSchedule", new { WDCode = day, FirstShiftTimeFrom = "12:00", FirstShiftTimeTo = "09:00", DoctorWDId = id, Fk_Branch_ID = 2 });
+            var (status, _) = api.Send("api/Doctor/InsertDoctorSchedule", new { WDCode = day, FirstShiftTimeFrom = "12:00", FirstShiftTimeTo = "09:00", DoctorWDId = id, Fk_Branch_ID = 2 });
             Assert.Equal(HttpStatusCode.Conflict, status);
-            Assert.Equal(HttpStatusCode.Conflict, Send(api, "api/Doctor/InsertDoctorSchedule", new { WDCode = (day + 1) % 7, FirstShiftTimeFrom = "09:00", FirstShiftTimeTo = "10:00", DoctorWDId = id }).Item1);
+            Assert.Equal(HttpStatusCode.Conflict, api.Send("api/Doctor/InsertDoctorSchedule", new { WDCode = (day + 1) % 7, FirstShiftTimeFrom = "09:00", FirstShiftTimeTo = "10:00", DoctorWDId = id }).Item1);
         }
 
         [Fact]
@@ -232,7 +225,7 @@ namespace MitaRen.Tests
             var dates = ((JArray)Doctor($"GetDoctorAvailbleWorkDays?DoctorCode=7001&FromDate={Day(34)}&ToDate={Day(34)}")["DoctorAvailbleWorkDays"]).Select(d => (DateTime)d["Work_Date"]);
             Assert.Equal(new[] { DateTime.Today.AddDays(34) }, dates);
             api.Post("api/Doctor/InsertDoctorWorkDays", new { StartDate = Day(34), EndDate = Day(34), WorkDays = ((int)DateTime.Today.AddDays(34).DayOfWeek).ToString(), FK_Doctor_ID = "7001", BranchId = 2, IsException = true });
-            Assert.Equal(HttpStatusCode.InternalServerError, Send(api, $"api/Doctor/GetDoctorAvailbleWorkDays?DoctorCode=7001&FromDate={Day(34)}&ToDate={Day(34)}").Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send($"api/Doctor/GetDoctorAvailbleWorkDays?DoctorCode=7001&FromDate={Day(34)}&ToDate={Day(34)}").Item1);
         }
 
         [Fact]
@@ -295,7 +288,7 @@ namespace MitaRen.Tests
             long id = Book(api, 52, "08:00-08:30");
             var appo = ((JArray)Doctor("AppointmentSearch?PatientCode=70001")["Taskresult"]["Response"]).Single(a => (long)a["Appo_ID"] == id);
             Assert.Equal("7001", (string)appo["DoctorCode"]);
-            Assert.Equal(HttpStatusCode.InternalServerError, Send(api, "api/Doctor/AppointmentSearch?PatientCode=00000").Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/AppointmentSearch?PatientCode=00000").Item1);
         }
 
         // ------------------------------------------------------------------ appointment bills

@@ -25,12 +25,6 @@ namespace MitaRen.Tests
             return code;
         }
 
-        (int, string) Post(string path, object body)
-        {
-            var res = api.PostJson(path, body);
-            return ((int)res.StatusCode, res.Content.ReadAsStringAsync().Result);
-        }
-
         [Fact]
         public void FamilyMembersSignedUpAreListedAndRemovedByEitherDeleteForm()
         {
@@ -44,7 +38,7 @@ namespace MitaRen.Tests
             Assert.Equal("تم الحذف بنجاح", (string)JToken.Parse(api.Client.PostAsync(query, null).Result.Content.ReadAsStringAsync().Result));
             Assert.Equal(409, (int)api.Client.PostAsync(query, null).Result.StatusCode);
             var body = new { Patient_Code_F = f2, Patient_Code_M = main, Fk_Branch_Id = 1, Fk_Company_ID = 2 };
-            Assert.Equal(409, Post("api/Patient/DeleteFamilyPatient", body).Item1);   // another organisation's link
+            Assert.Equal(System.Net.HttpStatusCode.Conflict, api.Send("api/Patient/DeleteFamilyPatient", body).Item1);   // another organisation's link
             Assert.Equal(f2, (string)api.Post("api/Patient/DeleteFamilyPatient", new { Patient_Code_F = f2, Patient_Code_M = main, Fk_Branch_Id = 1, Fk_Company_ID = 1 })["Patient_Code_F"]);
             Assert.Empty(api.Get("api/Patient/GetPatientFamilly/" + main));
         }
@@ -53,9 +47,9 @@ namespace MitaRen.Tests
         public void UpdatePatientJobNameSavesForThePatientOfThatOrganisationOnly()
         {
             var code = SignUp(api, "job");
-            Assert.Equal((200, "\"تم لحفظ بنجاح\""), Post("api/Patient/UpdatePatientJobName", new { Patient_Code = code, FK_OrgID = 1, Job_Name = "Engineer" }));
+            Assert.Equal((System.Net.HttpStatusCode.OK, "\"تم لحفظ بنجاح\""), api.Send("api/Patient/UpdatePatientJobName", new { Patient_Code = code, FK_OrgID = 1, Job_Name = "Engineer" }));
             Assert.Equal("Engineer", (string)api.Get($"api/Account/GetUserDetail?Patient_Code={code}&Fk_Company_ID=1")[0]["Job_Name"]);
-            Assert.Equal(409, Post("api/Patient/UpdatePatientJobName", new { Patient_Code = code, FK_OrgID = 2, Job_Name = "Pilot" }).Item1);
+            Assert.Equal(System.Net.HttpStatusCode.Conflict, api.Send("api/Patient/UpdatePatientJobName", new { Patient_Code = code, FK_OrgID = 2, Job_Name = "Pilot" }).Item1);
         }
 
         [Fact]
@@ -65,16 +59,16 @@ namespace MitaRen.Tests
             long visit = (long)api.Post("api/Doctor/AddNewBillByAppoID", new { pat_code = code, BranchId = 3, OrgId = 2, User_Id = "1", ClinicDept_Code = "C04", dr_code = "7003" })["Data"][0]["Diag_HD_Code"];
             bool Waiting()
             {
-                var (status, text) = DoctorTests.Send(api, "api/Doctor/GetPatientWaitingList?DoctorCode=7003&Fk_Org_ID=2&Fk_Branch_ID=3");
+                var (status, text) = api.Send("api/Doctor/GetPatientWaitingList?DoctorCode=7003&Fk_Org_ID=2&Fk_Branch_ID=3");
                 return status == System.Net.HttpStatusCode.OK && JObject.Parse(text)["DoctorWaitingList"].Any(v => (long)v["Diag_HD_Code"] == visit);
             }
             object Close(string day, bool close) => new { Patient_Code = code, ApptDate_STR = day, ClinicDept_Code = "C04", DoctorCode = "7003", UserName = "nurse1", PatientFileClose = close, BranchId = 3 };
             Assert.True(Waiting());
-            Assert.Equal(200, Post("api/Patient/ClosePatientFile", Close(Today, true)).Item1);
+            Assert.Equal(System.Net.HttpStatusCode.OK, api.Send("api/Patient/ClosePatientFile", Close(Today, true)).Item1);
             Assert.False(Waiting());
-            Assert.Equal(200, Post("api/Patient/ClosePatientFile", Close(DateTime.Today.ToString("dd/MM/yyyy"), false)).Item1);
+            Assert.Equal(System.Net.HttpStatusCode.OK, api.Send("api/Patient/ClosePatientFile", Close(DateTime.Today.ToString("dd/MM/yyyy"), false)).Item1);
             Assert.True(Waiting());
-            Assert.Equal(409, Post("api/Patient/ClosePatientFile", Close("2020-01-01", true)).Item1);
+            Assert.Equal(System.Net.HttpStatusCode.Conflict, api.Send("api/Patient/ClosePatientFile", Close("2020-01-01", true)).Item1);
         }
 
         [Fact]
@@ -88,7 +82,7 @@ namespace MitaRen.Tests
             var closed = api.Post("api/Patient/closeAnddeleteApp", new { UserName = "nurse1", app_id = id }).Single();
             Assert.True((bool)closed["PAT_FILE_CLOSED"]);
             Assert.Equal("appointmentId does not exist ", (string)api.Post("api/Patient/closeAnddeleteApp", new { UserName = "nurse1", app_id = id }));
-            Assert.Equal(409, Post("api/Patient/closeAnddeleteApp", new { UserName = "nurse1", app_id = 999999 }).Item1);
+            Assert.Equal(System.Net.HttpStatusCode.Conflict, api.Send("api/Patient/closeAnddeleteApp", new { UserName = "nurse1", app_id = 999999 }).Item1);
         }
 
         [Fact]
