@@ -10,12 +10,13 @@ namespace MitaRen.Infrastructure
         const string PasswordChars = "abcdefghijkmnopqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ23456789";
 
         /// <summary>
-        /// Hashes the user name and the text followed by the salt bytes with the named algorithm ("MD5", "SHA256" ...)
-        /// and returns it as Base64, so the same inputs always give the same text to compare with the stored one.
+        /// Hashes the text followed by the salt bytes with the named algorithm ("MD5", "SHA256" ...) and returns it as
+        /// Base64, so the same inputs always give the same text to compare with the stored one. The user name is not
+        /// hashed: the callers pass the user name or the ID number of one account, and all must agree.
         /// </summary>
         public static string ComputeHash(string plainText, string userName, string hashAlgorithm, byte[] saltBytes)
         {
-            var textBytes = Encoding.UTF8.GetBytes((userName ?? "") + (plainText ?? ""));
+            var textBytes = Encoding.UTF8.GetBytes(plainText ?? "");
             var salted = textBytes.Concat(saltBytes ?? new byte[0]).ToArray();
             using (var algorithm = HashAlgorithm.Create(hashAlgorithm ?? "MD5"))
             {

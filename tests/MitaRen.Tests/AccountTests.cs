@@ -21,7 +21,7 @@ namespace MitaRen.Tests
             + "&Patient_LastName_En=C&Patient_Name_En=Sara%20C&Sex=F&Patient_BirthDate=1990-05-01&Patient_Phone=0112223333&CountryCode=003&Patient_ID_Type=1";
 
         static string Form(string user, string mobile, long org = 1, string password = "secret1", string id = null) =>
-            $"{Names}&User_Name={user}&Password={password}&ID_Number={id ?? user}&Email={user}@example.com&Patient_Mobile={mobile}&org={org}";
+            $"{Names}&User_Name={user}&Password={password}&ID_Number={id ?? "id_" + user}&Email={user}@example.com&Patient_Mobile={mobile}&org={org}";
 
         string SignUp(string user, string mobile = "0500000000", long org = 1, string route = "SignUp") =>
             (string)api.Get($"api/Account/{route}?{Form(user, mobile, org)}")["org"][0]["Patient_Code"];
@@ -86,17 +86,17 @@ namespace MitaRen.Tests
         public void SignUpTalmedorRefusesATakenIdNumber()
         {
             SignUp("acc_id1");
-            var res = api.Get($"api/Account/SignUpTalmedor?{Form("acc_id2", "0500000002", id: "acc_id1")}");
+            var res = api.Get($"api/Account/SignUpTalmedor?{Form("acc_id2", "0500000002", id: "id_acc_id1")}");
             Assert.Contains("رقم الهويه", (string)res["error"]);
-            Assert.Equal(JTokenType.Null, api.Get("api/Account/CheckIDNO/acc_id2").Type);
+            Assert.Equal(JTokenType.Null, api.Get("api/Account/CheckIDNO/id_acc_id2").Type);
         }
 
         [Fact]
         public void ULoginChecksThePasswordOfTheIdNumber()
         {
             SignUp("acc_ulogin");
-            Assert.Equal("acc_ulogin", (string)api.Get("api/Account/ULogin?IDNumber=acc_ulogin&Password=secret1")["ID_Number"]);
-            Assert.Equal(500, Call("api/Account/ULogin?IDNumber=acc_ulogin&Password=other").Item1);
+            Assert.Equal("acc_ulogin", (string)api.Get("api/Account/ULogin?IDNumber=id_acc_ulogin&Password=secret1")["User_Name"]);
+            Assert.Equal(500, Call("api/Account/ULogin?IDNumber=id_acc_ulogin&Password=other").Item1);
             Assert.Equal(500, Call("api/Account/ULogin?IDNumber=&Password=secret1").Item1);
         }
 
@@ -122,7 +122,7 @@ namespace MitaRen.Tests
         {
             var code = SignUp("acc_data");
             Assert.Equal("acc_data", (string)api.Get("api/Account/GetPatientData?Patient_Code=" + code)[0]["User_Name"]);
-            Assert.Equal(code, (string)api.Get("api/Account/CheckIDNO/acc_data")["Patient_Code"]);
+            Assert.Equal(code, (string)api.Get("api/Account/CheckIDNO/id_acc_data")["Patient_Code"]);
         }
 
         [Fact]
@@ -130,7 +130,7 @@ namespace MitaRen.Tests
         {
             var code = SignUp("acc_check");
             Assert.Equal(code, (string)api.Post("api/Account/CheckExistMail?Email=acc_check@example.com", "")["Patient_Code"]);
-            Assert.Equal(code, (string)api.Post("api/Account/CheckPatientID?ID_Number=acc_check", "")["Patient_Code"]);
+            Assert.Equal(code, (string)api.Post("api/Account/CheckPatientID?ID_Number=id_acc_check", "")["Patient_Code"]);
             Assert.Equal(JTokenType.Null, api.Post("api/Account/CheckExistMail?Email=nobody@example.com", "").Type);
         }
 
@@ -295,7 +295,7 @@ namespace MitaRen.Tests
         public void SendCodeViaPhoneTalmedorTextsThePatientsMobile()
         {
             var code = SignUp("acc_byid", "0532000001");
-            Assert.NotNull(api.Get("api/Account/SendCodeViaPhoneTalmedor?ID_Number=acc_byid")["success"]);
+            Assert.NotNull(api.Get("api/Account/SendCodeViaPhoneTalmedor?ID_Number=id_acc_byid")["success"]);
             Activates(code, Code((string)Sms("sms", "0532000001")["text"]));
             Assert.Equal(500, Call("api/Account/SendCodeViaPhoneTalmedor?ID_Number=acc_noid").Item1);
         }
@@ -363,13 +363,29 @@ namespace MitaRen.Tests
         [Fact]
         public void AResetByMobileNeedsTheTextedCode()
         {
-            SignUp("acc_mreset", "0535000001");
+            var code = SignUp("acc_mreset", "0535000001");
             Assert.NotNull(api.Get("api/Account/SendForgetPasswordByMobile?MobileNumber=0535000001&_PatientCode=")["success"]);
             var sent = Code((string)Sms("welronia", "0535000001")["text"]);
             Assert.Equal("true", (string)api.Get($"api/Account/ConfirmResetPasswordByMobile?MobileNumber=0535000001&Verfication_Code={sent}&NewPassword=new1"));
-            Assert.Equal(200, Call("api/Account/ULogin?IDNumber=acc_mreset&Password=new1").Item1);
-            Assert.Equal(500, Call("api/Account/ULogin?IDNumber=acc_mreset&Password=secret1").Item1);
+            Assert.Equal(200, Call("api/Account/ULogin?IDNumber=id_acc_mreset&Password=new1").Item1);
+            Assert.Equal(500, Call("api/Account/ULogin?IDNumber=id_acc_mreset&Password=secret1").Item1);
+            Assert.Equal(200, Call($"api/Account/Login?Patient_Code={code}&Password=new1").Item1);
+            Assert.Equal(500, Call($"api/Account/Login?Patient_Code={code}&Password=secret1").Item1);
             Assert.Equal(409, Call("api/Account/SendForgetPasswordByMobile?MobileNumber=0535999999&_PatientCode=").Item1);
+        }
+
+        [Fact]
+        public void AFollowerSharingTheMainMembersEmailResetsHisOwnPassword()
+        {
+            var main = SignUp("acc_famr_m");
+            var form = Form("acc_famr_f", "0500000005").Replace("Email=acc_famr_f@", "Email=acc_famr_m@");
+            api.Get($"api/Account/SignUpFollower?{form}&PatientCodeMember={main}&Relation=3");
+            var follower = (string)api.Get("api/Account/CheckIDNO/id_acc_famr_f")["Patient_Code"];
+            Assert.Equal("Done", (string)api.Get($"api/Account/SendForgetPassword?Email=acc_famr_m@example.com&_PatientCode={follower}"));
+            var sent = Code(Mail("acc_famr_m@example.com"));
+            Assert.Equal("true", (string)api.Get($"api/Account/ConfirmResetPassword?Email=acc_famr_m@example.com&Verfication_Code={sent}&NewPassword=new1"));
+            Assert.Equal("acc_famr_f", (string)api.Get($"api/Account/Login?Patient_Code={follower}&Password=new1")["User_Name"]);
+            Assert.Equal(200, Call($"api/Account/Login?Patient_Code={main}&Password=secret1").Item1);
         }
 
         [Theory]

@@ -30,7 +30,7 @@ INSERT INTO MstPatient (Patient_Code, Patient_Name_Ar, Patient_Name_En, Fk_Compa
     ('70002', 'نورة علي', 'Noura Ali', 1, 2, 0, '2024-03-02 11:00:00', '0557000002', '1070000002', 'F');
 
 INSERT INTO SecUsers (Usr_User_Name, Usr_FullName, Usr_Password, Usr_Salt, Fk_Branch_ID, Fk_UserType_ID, Fk_Role_ID, Usr_Discount, Usr_Email, Usr_Mobile, Usr_Status) VALUES
-    ('dr.7001', 'Dr. Fahd Nasser', '7+r+MUdoiVUUJ5SLu9kh6w==', 'Ab12Cd', 1, 2, 5, 0, 'dr7001@clinic.local', '0507000001', 1);
+    ('dr.7001', 'Dr. Fahd Nasser', 'lSzzoPXb4L02fJhAw6pgQQ==', 'Ab12Cd', 1, 2, 5, 0, 'dr7001@clinic.local', '0507000001', 1);
 INSERT INTO SecUserBranches (Usr_ID, Fk_Branch_ID) VALUES (1, 1), (1, 2);
 INSERT INTO SecUserApplications (Usr_ID, App_ID) VALUES (1, 6);
 INSERT INTO SecRoleActions (Fk_Role_ID, Action_ID, Action_Name_Ar, Action_Name_En, IsActive) VALUES
