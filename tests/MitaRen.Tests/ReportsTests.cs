@@ -168,15 +168,9 @@ namespace MitaRen.Tests
         [Fact]
         public void GenerateServesLabResultArUnderTheAskedName()
         {
-            var file = Path.Combine(ApiFixture.Root, "LabResultAR.pdf");
-            File.WriteAllBytes(file, Encoding.ASCII.GetBytes("%PDF-1.4 generate"));
-            try
-            {
-                var res = api.Client.PostAsync("api/Reports/Generate?FileName=Result_R0001.PDF", null).Result;
-                Assert.Equal("result_r0001.pdf", res.Content.Headers.ContentDisposition.FileName);
-                Assert.Equal("%PDF-1.4 generate", res.Content.ReadAsStringAsync().Result);
-            }
-            finally { File.Delete(file); }
+            var res = api.Client.PostAsync("api/Reports/Generate?FileName=Result_R0001.PDF", null).Result;
+            Assert.Equal("result_r0001.pdf", res.Content.Headers.ContentDisposition.FileName);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(ApiFixture.Root, "src/LabResultAR.pdf")), res.Content.ReadAsByteArrayAsync().Result);
         }
 
         [Fact]
