@@ -214,7 +214,7 @@ namespace MitaRen.Tests
         [Fact]
         public void GetPatientFileListsTheVisits()
         {
-            Assert.Equal("D001", (string)api.Get("api/Account/GetPatientFile/S001").Single()["DoctorCode"]);
+            Assert.Equal("6001", (string)api.Get("api/Account/GetPatientFile/S001").Single()["DoctorCode"]);
         }
 
         [Fact]
@@ -417,7 +417,7 @@ namespace MitaRen.Tests
         [Theory]
         [InlineData("getCountOfRadTests?Branch_ID=1&ClinicCode=&DoctorCode=", "CountOfRadTests", "1")]
         [InlineData("getCountOfLabTests?Branch_ID=1&ClinicCode=C01&DoctorCode=", "CountOfLabTests", "3")]
-        [InlineData("getCountOfPrescriptionsIssued?Branch_ID=1&ClinicCode=&DoctorCode=D002", "CountOfPrescriptions", "1")]
+        [InlineData("getCountOfPrescriptionsIssued?Branch_ID=1&ClinicCode=&DoctorCode=6002", "CountOfPrescriptions", "1")]
         [InlineData("getAverageWaitingTime?Branch_ID=&ClinicCode=&DoctorCode=", "AverageWaitingMinutes", "32.5")]
         [InlineData("getMissingMedicationInPeriod?Branch_ID=&ClinicCode=&DoctorCode=", "ItemNameEn", "Omeprazole 20mg")]
         [InlineData("getCountOfinternalreferrals?Branch_ID=2&ClinicCode=&DoctorCode=", "CountOfReferrals", "1")]
@@ -441,8 +441,8 @@ namespace MitaRen.Tests
         {
             Assert.Equal(3, api.Get("api/Account/getDoctorFileType")["result"].Count());
             var form = new MultipartFormDataContent { { new ByteArrayContent(Encoding.ASCII.GetBytes("licence-bytes")), "file", "acc_licence.pdf" } };
-            Assert.EndsWith("/Uploaded_Files/DoctorFiles/acc_licence.pdf", (string)Call("api/Account/AddDoctorFile?DoctorCode=D004&FileDescription=Licence&DoctorFileType_ID=2", form).Item2["path"]);
-            var file = api.Get("api/Account/getDoctorFile?DoctorCode=D004&DoctorFileType_ID=2")["result"].Single();
+            Assert.EndsWith("/Uploaded_Files/DoctorFiles/acc_licence.pdf", (string)Call("api/Account/AddDoctorFile?DoctorCode=6004&FileDescription=Licence&DoctorFileType_ID=2", form).Item2["path"]);
+            var file = api.Get("api/Account/getDoctorFile?DoctorCode=6004&DoctorFileType_ID=2")["result"].Single();
             Assert.Equal("Licence", (string)file["FileDescription"]);
             Assert.Equal("licence-bytes", Encoding.ASCII.GetString(Convert.FromBase64String((string)file["Image"])));
             Assert.Equal("licence-bytes", File.ReadAllText(Path.Combine(ApiFixture.Root, "src/Uploaded_Files/DoctorFiles/acc_licence.pdf")));

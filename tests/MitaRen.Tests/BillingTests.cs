@@ -6,7 +6,7 @@ using Xunit;
 namespace MitaRen.Tests
 {
     /// <summary>DoctorController, cash bills: the bill and its lines, the lab/radiology order and repeat-period checks, partial
-    /// returns, follow-ups. Each test bills its own patient (B91xx) with doctor D001 in clinic C01 of branch 1.</summary>
+    /// returns, follow-ups. Each test bills its own patient (B91xx) with doctor 6001 in clinic C01 of branch 1.</summary>
     [Collection("api")]
     public class BillingTests
     {
@@ -17,7 +17,7 @@ namespace MitaRen.Tests
         internal static object Line(string code, decimal amount, int type) => new { ServiceCode = code, ServiceAmount = amount, Quantity = 1, DiscountAmount = 0, ServiceType = type };
 
         /// <summary>Posts a cash bill (15 % VAT); the answer: the saved bill's row, the validation object, or the code.</summary>
-        internal static JToken Bill(ApiFixture api, string patient, string date, object[] lines, string query = "", int branch = 1, string doctor = "D001",
+        internal static JToken Bill(ApiFixture api, string patient, string date, object[] lines, string query = "", int branch = 1, string doctor = "6001",
             string clinic = "C01", decimal paid = 0, decimal? returnOf = null)
         {
             var res = api.PostJson($"api/Doctor/InsertTrnCashBillingHeader?Usr_ID=1&Usr_User_Name=desk&BranchId={branch}&FK_Org_ID=1&ScreenId=4{query}",
@@ -29,8 +29,8 @@ namespace MitaRen.Tests
         }
 
         string Order(string patient, string date, string code) =>
-            api.PostJson($"api/Doctor/AddServices?PatientCode={patient}&DoctorCode=D001&ClinicCode=C01&Visit_Date={date}&VisitTime=10:00&ServiceCode={code}" +
-                "&ServiceAmount=80&Quantity=1&DiscountAmount=0&NetAmount=80&ServiceTypeCode=4&BillNo=0&UserName=D001&ER_STATUS=false&IsNotCovered=false" +
+            api.PostJson($"api/Doctor/AddServices?PatientCode={patient}&DoctorCode=6001&ClinicCode=C01&Visit_Date={date}&VisitTime=10:00&ServiceCode={code}" +
+                "&ServiceAmount=80&Quantity=1&DiscountAmount=0&NetAmount=80&ServiceTypeCode=4&BillNo=0&UserName=6001&ER_STATUS=false&IsNotCovered=false" +
                 "&BranchId=1&IsCash=true&Is_Dermatology=false&ServiceModifiedBy=&DiagHeaderCode=&Fk_Pat_ID=0", "").Content.ReadAsStringAsync().Result;
 
         [Fact]

@@ -94,10 +94,10 @@ namespace MitaRen.Tests
         {
             var active = api.Get("api/Clinic/GetDoctorsByClinicCodeDDl_ByOrg?branchID=1&orgID=1&ClinicDept_Code=C01");
             Assert.Equal(1, (int)active["Count"]);
-            Assert.Equal("D001", (string)active["Data"][0]["DoctorCode"]);
+            Assert.Equal("6001", (string)active["Data"][0]["DoctorCode"]);
             Assert.Equal(HttpStatusCode.InternalServerError, api.Client.GetAsync("api/Clinic/GetDoctorsByBranchAndOrg?branchID=1&orgID=1&ClinicDept_Code=C02&isOnline=true").Result.StatusCode);
             var inactive = api.Get("api/Clinic/GetNotActiveDoctorsByClinicCodeDDl_ByOrg?branchID=1&orgID=1&ClinicDept_Code=C01");
-            Assert.Equal("D005", (string)inactive["Data"][0]["DoctorCode"]);
+            Assert.Equal("6005", (string)inactive["Data"][0]["DoctorCode"]);
         }
 
         [Fact]
@@ -145,9 +145,9 @@ namespace MitaRen.Tests
         [Fact]
         public void DoctorComplaintIsInsertedAndListed()
         {
-            var complaint = new { DoctorCode = "D003", Request_Date = "2026-12-02", Request_Subject = "Room", Request_body = "No light", Fk_RequestType_ID = 2 };
+            var complaint = new { DoctorCode = "6003", Request_Date = "2026-12-02", Request_Subject = "Room", Request_body = "No light", Fk_RequestType_ID = 2 };
             Assert.Equal(HttpStatusCode.OK, api.PostJson("api/Complain/InsertDoctorComplain", complaint).StatusCode);
-            Assert.Equal("No light", (string)api.Get("api/Complain/GeDoctortComplains?type=2&code=D003").Single()["Request_body"]);
+            Assert.Equal("No light", (string)api.Get("api/Complain/GeDoctortComplains?type=2&code=6003").Single()["Request_body"]);
         }
     }
 }

@@ -104,6 +104,9 @@ namespace MitaRen.Tests
         public void GetDoctorDetailGivesTheProfileAndRefusesCodeZero()
         {
             Assert.Equal("Dr. Fahd Nasser", (string)Doctor("GetDoctorDetail/7001")["Table"][0]["DoctorNameEn"]);
+            var listed = ((JArray)Doctor("GetDoctors")).Concat(Doctor("GetDoctorsBySpec?DoctorSpeciality=1")["result"])
+                .Concat(api.Get("api/Clinic/GetDoctorsByClinicCodeDDl_ByOrg?branchID=1&orgID=1&ClinicDept_Code=C01")["Data"]).Select(d => (string)d["DoctorCode"]).Distinct();
+            Assert.All(listed, code => Assert.Equal(code, (string)Doctor("GetDoctorDetail/" + code)["Table"][0]["DoctorCode"]));
             Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/GetDoctorDetail/0").Item1);
             Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/GetDoctorDetail/9999").Item1);
         }

@@ -90,7 +90,7 @@ namespace MitaRen.Tests
         {
             var res = api.PostJson("api/Patient/AddNewReceiptVoucherHeader", new
             {
-                BillDate = "2031-03-05", PatientCode = "RCPT01", PatientType = 1, ClinicCode = "C01", DoctorCode = "D001", TotalAmount = 300,
+                BillDate = "2031-03-05", PatientCode = "RCPT01", PatientType = 1, ClinicCode = "C01", DoctorCode = "6001", TotalAmount = 300,
                 AmountPaid = 200, BalanceAmount = 100, BillType = "1", MobTransactionType_ID = 1, PaymentType = 2, ATM1 = 200, BranchID = 1, Org_ID = 1, Usr_ID = 5
             });
             var saved = JArray.Parse((string)JToken.Parse(res.Content.ReadAsStringAsync().Result)).Single();

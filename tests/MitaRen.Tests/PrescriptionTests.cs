@@ -20,13 +20,13 @@ namespace MitaRen.Tests
         static JArray Json(JToken value) => JArray.Parse((string)value);
 
         // the doctor, clinic and a service of each branch's visits
-        static readonly string[][] Desk = { null, new[] { "D001", "C01", "R001" }, new[] { "7001", "C03", "S003" }, new[] { "7003", "C04", "S004" } };
+        static readonly string[][] Desk = { null, new[] { "6001", "C01", "R001" }, new[] { "7001", "C03", "S003" }, new[] { "7003", "C04", "S004" } };
 
         long Visit(string patient, string date = "2024-06-02", int branch = 1) => (long)BillingTests.Bill(api, patient, date,
             new[] { BillingTests.Line(Desk[branch][2], 100, 1) }, branch: branch, doctor: Desk[branch][0], clinic: Desk[branch][1])[0]["diag_HD_Code"];
 
         static object Med(string id, decimal price, string start = "2024-06-02", string end = "2024-06-30", bool? needApproval = false, bool cash = false,
-            string dosage = null, string name = null, string strength = null, string form = null, string doctor = "D001") =>
+            string dosage = null, string name = null, string strength = null, string form = null, string doctor = "6001") =>
             new { Medicine_Id = id, Medicine_NameEn = name ?? id, Price = price, Quantity = 2, Doctor_Code = doctor, PrescriptionStartDate = start, PrescriptionEndDate = end,
                 NeedApproval = needApproval, IsCash = cash, Medicine_Prescription = dosage, StrengthValue = strength, DosageForm = form };
 
@@ -47,8 +47,8 @@ namespace MitaRen.Tests
         [Fact]
         public void GetAllMedecinesSearchesTheNames()
         {
-            Assert.Equal(new[] { "MED-METF-500", "MED-METF-850" }, Items(Doctor("GetAllMedecines?branchId=1&Org_ID=1&DoctorCode=D001&searchText=Glucophage")["data"], "Medicine_Id"));
-            Assert.Equal(HttpStatusCode.InternalServerError, api.Client.GetAsync("api/Doctor/GetAllMedecines?branchId=1&Org_ID=1&DoctorCode=D001&searchText=zzz").Result.StatusCode);
+            Assert.Equal(new[] { "MED-METF-500", "MED-METF-850" }, Items(Doctor("GetAllMedecines?branchId=1&Org_ID=1&DoctorCode=6001&searchText=Glucophage")["data"], "Medicine_Id"));
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Client.GetAsync("api/Doctor/GetAllMedecines?branchId=1&Org_ID=1&DoctorCode=6001&searchText=zzz").Result.StatusCode);
         }
 
         [Fact]
@@ -93,7 +93,7 @@ namespace MitaRen.Tests
             var lines = Doctor($"GetPatientMedicine?BranchID=1&DiagHeaderCode={visit}")["PatientMedicine"];
             Assert.Equal(new[] { "MED-METF-500", "MED-AMOX-500" }, Items(lines));
             Assert.Equal(25m, (decimal)lines[0]["NetAmount"]);
-            var all = Json(Doctor("GetAllPatientPharmacy?PatientCode=B9201&DoctorCode=D001&ClinicCode=C01&EntryDate=&Diag_HD_Code=&FK_BranchID=1")["Pharmacy"]);
+            var all = Json(Doctor("GetAllPatientPharmacy?PatientCode=B9201&DoctorCode=6001&ClinicCode=C01&EntryDate=&Diag_HD_Code=&FK_BranchID=1")["Pharmacy"]);
             Assert.Equal(new[] { "MED-METF-500", "MED-AMOX-500" }, Items(all, "itemCode"));
             Assert.Equal(1, (int)Doctor($"CheckPharmacyExist?Fk_Diag_HD_Code={visit}&ItemNum=MED-AMOX-500&BranchId=1")["data"][0]["TotalRecords"]);
         }
@@ -146,7 +146,7 @@ namespace MitaRen.Tests
         {
             long visit = Visit("B9205");
             Prescribe("B9205", visit, new[] { Med("MED-PARA-500", 6) });
-            var res = api.PostJson("api/Doctor/AddMedecines", new { PatientCode = "B9205", DoctorCode = "D001", ClinicCode = "C01", EntryDate = "2024-06-02", EntryTime = "11:00",
+            var res = api.PostJson("api/Doctor/AddMedecines", new { PatientCode = "B9205", DoctorCode = "6001", ClinicCode = "C01", EntryDate = "2024-06-02", EntryTime = "11:00",
                 Fk_Diag_HD_Code = visit, Fk_Pat_ID = 0, Usr_ID = 1, Usr_User_Name = "dr.7001", FK_BranchID = 1, Medecines = new[] { Med("MED-PARA-500", 6), Med("MED-OMEP-20", 30) } });
             Assert.Equal("OK", (string)JObject.Parse(res.Content.ReadAsStringAsync().Result)["msg"]);
             var lines = Doctor($"GetPatientMedicine?BranchID=1&DiagHeaderCode={visit}")["PatientMedicine"];
@@ -159,7 +159,7 @@ namespace MitaRen.Tests
         public void AddMedecinesByQueryRefusesAnItemAlreadyOnTheVisit()
         {
             long visit = Visit("B9206");
-            string path = "api/Doctor/AddMedecines?PatientCode=B9206&DoctorCode=D001&ClinicCode=C01&EntryDate=2024-06-02&EntryTime=11:00&ItemId=MED-ATOR-20&ItemNameAr=ليبيتور" +
+            string path = "api/Doctor/AddMedecines?PatientCode=B9206&DoctorCode=6001&ClinicCode=C01&EntryDate=2024-06-02&EntryTime=11:00&ItemId=MED-ATOR-20&ItemNameAr=ليبيتور" +
                 "&ItemNameEn=Lipitor&Price=45&Quantity=1&DiscountAmount=0&NetAmount=45&UserName=desk&Covered=true&RequestNo=0&Prescription=night&Status=false&BranchId=1" +
                 $"&ItemCode=P1008&IsCash=true&Entry_Date=2024-06-02&UserId=1&PrecsriptionStartDate=2024-06-02&PrecsriptionEndDate=2024-06-12&Fk_Diag_HD_Code={visit}" +
                 "&VisitBill_code=&Fk_Pat_ID=0&Prescription_Ar=ليلا";

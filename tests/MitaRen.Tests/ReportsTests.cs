@@ -89,7 +89,7 @@ namespace MitaRen.Tests
         [Fact]
         public void PatientVisitNoDetailsReportShowsTheParametersAndTheVisit()
         {
-            var text = PdfText(Report("PatientVisitNoDetailsReport?IslangArabic=false&PatientCode=R0001&DoctorCode=D001&EntryDate=2024-03-10&BranchId=1&BranchName=Riyadh%20Branch&OrgId=1&DoctorNotes=Review%20soon&Fk_Diag_HD_Code="));
+            var text = PdfText(Report("PatientVisitNoDetailsReport?IslangArabic=false&PatientCode=R0001&DoctorCode=6001&EntryDate=2024-03-10&BranchId=1&BranchName=Riyadh%20Branch&OrgId=1&DoctorNotes=Review%20soon&Fk_Diag_HD_Code="));
             Assert.Contains("Patient Visit Branch_Id: 1 Org_Id: 1 DocNote: Review soon BranchName: Riyadh Branch", text);
             Assert.Contains("ICD_Desc: Type 2 diabetes mellitus", text);
         }
@@ -178,7 +178,7 @@ namespace MitaRen.Tests
         {
             var diseases = api.Get("api/Reports/patientChronicDisease?Patient_Code=R0001")["data"];
             Assert.Equal(new[] { "Type 2 diabetes", "Hypertension" }, diseases.Select(d => (string)d["Disease_Name_En"]));
-            var emergency = api.Get("api/Reports/GetEmergency_Detail?BranchId=1&org=1&Patient_Code=R0001&DoctorCode=D001")["data"].Single();
+            var emergency = api.Get("api/Reports/GetEmergency_Detail?BranchId=1&org=1&Patient_Code=R0001&DoctorCode=6001")["data"].Single();
             Assert.Equal("Internal medicine consultation", (string)emergency["ServiceNameEn"]);
             Assert.Empty(api.Get("api/Reports/GetEmergency_Detail?BranchId=1&org=2&Patient_Code=R0001&DoctorCode=")["data"]);
             var services = api.Get("api/Reports/GetDiagnosis_Detail?BranchId=1&Patient_Code=R0001&DoctorCode=")["data"];

@@ -15,7 +15,7 @@ namespace MitaRen.Tests
 
         static string Payment(string amount, string currency = "SAR") => "api/TeleMedicine/AddTelrPayment?ivp_amount=" + amount + "&ivp_currency=" + currency + "&bill_fname=Sami&bill_sname=Telr"
             + "&bill_addr1=Street&bill_city=Riyadh&bill_country=SA&bill_email=sami@example.com&Description=Consultation&TestMode=1"
-            + "&Patient_Code=TELR01&DoctorCode=D001&FK_DoctorsSchedule_ID=7&FK_Org_ID=1&FK_Branch_ID=1";
+            + "&Patient_Code=TELR01&DoctorCode=6001&FK_DoctorsSchedule_ID=7&FK_Org_ID=1&FK_Branch_ID=1";
 
         [Fact]
         public void AddTelrPaymentAnswersThePaymentPageAndRecordsAnUnpaidTransaction()
