@@ -490,6 +490,7 @@ namespace MitaRen.Controllers
                     MobileNotifications.DeviceID = DeviceId.Rows[j]["DeviceID"].ToString();
                     MobileNotifications.Body = model.DateTo + "     الى الفترة  " + model.DateFrom + " فى الفترة من  تم اضافة الباقات ";
                     MobileNotifications.Title = "باقات جديدة";
+                    parameters = new List<SqlParameter>();
                     parameters.Add(new SqlParameter
                     {
                         ParameterName = "@Title",

@@ -856,7 +856,11 @@ class Session(socketserver.BaseRequestHandler):
             else:
                 ns[k] = p.value
         inner = 0xFF if done_tok == 0xFE else 0xFD             # DONEINPROC inside an RPC, DONE in a batch
+        named = [pname(p.name) for p in params if p.name]
+        dup = next((p.name for p in params if p.name and named.count(pname(p.name)) > 1), None)
         try:
+            if dup:
+                raise SqlError("Parameter '%s' was supplied multiple times." % dup, 8143)
             try:
                 status = self.runner.call(routine, ns, out, tvps)
             except Return as r:

@@ -63,17 +63,17 @@ namespace MitaRen.Tests
         [Fact]
         public void GetBackagesPagesFiltersAndPushesToEveryDeviceOfTheOrganisation()
         {
-            var device = "offer-device-" + Guid.NewGuid().ToString("N");
-            PatientTests.SignUp(api, "offerpush", device);
-            var all = api.Get("api/OfferAndBackage/GetBackages?Org_ID=1&CurrentPage=0&PageSize=10");
-            Assert.Equal(new[] { 1, 2, 3 }, Ids(all));
-            Assert.Equal(new[] { 2 }, Ids(api.Get("api/OfferAndBackage/GetBackages?Org_ID=1&CurrentPage=1&PageSize=1")));
+            var devices = new[] { "offer-device-a-" + Guid.NewGuid().ToString("N"), "offer-device-b-" + Guid.NewGuid().ToString("N") };
+            var patients = devices.Select((d, i) => PatientTests.SignUp(api, "offerpush" + i, d)).ToArray();
             Assert.Equal(new[] { 1, 2 }, Ids(api.Get("api/OfferAndBackage/GetBackages?Org_ID=1&DateFrom=" + Today + "&PageSize=10")));
-            var pushes = ((JArray)JToken.Parse(api.Client.GetStringAsync("http://127.0.0.1:8090/records/push").Result))
-                .Select(r => r["body"]).Where(b => (string)b["to"] == device).ToList();
-            Assert.Equal(3 + 1 + 2, pushes.Count);
-            Assert.Equal(new[] { 1, 2, 3 }, pushes.Take(3).Select(b => (int)b["data"]["PackageID"]));
-            Assert.Equal("باقات جديدة", (string)pushes[0]["notification"]["title"]);
+            var pushes = ((JArray)JToken.Parse(api.Client.GetStringAsync("http://127.0.0.1:8090/records/push").Result)).Select(r => r["body"]).ToList();
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.Equal(new[] { 1, 2 }, pushes.Where(b => (string)b["to"] == devices[i]).Select(b => (int)b["data"]["PackageID"]));
+                Assert.Equal(new[] { "باقات جديدة", "باقات جديدة" }, api.Get($"api/Account/NotificationSelect?patientCode={patients[i]}&offset=0").Select(n => (string)n["Title"]));
+            }
+            Assert.Equal(new[] { 1, 2, 3 }, Ids(api.Get("api/OfferAndBackage/GetBackages?Org_ID=1&CurrentPage=0&PageSize=10")));
+            Assert.Equal(new[] { 2 }, Ids(api.Get("api/OfferAndBackage/GetBackages?Org_ID=1&CurrentPage=1&PageSize=1")));
         }
 
         [Fact]
