@@ -12,7 +12,6 @@
 cd "$(dirname "$0")"
 ROOT="$PWD"
 RUN="$ROOT/.run"
-export MONO_IOMAP=all
 
 stop() {
     for p in nginx fastcgi sqlserver gateways ftp; do

@@ -1,4 +1,6 @@
 using FenteVia.DataModelsManager;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using MitaRen.Controllers.API.Invoices.Models;

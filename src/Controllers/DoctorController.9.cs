@@ -1,4 +1,5 @@
 using FenteVia.DataModelsManager;
+using DevExpress.XtraPrinting;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using MitaRen.Models;

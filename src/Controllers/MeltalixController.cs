@@ -1,4 +1,5 @@
 using MitaRen.Infrastructure;
+using MitaRen.Models;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

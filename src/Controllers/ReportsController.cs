@@ -986,7 +986,6 @@ namespace MitaRen.Controllers
                     // Save the uploaded file to the patient upload folder
                     
                     fileSavePath = System.Web.HttpContext.Current.Server.MapPath("/Uploaded_Files/Patient/") + fileExtensionNames;
-                    Directory.CreateDirectory(Path.GetDirectoryName(fileSavePath));
                     httpPostedFile.SaveAs(fileSavePath);
                     urlPath = urlPath + fileExtensionNames;
                     var FTP = UploadFile(fileSavePath, urlPath, ftpUserName, ftpPassword, ftpUrlPath);
@@ -1055,7 +1054,6 @@ namespace MitaRen.Controllers
                 {
                     // Save the uploaded file to the patient upload folder
                     fileSavePath = System.Web.HttpContext.Current.Server.MapPath("/Uploaded_Files/Patient/") + fileExtensionNames;
-                    Directory.CreateDirectory(Path.GetDirectoryName(fileSavePath));
                     httpPostedFile.SaveAs(fileSavePath);
                     urlPath = urlPath + fileExtensionNames;
                     var FTP = UploadFile(fileSavePath, urlPath, ftpUserName, ftpPassword, ftpUrlPath);

@@ -27,10 +27,6 @@ namespace Infrastructure
                 {
                     client.PickupDirectoryLocation = Path.GetFullPath(Path.Combine(HttpRuntime.AppDomainAppPath, client.PickupDirectoryLocation));
                 }
-                if (client.PickupDirectoryLocation != null)
-                {
-                    Directory.CreateDirectory(client.PickupDirectoryLocation);
-                }
                 client.Send(message);
             }
         }

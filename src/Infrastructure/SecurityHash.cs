@@ -16,9 +16,9 @@ namespace MitaRen.Infrastructure
         /// </summary>
         public static string ComputeHash(string plainText, string userName, string hashAlgorithm, byte[] saltBytes)
         {
-            var textBytes = Encoding.UTF8.GetBytes(plainText ?? "");
-            var salted = textBytes.Concat(saltBytes ?? new byte[0]).ToArray();
-            using (var algorithm = HashAlgorithm.Create(hashAlgorithm ?? "MD5"))
+            var textBytes = Encoding.UTF8.GetBytes(plainText);
+            var salted = textBytes.Concat(saltBytes).ToArray();
+            using (var algorithm = HashAlgorithm.Create(hashAlgorithm))
             {
                 return Convert.ToBase64String(algorithm.ComputeHash(salted));
             }

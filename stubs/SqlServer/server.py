@@ -846,13 +846,13 @@ class Session(socketserver.BaseRequestHandler):
         return out
 
     def run_request(self, what, routine, params, done_tok, last):
-        ns, tvps, out, more = {}, {}, [], 0 if last else 1
+        ns, tvps, out, more, missing = {}, {}, [], 0 if last else 1, None
         for i, p in enumerate(params):
             k = pname(p.name) or (routine.params[i] if i < len(routine.params) else 'p%d' % i)
             if p.ti.t == TVP:
                 tvps[k] = (len(p.ti.cols), p.value)
-            elif p.status & 2:                                  # sent as DEFAULT (a null .NET value): not sent
-                continue
+            elif p.status & 2:                                  # sent as DEFAULT (a null .NET value): the declared default
+                missing = missing or (None if k in routine.defaults else k)
             else:
                 ns[k] = p.value
         inner = 0xFF if done_tok == 0xFE else 0xFD             # DONEINPROC inside an RPC, DONE in a batch
@@ -861,6 +861,8 @@ class Session(socketserver.BaseRequestHandler):
         try:
             if dup:
                 raise SqlError("Parameter '%s' was supplied multiple times." % dup, 8143)
+            if missing:
+                raise SqlError("Procedure or function '%s' expects parameter '@%s', which was not supplied." % (what, missing), 201)
             try:
                 status = self.runner.call(routine, ns, out, tvps)
             except Return as r:

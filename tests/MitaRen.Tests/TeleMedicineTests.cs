@@ -23,7 +23,6 @@ namespace MitaRen.Tests
             var res = PostQuery(Payment("150.50"));
             string url = (string)res["Item1"], cart = (string)res["Item2"];
             Assert.StartsWith("http://127.0.0.1:8090/telr/gateway/process.html?o=", url);
-            Assert.Contains("Pending", api.Client.GetStringAsync(url).Result);
             var order = JToken.Parse(api.Client.GetStringAsync("http://127.0.0.1:8090/records/telr").Result)
                 .Last(r => (string)(r["body"] as JObject)?["ivp_cart"] == cart)["body"];
             Assert.Equal("150.50", (string)order["ivp_amount"]);

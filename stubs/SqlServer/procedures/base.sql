@@ -27,6 +27,7 @@
 -- plain SQLite, plus:
 --   @Name                 parameters and variables (case-insensitive). Every @name is bound: value sent by the caller,
 --                         else the declared default, else NULL. Parameters the caller did not send are NULL/default.
+--                         One sent as DEFAULT (a null .NET value) that has no declared default -> SqlException 201.
 --   SET @x = <expr>;      evaluates "SELECT <expr>" ((SELECT ...) sub-queries allowed) and stores it in @x.
 --   SELECT @x = a, @y = b FROM ...;   T-SQL style assignment from the first row (no row: unchanged).
 --   DECLARE @x [type] [= <expr>];     optional; variables need no declaration.
