@@ -79,7 +79,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -106,7 +106,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -131,7 +131,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -157,7 +157,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
         [HttpGet]
@@ -182,7 +182,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -205,7 +205,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -229,7 +229,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -268,7 +268,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -293,7 +293,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -319,7 +319,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
     }

@@ -64,7 +64,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
         [HttpPost]
@@ -97,7 +97,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
     }

@@ -151,7 +151,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception x)
             {
-                return Ok(x);
+                return new NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, x.Message, this);
             }
 
         }
@@ -324,7 +324,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception x)
             {
-                return Ok(x);
+                return new NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, x.Message, this);
             }
         }
 
@@ -371,7 +371,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception x)
             {
-                return Ok(x);
+                return new NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, x.Message, this);
             }
         }
         [Route("GetCashListServices")]

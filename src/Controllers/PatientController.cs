@@ -192,7 +192,7 @@ namespace MitaRen.Controllers
             catch (Exception x)
             {
 
-                return Ok(x);
+                return new NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, x.Message, this);
             }
         }
 
@@ -482,7 +482,7 @@ namespace MitaRen.Controllers
             catch (Exception x)
             {
 
-                return Ok(x);
+                return new NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, x.Message, this);
             }
 
 

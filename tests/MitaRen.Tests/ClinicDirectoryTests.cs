@@ -81,6 +81,7 @@ namespace MitaRen.Tests
             // branch 3 has a doctor, but no work days
             var none = api.Client.GetAsync("api/Clinic/GetClinicsByBranchAndOrg?branchCode=3&orgID=2").Result;
             Assert.Equal(HttpStatusCode.InternalServerError, none.StatusCode);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Clinic/GetClinicsByBranch?branchCode=x").Item1);   // no number
         }
 
         [Fact]
@@ -148,6 +149,17 @@ namespace MitaRen.Tests
             var complaint = new { DoctorCode = "6003", Request_Date = "2026-12-02", Request_Subject = "Room", Request_body = "No light", Fk_RequestType_ID = 2 };
             Assert.Equal(HttpStatusCode.OK, api.PostJson("api/Complain/InsertDoctorComplain", complaint).StatusCode);
             Assert.Equal("No light", (string)api.Get("api/Complain/GeDoctortComplains?type=2&code=6003").Single()["Request_body"]);
+        }
+
+        [Fact]
+        public void ComplaintsWithAnUnreadableDateOrNoBodyAreFailures()
+        {
+            var bad = new { ClientID = "CMP2", DoctorCode = "6003", Request_Date = "tomorrow", Request_Subject = "s", Request_body = "b", Fk_RequestType_ID = 1 };
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Complain/Insert", bad).Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Complain/InsertDoctorComplain", bad).Item1);
+            var (status, text) = api.Send("api/Complain/Insert", "");
+            Assert.Equal(HttpStatusCode.InternalServerError, status);
+            Assert.DoesNotContain("StackTrace", text);
         }
     }
 }

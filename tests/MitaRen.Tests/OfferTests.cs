@@ -104,6 +104,8 @@ namespace MitaRen.Tests
             var res = api.Get("api/OfferAndBackage/VirtualBooking_insertGalbeVex?" + q + "&email=" + mail + "&serviceName=Consultation&patientName=Sami&date=today&phone=0500000000");
             Assert.Equal("Saved OK", (string)res["msg"]);
             Assert.Single(Directory.GetFiles(Path.Combine(ApiFixture.Root, ".run/mail"), "*.eml").Where(f => File.ReadAllText(f).Contains(mail)));
+            // with no address the confirmation cannot be sent: a failure, not its exception as data
+            Assert.Equal(500, (int)api.Send("api/OfferAndBackage/VirtualBooking_insertGalbeVex?" + q + "&email=&serviceName=C&patientName=S&date=today&phone=05").Item1);
         }
     }
 }

@@ -53,6 +53,13 @@ namespace MitaRen.Tests
         }
 
         [Fact]
+        public void JobNameUpdateAndFamilyDeleteWithoutABodyAreFailures()
+        {
+            Assert.Equal(System.Net.HttpStatusCode.InternalServerError, api.Send("api/Patient/UpdatePatientJobName", "").Item1);
+            Assert.Equal(System.Net.HttpStatusCode.InternalServerError, api.Send("api/Patient/DeleteFamilyPatient", "").Item1);
+        }
+
+        [Fact]
         public void ClosePatientFileClosesAndReopensTheDaysVisit()
         {
             var code = SignUp(api, "close", org: 2);
