@@ -187,6 +187,10 @@ namespace MitaRen.Controllers
         [HttpGet]
         public IHttpActionResult GetPatientPackages([FromUri] Backage model)
         {
+            if (model == null)
+            {
+                model = new Backage();
+            }
             if (model.PatientCode.IsNullOrEmptyOrUndefined())
             {
                 return new NegotiatedContentResult<string>(HttpStatusCode.Conflict, "عفوا .. كود المستخدم خاطئ", this);
@@ -357,7 +361,7 @@ namespace MitaRen.Controllers
                     parameters2.Add(new SqlParameter("@FK_Service_Code", ServiceCode));
 
                     int res2 = dal.ExecuteNonQueryStoredProcedure("[Mob].[usp_VirtualBooking_Service_insert]", parameters2.ToArray());
-                    if (res > 0)
+                    if (res2 > 0)
                     {
                         CustomMailMessage.SendAfterResesrve(email, serviceName, patientName, Booking_Date, BookingTile, date, phone);
                         return Json(new

@@ -136,7 +136,7 @@ namespace MitaRen.Controllers
 
                 DataTable result = dal.ExecuteQueryStoredProcedure("[Mob].[CancelAppointment]"
                     , new SqlParameter[] {
-                        new SqlParameter() { ParameterName = "@Appo_ID", Value =data.app_id },
+                        new SqlParameter() { ParameterName = "@Appo_ID", Value =data.app_id.Value },
                         resultsqlParameter
                     });
                 if (resultsqlParameter.Value.ToString() == "11111")
