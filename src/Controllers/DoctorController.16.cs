@@ -164,6 +164,8 @@ namespace MitaRen.Controllers
             var rslt =   InserNewAppointment(ref res, start, end,
             code , string.IsNullOrEmpty(data.pat_nameAr) ? data.ContactName : data.pat_nameAr, data.identity_no, string.IsNullOrEmpty(data.mobile_no)? data.ContactMobile : data.mobile_no, Convert.ToInt32(data.pat_age), data.dr_code,
                   1, true, "", data.BranchId, 1, 0, false, true, 0, "",null, data.dr_code, Newtonsoft.Json.JsonConvert.SerializeObject(data));
+            if (rslt != 1 && rslt != 4)
+                return Content(System.Net.HttpStatusCode.InternalServerError, new bt<long, int, string, string>(res, rslt ?? 0, "عفوا .. لم يتم حجز الموعد", "The appointment has not been booked"));
             string mess = " تم حجز الموعد بنجاح مع " + data.dr_codeText + " بتاريخ " + data.app_idText + " الساعة " + data.slot_idText;
             string messEn = "The appointment has been successfully booked with" + data.codeText_dr + " on " + data.app_idText + " at " + data.slot_idText;
             return Ok(new bt<long, int, string, string>(res, 1, mess, messEn));

@@ -83,8 +83,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                string Error = ex.InnerException + " " + ex.Message;
-                return Json(new { Taskresult = new { Response = Error } });
+                return new NegotiatedContentResult<string>(System.Net.HttpStatusCode.InternalServerError, ex.Message, this);
             }
 
         }
@@ -155,8 +154,8 @@ namespace MitaRen.Controllers
                 DateTime _AppoStart = DateTime.ParseExact(AppoStart, "yyyy/MM/dd hh:mm:ss tt", CultureInfo.InvariantCulture);
                 DateTime _AppoEnd = DateTime.ParseExact(AppoEnd, "yyyy/MM/dd hh:mm:ss tt", CultureInfo.InvariantCulture);
                 System.Data.DataTable dt = dal.ExecuteQueryStoredProcedure("select [Plus].[Ufn_CheckIfAppointment_Is_OverBooking](@Appo_Start,@Appo_End,@Branch_ID,@Appo_ID,@DoctorCode,@ClinicDept_Code)",
-              new SqlParameter("@Appo_Start", AppoStart),
-              new SqlParameter("@Appo_End", AppoEnd),
+              new SqlParameter("@Appo_Start", _AppoStart),
+              new SqlParameter("@Appo_End", _AppoEnd),
               new SqlParameter("@Branch_ID", BrnachId),
               new SqlParameter("@Appo_ID", AppoId),
               new SqlParameter("@DoctorCode", DoctorCode),

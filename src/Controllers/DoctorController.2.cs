@@ -41,7 +41,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex.Message);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
     }

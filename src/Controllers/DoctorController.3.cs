@@ -100,7 +100,7 @@ namespace MitaRen.Controllers
                        new SqlParameter("@Discount", model.discount != null? Convert.ToDecimal( model.discount.Value) : System.DBNull.Value),
                         new SqlParameter("@email", model.email!=null? model.email.Value:System.DBNull.Value),
                         new SqlParameter("@mobile", model.mobile!=null ?model.mobile.Value: System.DBNull.Value),
-                        new SqlParameter("@role_ID", model.userRoleID != null? Convert.ToInt64(model.userRoleID.Value) : securityRoleID)
+                        new SqlParameter("@role_ID", securityRoleID)
 
                         );
                 return Json(new { data = spResults, message = "تم الحفظ بنجاح" });

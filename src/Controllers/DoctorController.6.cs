@@ -364,7 +364,7 @@ namespace MitaRen.Controllers
         [Route("GetDoctorDetail/{doctorCode}")]
         public IHttpActionResult GetDoctorDetail(string doctorCode)
         {
-            if (doctorCode.IsNullOrEmptyOrUndefined() || Int32.Parse(doctorCode) == 0)
+            if (doctorCode.IsNullOrEmptyOrUndefined() || !Int32.TryParse(doctorCode, out int code) || code == 0)
             {
                 return new NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, " عفوا .. كود الطبيب خاطئ", this);
             }
@@ -393,7 +393,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception e)
             {
-                return Ok(e);
+                return new NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, e.Message, this);
             }
 
         }
@@ -458,8 +458,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception e)
             {
-                var msgEditException = ((e.InnerException) + " " + e.Message);
-                return Json<dynamic>(new { result = msgEditException });
+                return new NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, e.Message, this);
             }
 
         }
@@ -481,7 +480,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception e)
             {
-                return Ok(e);
+                return new NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, e.Message, this);
             }
         }
     }

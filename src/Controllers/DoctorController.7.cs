@@ -240,6 +240,8 @@ namespace MitaRen.Controllers
 						var DoctorData = dal.ExecuteQueryStoredProcedure("[Mob].[USP_GetDoctorDetailsByUser]", new SqlParameter[]{
 					   new SqlParameter() { ParameterName = "@Fk_User_ID", Value = UserId }});
 
+						Result.Columns.Remove("Usr_Password");
+						Result.Columns.Remove("Usr_Salt");
 						return Json(new { DoctorLoginData = Result, DoctorData });
 					}
 				}

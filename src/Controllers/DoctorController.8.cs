@@ -248,7 +248,7 @@ namespace MitaRen.Controllers
         {
             try
             {
-                DateTime d = DateTime.Now;
+                DateTime d = string.IsNullOrEmpty(EntryDate) ? DateTime.Now : Convert.ToDateTime(EntryDate);
                 bool ByScientificName = false;
                 string UseScientificNameInMedicines = GetConfigurationValue("UseScientificNameInMedicines", FK_BranchID);
                 if (!string.IsNullOrEmpty(UseScientificNameInMedicines) && UseScientificNameInMedicines == "1")
@@ -335,7 +335,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 

@@ -301,7 +301,7 @@ namespace MitaRen.Controllers
                         }
                     }
                 }
-                return Json(new { Result = "OK", RstDetail = resultIns });
+                return Json(new { Result = "OK", RstDetail = resultIns, unApprovedServicesNames });
             }
             catch (Exception ex)
             {

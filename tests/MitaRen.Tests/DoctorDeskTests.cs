@@ -112,6 +112,7 @@ namespace MitaRen.Tests
             long visit = Visit();
             Assert.Equal("تم الحفظ بنجاح", (string)api.Post("api/Doctor/Diagnosis_Header_UpdateNurseCare", new { NurseID = 77, NurseCareStatus = true, NurseCareDateTime = Today + "T10:05:00", Diag_HD_Code = visit }));
             Assert.Equal(77, (long)Diagnosis(visit)["NurseCareID"]);
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/Diagnosis_Header_UpdateNurseCare", new { NurseID = 77, NurseCareDateTime = "2024-02-30", Diag_HD_Code = visit }).Item1);
         }
 
         [Fact]

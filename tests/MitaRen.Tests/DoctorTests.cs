@@ -170,9 +170,24 @@ namespace MitaRen.Tests
         }
 
         [Fact]
+        public void SavedUserGetsTheBranchRoleNotTheOneAsked()
+        {
+            var saved = api.Post("api/Doctor/SaveUser", new { ClinicCode = "C01", branchID = 1, password = "Pass#1", userName = "test.role1", fullName = "Role Doctor", email = "r@x", mobile = "05", userRoleID = 1 });
+            Assert.Equal(5, (int)saved["data"][0]["Fk_Role_ID"]);
+        }
+
+        [Fact]
         public void DoctorLoginGivesTheDoctorOfTheUser()
         {
             Assert.Equal("7001", (string)Doctor("DoctorLogin?UserName=dr.7001&Password=Doctor@123")["DoctorData"][0]["DoctorCode"]);
+        }
+
+        [Fact]
+        public void DoctorLoginAnswersNoPasswordHashOrSalt()
+        {
+            var user = (JObject)Doctor("DoctorLogin?UserName=dr.7001&Password=Doctor@123")["DoctorLoginData"][0];
+            Assert.Equal("dr.7001", (string)user["Usr_User_Name"]);
+            Assert.False(user.ContainsKey("Usr_Password") || user.ContainsKey("Usr_Salt"));
         }
 
         [Fact]
@@ -240,6 +255,12 @@ namespace MitaRen.Tests
             Assert.Equal("12:00:00", (string)shift["DS_FirstShift_TimeTo"]);
         }
 
+        [Fact]
+        public void GetDoctorShiftsByClinicDateRefusesAWrongDate()
+        {
+            Assert.Equal(HttpStatusCode.InternalServerError, api.Send("api/Doctor/GetDoctorShiftsBy_Clinic_Date?Day=1&Date=2024-02-30&branchID=2&Doctor_ID=7001&ClinicDept_Code=C03").Item1);
+        }
+
         // ------------------------------------------------------------------ slots and booking
         [Fact]
         public void GetDoctorAppointmentsListsTheShiftSlotsWithTheBookedOneTaken()
@@ -283,6 +304,16 @@ namespace MitaRen.Tests
                 .Where(a => ((DateTime)a["Appo_Start"]).Date == DateTime.Today.AddDays(51)).ToList();
             Assert.Equal(id, (long)Assert.Single(mine)["Appo_ID"]);
             Assert.Equal(DateTime.Today.AddDays(51).AddHours(11), (DateTime)mine[0]["Appo_Start"]);
+        }
+
+        [Fact]
+        public void CreateappAnswersATakenSlotAsNotBooked()
+        {
+            Book(api, 53, "11:00-11:30");
+            var (status, body) = api.Send("api/Doctor/createapp", new { app_id = Day(53), slot_id = "11:00-11:30", pat_code = "70002", pat_nameAr = "سالم", identity_no = "1070000002",
+                mobile_no = "0557000002", pat_age = "30", dr_code = "7001", BranchId = 2, dr_codeText = "د. فهد", codeText_dr = " Dr. Fahd", app_idText = Day(53), slot_idText = "11:00-11:30" });
+            Assert.Equal(HttpStatusCode.InternalServerError, status);
+            Assert.Equal(2, (int)JObject.Parse(body)["Status"]);
         }
 
         [Fact]

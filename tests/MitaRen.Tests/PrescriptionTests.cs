@@ -99,6 +99,15 @@ namespace MitaRen.Tests
         }
 
         [Fact]
+        public void GetAllPatientPharmacyListsTheLinesUpToTheEntryDate()
+        {
+            Prescribe("B9207", Visit("B9207"), new[] { Med("MED-PARA-500", 6) });
+            string Up(string day) => (string)Doctor($"GetAllPatientPharmacy?PatientCode=B9207&DoctorCode=6001&ClinicCode=C01&EntryDate={day}&Diag_HD_Code=&FK_BranchID=1")["Pharmacy"];
+            Assert.Empty(Json(Up("2024-06-01")));
+            Assert.Equal(new[] { "MED-PARA-500" }, Items(Json(Up("2024-06-02")), "itemCode"));
+        }
+
+        [Fact]
         public void SameMedicineInThePeriodIsRefusedWithTheExcludedList()
         {
             long visit = Visit("B9202");

@@ -302,12 +302,11 @@ END IF;
 SELECT @RSLT AS RSLT, @RSLT_STATUS AS RSLT_STATUS;
 GO
 
--- 1 when an active appointment of the doctor (other than @Appo_ID) overlaps the period, else 0;
--- the times come as 'yyyy/MM/dd hh:mm:ss AM' (or ISO)
+-- 1 when an active appointment of the doctor (other than @Appo_ID) overlaps the period, else 0
 CREATE FUNCTION Plus.Ufn_CheckIfAppointment_Is_OverBooking (@Appo_Start, @Appo_End, @Branch_ID, @Appo_ID, @DoctorCode, @ClinicDept_Code)
 AS
-SET @S = CASE WHEN @Appo_Start LIKE '%M' THEN datetime(replace(substr(@Appo_Start, 1, 10), '/', '-') || ' ' || printf('%02d', CAST(substr(@Appo_Start, 12, 2) AS INT) % 12 + CASE WHEN upper(substr(@Appo_Start, 21, 2)) = 'PM' THEN 12 ELSE 0 END) || substr(@Appo_Start, 14, 6)) ELSE datetime(@Appo_Start) END;
-SET @E = CASE WHEN @Appo_End LIKE '%M' THEN datetime(replace(substr(@Appo_End, 1, 10), '/', '-') || ' ' || printf('%02d', CAST(substr(@Appo_End, 12, 2) AS INT) % 12 + CASE WHEN upper(substr(@Appo_End, 21, 2)) = 'PM' THEN 12 ELSE 0 END) || substr(@Appo_End, 14, 6)) ELSE datetime(@Appo_End) END;
+SET @S = datetime(@Appo_Start);
+SET @E = datetime(@Appo_End);
 SELECT CASE WHEN EXISTS (SELECT 1 FROM Appointment WHERE DoctorCode = @DoctorCode AND IFNULL(IsActive, 1) = 1
                          AND Appointment_ID <> IFNULL(@Appo_ID, 0) AND (@Branch_ID IS NULL OR Fk_Branch_ID = @Branch_ID)
                          AND Appo_Start < @E AND Appo_End > @S) THEN 1 ELSE 0 END;
