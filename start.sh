@@ -43,10 +43,8 @@ if [ ! -f src/bin/MitaRen.dll ] || [ -n "$(find src -name '*.cs' -newer src/bin/
     dotnet build src/MitaRen.csproj -nologo -v q || exit 1
 fi
 
-cd src                                                  # the host's working directory is the web root, as the app expects
 setsid fastcgi-mono-server4 /applications=/:"$ROOT/src/" /socket=tcp:127.0.0.1:9001 > "$RUN/fastcgi.log" 2>&1 < /dev/null &
 echo $! > "$RUN/fastcgi.pid"
-cd "$ROOT"
 setsid nginx -p "$ROOT/" -c nginx.conf > "$RUN/nginx.log" 2>&1 < /dev/null &
 echo $! > "$RUN/nginx.pid"
 

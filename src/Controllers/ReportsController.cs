@@ -47,7 +47,7 @@ namespace MitaRen.Controllers
         {
             // Get physical path to file
             string PrintViewPath = FileName;
-            string PhysicalLocationOnServer = "LabResultAR.pdf";
+            string PhysicalLocationOnServer = HostingEnvironment.MapPath("~/LabResultAR.pdf");
             string Filename = FileName;
             Filename = Filename.ToLower();
 
@@ -73,6 +73,11 @@ namespace MitaRen.Controllers
             string uriPath = FileName;
             var uri = new Uri(uriPath);
             var localPath = uri.LocalPath;
+            if (!IsInsideFolder(localPath, HostingEnvironment.MapPath("~/MobileReports/"))
+                && !IsInsideFolder(localPath, HostingEnvironment.MapPath("~/Uploaded_Files/")))
+            {
+                return new HttpResponseMessage(HttpStatusCode.NotFound);
+            }
 
             var result = new HttpResponseMessage(HttpStatusCode.OK);
             var stream = new FileStream(localPath, FileMode.Open);
@@ -84,8 +89,9 @@ namespace MitaRen.Controllers
         public IHttpActionResult Display(string FilePath)
         {
             HttpResponse Response = System.Web.HttpContext.Current.Response;
-            WebClient wc = new WebClient();
-            byte[] bytes = wc.DownloadData(FilePath);
+            byte[] bytes;
+            using (WebClient wc = new WebClient())
+                bytes = wc.DownloadData(GetBaseUrl() + "//MobileReports//" + Path.GetFileName(new Uri(FilePath).LocalPath));
             if (bytes != null)
             {
                 Response.ContentType = "application/pdf";
@@ -99,8 +105,9 @@ namespace MitaRen.Controllers
         public IHttpActionResult DownloadFile(string fileName)
         {
             string currentPath = GetBaseUrl() + "MobileReports//" + fileName;
-            WebClient wc = new WebClient();
-            byte[] bytes = wc.DownloadData(currentPath);
+            byte[] bytes;
+            using (WebClient wc = new WebClient())
+                bytes = wc.DownloadData(currentPath);
             HttpResponse Response = System.Web.HttpContext.Current.Response;
             if (bytes != null)
             {
@@ -237,9 +244,9 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + Path.GetFileName(LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf");
                 Report_LabResultPrint.ExportToPdf(FileName);
-                string currentPath = GetBaseUrl() + "//MobileReports//" + LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName(LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf");
 
                 return Json(new { Path = FileName, Url = currentPath });
             }
@@ -652,9 +659,9 @@ namespace MitaRen.Controllers
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
                 }
-                FileName = FileName + "LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + Path.GetFileName("LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf");
                 Report_LabResultPrint.ExportToPdf(FileName);
-                string currentPath = GetBaseUrl() + "//MobileReports//LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName("LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf");
 
                 return Json(new { Path = FileName, Url = currentPath });
             }
@@ -732,9 +739,9 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + Path.GetFileName(LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf");
                 Report.ExportToPdf(FileName);
-                string currentPath = GetBaseUrl() + "//MobileReports//" + LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf";
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName(LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf");
 
                 return Json(new { Path = FileName, Url = currentPath });
             }
@@ -1684,9 +1691,9 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + Path.GetFileName(LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf");
                 Report.ExportToPdf(FileName);
-                string currentPath = GetBaseUrl() + "//MobileReports//" + LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf";
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName(LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf");
 
                 return Json(new { Path = FileName, Url = currentPath });
             }
@@ -1918,8 +1925,8 @@ namespace MitaRen.Controllers
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
                 }
-                FileName = FileName + PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf";
-                string currentPath = GetBaseUrl() + "//MobileReports//" + PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf";
+                FileName = FileName + Path.GetFileName(PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf");
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName(PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf");
 
                 if (File.Exists(FileName))
                 {
@@ -2010,9 +2017,9 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf";
+                FileName = FileName + Path.GetFileName(PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf");
                 Report.ExportToPdf(FileName);
-                string currentPath = GetBaseUrl() + "//MobileReports//" + PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf";
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName(PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf");
 
                 return Json(new { Path = FileName, Url = currentPath });
             }
@@ -2102,9 +2109,9 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf";
+                FileName = FileName + Path.GetFileName(PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf");
                 Report.ExportToPdf(FileName);
-                string currentPath = GetBaseUrl() + "//MobileReports//" + PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf";
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName(PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf");
 
                 return Json(new { Path = FileName, Url = currentPath });
             }

@@ -166,6 +166,14 @@ namespace MitaRen.Tests
         }
 
         [Fact]
+        public void FileRoutesServeNoFileOutsideTheAppFolders()
+        {
+            var config = Uri.EscapeDataString(new Uri(Path.Combine(ApiFixture.Root, "src/Web.config")).AbsoluteUri);
+            Assert.Equal(HttpStatusCode.NotFound, api.Client.GetAsync("api/Reports/GetBookForHRM?FileName=" + config).Result.StatusCode);
+            Assert.NotEqual(HttpStatusCode.OK, api.Client.PostAsync("api/Reports/Display?FilePath=" + config, null).Result.StatusCode);
+        }
+
+        [Fact]
         public void GenerateServesLabResultArUnderTheAskedName()
         {
             var res = api.Client.PostAsync("api/Reports/Generate?FileName=Result_R0001.PDF", null).Result;
