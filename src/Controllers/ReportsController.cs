@@ -198,7 +198,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(ex);
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
                 string currentLayoutPath = string.Empty;
                 string LabResultLayout1thType = GetConfigurationValue("LabResultLayout1stType", branch);
@@ -252,7 +252,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -667,7 +667,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -708,7 +708,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(ex.Message);
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
 
                 Report.DataSource = LabResult.spRPTLabResultReport_Mobile;
@@ -747,7 +747,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
         [HttpGet]
@@ -980,6 +980,11 @@ namespace MitaRen.Controllers
                 string fileSavePath = null;
                 string fileExtension = Path.GetExtension(httpPostedFile.FileName);
                 string fileExtensionNames = $"{Guid.NewGuid()}{(string.IsNullOrEmpty(fileExtension) ? ".jpeg" : fileExtension)}";
+                string fileMime = MimeMapping.GetMimeMapping(fileExtensionNames);
+                if (!fileMime.StartsWith("image/") && fileMime != "application/pdf")
+                {
+                    return new NegotiatedContentResult<string>(HttpStatusCode.UnsupportedMediaType, "File type not allowed", this);
+                }
 
                 #region FTP Server vars
                 DataTable dtFtpBranch = dal.ExecuteQueryStoredProcedure("[Mob].[usp_FTP_Branch_Select]");
@@ -1049,6 +1054,11 @@ namespace MitaRen.Controllers
 
                 string fileExtension = Path.GetExtension(httpPostedFile.FileName);
                 string fileExtensionNames = $"{Guid.NewGuid()}{(string.IsNullOrEmpty(fileExtension) ? ".jpeg" : fileExtension)}";
+                string fileMime = MimeMapping.GetMimeMapping(fileExtensionNames);
+                if (!fileMime.StartsWith("image/") && fileMime != "application/pdf")
+                {
+                    return new NegotiatedContentResult<string>(HttpStatusCode.UnsupportedMediaType, "File type not allowed", this);
+                }
 
                 #region FTP Server vars
                 DataTable dtFtpBranch = dal.ExecuteQueryStoredProcedure("[Mob].[usp_FTP_Branch_Select]");
@@ -1181,7 +1191,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(new { msg = ex.Message });
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
             }
             else
@@ -1214,6 +1224,11 @@ namespace MitaRen.Controllers
 
                 string fileExtension = Path.GetExtension(httpPostedFile.FileName);
                 string fileExtensionNames = $"{Guid.NewGuid()}{(string.IsNullOrEmpty(fileExtension) ? ".jpeg" : fileExtension)}";
+                string fileMime = MimeMapping.GetMimeMapping(fileExtensionNames);
+                if (!fileMime.StartsWith("image/") && fileMime != "application/pdf")
+                {
+                    return new NegotiatedContentResult<string>(HttpStatusCode.UnsupportedMediaType, "File type not allowed", this);
+                }
 
                 // Ensure the directory exists
                 string uploadsFolder = HttpContext.Current.Server.MapPath(urlPath);
@@ -1232,7 +1247,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(new { error = "Error saving file: " + ex.Message });
+                    return Content(HttpStatusCode.InternalServerError, "Error saving file: " + ex.Message);
                 }
 
                 DataTable dtFtpBranch = dal.ExecuteQueryStoredProcedure("[Mob].[usp_FTP_Branch_Select]");
@@ -1248,7 +1263,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(new { error = "Error uploading file to FTP: " + ex.Message });
+                    return Content(HttpStatusCode.InternalServerError, "Error uploading file to FTP: " + ex.Message);
                 }
 
                 return Json(new
@@ -1339,7 +1354,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(new { msg = ex.Message });
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
             }
             else
@@ -1487,7 +1502,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(new { msg = ex.Message });
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
             }
             else
@@ -1539,7 +1554,7 @@ namespace MitaRen.Controllers
                     catch (Exception ex)
                     {
 
-                        return Json(ex.Message);
+                        return Content(HttpStatusCode.InternalServerError, ex.Message);
                     }
 
                     string arbicLayoutPath = HostingEnvironment.MapPath($"~/Layout/Ar/");
@@ -1578,7 +1593,7 @@ namespace MitaRen.Controllers
                     }
                     catch (Exception ex)
                     {
-                        return Json(ex.Message);
+                        return Content(HttpStatusCode.InternalServerError, ex.Message);
                     }
 
                     string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
@@ -1606,7 +1621,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Json(ex.Message);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -1660,7 +1675,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(ex.Message);
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
 
                 Report.DataSource = RadResult.spRPTRadResult_Mobile;
@@ -1699,7 +1714,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -1732,7 +1747,7 @@ namespace MitaRen.Controllers
                     catch (Exception ex)
                     {
 
-                        return Json(ex.Message);
+                        return Content(HttpStatusCode.InternalServerError, ex.Message);
                     }
 
                     string arbicLayoutPath = HostingEnvironment.MapPath($"~/Layout/Ar/");
@@ -1771,7 +1786,7 @@ namespace MitaRen.Controllers
                     }
                     catch (Exception ex)
                     {
-                        return Json(ex.Message);
+                        return Content(HttpStatusCode.InternalServerError, ex.Message);
                     }
 
                     string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
@@ -1799,7 +1814,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Json(ex.Message);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -1942,7 +1957,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -2025,7 +2040,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
         #endregion
@@ -2078,7 +2093,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(ex.Message);
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
 
                 Report.DataSource = DocResult.spGetTrnPharmacy_Detail_Mobile;
@@ -2117,7 +2132,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 

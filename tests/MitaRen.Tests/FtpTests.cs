@@ -112,7 +112,9 @@ namespace MitaRen.Tests
         [Fact]
         public void DownloadsOfMissingOrOutsideFilesAnswerAMessage()
         {
-            Assert.Contains("550", (string)api.Get("api/Reports/downloadFilePatientFtp?filePath=no-such-file.png")["msg"]);
+            var (status, body) = api.Send("api/Reports/downloadFilePatientFtp?filePath=no-such-file.png");
+            Assert.Equal(HttpStatusCode.InternalServerError, status);
+            Assert.Contains("550", body);
             Assert.Equal("Invalid file path", (string)api.Get("api/Reports/downloadFileDoctorFtp?filePath=../../Web.config")["msg"]);
         }
     }
