@@ -1390,7 +1390,8 @@ namespace MitaRen.Controllers
             var request = (FtpWebRequest)FtpWebRequest.Create(ftpBackPath + fileNameWithPath);
             request.Credentials = new NetworkCredential(ftpUserName, ftpPassword);
             request.Method = WebRequestMethods.Ftp.DownloadFile;
-            var inputStream = request.GetResponse().GetResponseStream();
+            using (var response = request.GetResponse())
+            using (var inputStream = response.GetResponseStream())
             using (var targetStream = new System.IO.MemoryStream())
             {
 
@@ -2156,7 +2157,7 @@ namespace MitaRen.Controllers
             string appUrl = HttpRuntime.AppDomainAppVirtualPath;
 
             if (appUrl != "/")
-                appUrl = "/" + appUrl;
+                appUrl += "/";
 
             string baseUrl = string.Format("{0}://{1}{2}", request.Url.Scheme, request.Url.Authority, appUrl);
             return baseUrl;
