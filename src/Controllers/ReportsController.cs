@@ -47,7 +47,7 @@ namespace MitaRen.Controllers
         {
             // Get physical path to file
             string PrintViewPath = FileName;
-            string PhysicalLocationOnServer = "LabResultAR.pdf";
+            string PhysicalLocationOnServer = HostingEnvironment.MapPath("~/LabResultAR.pdf");
             string Filename = FileName;
             Filename = Filename.ToLower();
 
@@ -73,6 +73,11 @@ namespace MitaRen.Controllers
             string uriPath = FileName;
             var uri = new Uri(uriPath);
             var localPath = uri.LocalPath;
+            if (!IsInsideFolder(localPath, HostingEnvironment.MapPath("~/MobileReports/"))
+                && !IsInsideFolder(localPath, HostingEnvironment.MapPath("~/Uploaded_Files/")))
+            {
+                return new HttpResponseMessage(HttpStatusCode.NotFound);
+            }
 
             var result = new HttpResponseMessage(HttpStatusCode.OK);
             var stream = new FileStream(localPath, FileMode.Open);
@@ -84,8 +89,9 @@ namespace MitaRen.Controllers
         public IHttpActionResult Display(string FilePath)
         {
             HttpResponse Response = System.Web.HttpContext.Current.Response;
-            WebClient wc = new WebClient();
-            byte[] bytes = wc.DownloadData(FilePath);
+            byte[] bytes;
+            using (WebClient wc = new WebClient())
+                bytes = wc.DownloadData(GetBaseUrl() + "//MobileReports//" + Path.GetFileName(new Uri(FilePath).LocalPath));
             if (bytes != null)
             {
                 Response.ContentType = "application/pdf";
@@ -99,8 +105,9 @@ namespace MitaRen.Controllers
         public IHttpActionResult DownloadFile(string fileName)
         {
             string currentPath = GetBaseUrl() + "MobileReports//" + fileName;
-            WebClient wc = new WebClient();
-            byte[] bytes = wc.DownloadData(currentPath);
+            byte[] bytes;
+            using (WebClient wc = new WebClient())
+                bytes = wc.DownloadData(currentPath);
             HttpResponse Response = System.Web.HttpContext.Current.Response;
             if (bytes != null)
             {
@@ -191,7 +198,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(ex);
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
                 string currentLayoutPath = string.Empty;
                 string LabResultLayout1thType = GetConfigurationValue("LabResultLayout1stType", branch);
@@ -237,15 +244,15 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + Path.GetFileName(LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf");
                 Report_LabResultPrint.ExportToPdf(FileName);
-                string currentPath = GetBaseUrl() + "//MobileReports//" + LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName(LabResultLayout1thType + "_" + LabPatient + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf");
 
                 return Json(new { Path = FileName, Url = currentPath });
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -652,15 +659,15 @@ namespace MitaRen.Controllers
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
                 }
-                FileName = FileName + "LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + Path.GetFileName("LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf");
                 Report_LabResultPrint.ExportToPdf(FileName);
-                string currentPath = GetBaseUrl() + "//MobileReports//LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf";
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName("LabResultPrint_" + PatientCode + $"_{new DateTime().ToString("dd-MM-yyyy")}" + ".pdf");
 
                 return Json(new { Path = FileName, Url = currentPath });
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -701,7 +708,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(ex.Message);
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
 
                 Report.DataSource = LabResult.spRPTLabResultReport_Mobile;
@@ -732,15 +739,15 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + Path.GetFileName(LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf");
                 Report.ExportToPdf(FileName);
-                string currentPath = GetBaseUrl() + "//MobileReports//" + LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf";
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName(LabResultLayout1thType + "_" + PatientCode + $"_{FromDate.ToString("dd-MM-yyyy")}" + ".pdf");
 
                 return Json(new { Path = FileName, Url = currentPath });
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
         [HttpGet]
@@ -973,6 +980,11 @@ namespace MitaRen.Controllers
                 string fileSavePath = null;
                 string fileExtension = Path.GetExtension(httpPostedFile.FileName);
                 string fileExtensionNames = $"{Guid.NewGuid()}{(string.IsNullOrEmpty(fileExtension) ? ".jpeg" : fileExtension)}";
+                string fileMime = MimeMapping.GetMimeMapping(fileExtensionNames);
+                if (!fileMime.StartsWith("image/") && fileMime != "application/pdf")
+                {
+                    return new NegotiatedContentResult<string>(HttpStatusCode.UnsupportedMediaType, "File type not allowed", this);
+                }
 
                 #region FTP Server vars
                 DataTable dtFtpBranch = dal.ExecuteQueryStoredProcedure("[Mob].[usp_FTP_Branch_Select]");
@@ -1042,6 +1054,11 @@ namespace MitaRen.Controllers
 
                 string fileExtension = Path.GetExtension(httpPostedFile.FileName);
                 string fileExtensionNames = $"{Guid.NewGuid()}{(string.IsNullOrEmpty(fileExtension) ? ".jpeg" : fileExtension)}";
+                string fileMime = MimeMapping.GetMimeMapping(fileExtensionNames);
+                if (!fileMime.StartsWith("image/") && fileMime != "application/pdf")
+                {
+                    return new NegotiatedContentResult<string>(HttpStatusCode.UnsupportedMediaType, "File type not allowed", this);
+                }
 
                 #region FTP Server vars
                 DataTable dtFtpBranch = dal.ExecuteQueryStoredProcedure("[Mob].[usp_FTP_Branch_Select]");
@@ -1174,7 +1191,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(new { msg = ex.Message });
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
             }
             else
@@ -1207,6 +1224,11 @@ namespace MitaRen.Controllers
 
                 string fileExtension = Path.GetExtension(httpPostedFile.FileName);
                 string fileExtensionNames = $"{Guid.NewGuid()}{(string.IsNullOrEmpty(fileExtension) ? ".jpeg" : fileExtension)}";
+                string fileMime = MimeMapping.GetMimeMapping(fileExtensionNames);
+                if (!fileMime.StartsWith("image/") && fileMime != "application/pdf")
+                {
+                    return new NegotiatedContentResult<string>(HttpStatusCode.UnsupportedMediaType, "File type not allowed", this);
+                }
 
                 // Ensure the directory exists
                 string uploadsFolder = HttpContext.Current.Server.MapPath(urlPath);
@@ -1225,7 +1247,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(new { error = "Error saving file: " + ex.Message });
+                    return Content(HttpStatusCode.InternalServerError, "Error saving file: " + ex.Message);
                 }
 
                 DataTable dtFtpBranch = dal.ExecuteQueryStoredProcedure("[Mob].[usp_FTP_Branch_Select]");
@@ -1241,7 +1263,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(new { error = "Error uploading file to FTP: " + ex.Message });
+                    return Content(HttpStatusCode.InternalServerError, "Error uploading file to FTP: " + ex.Message);
                 }
 
                 return Json(new
@@ -1332,7 +1354,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(new { msg = ex.Message });
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
             }
             else
@@ -1368,7 +1390,8 @@ namespace MitaRen.Controllers
             var request = (FtpWebRequest)FtpWebRequest.Create(ftpBackPath + fileNameWithPath);
             request.Credentials = new NetworkCredential(ftpUserName, ftpPassword);
             request.Method = WebRequestMethods.Ftp.DownloadFile;
-            var inputStream = request.GetResponse().GetResponseStream();
+            using (var response = request.GetResponse())
+            using (var inputStream = response.GetResponseStream())
             using (var targetStream = new System.IO.MemoryStream())
             {
 
@@ -1480,7 +1503,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(new { msg = ex.Message });
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
             }
             else
@@ -1532,7 +1555,7 @@ namespace MitaRen.Controllers
                     catch (Exception ex)
                     {
 
-                        return Json(ex.Message);
+                        return Content(HttpStatusCode.InternalServerError, ex.Message);
                     }
 
                     string arbicLayoutPath = HostingEnvironment.MapPath($"~/Layout/Ar/");
@@ -1571,7 +1594,7 @@ namespace MitaRen.Controllers
                     }
                     catch (Exception ex)
                     {
-                        return Json(ex.Message);
+                        return Content(HttpStatusCode.InternalServerError, ex.Message);
                     }
 
                     string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
@@ -1599,7 +1622,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Json(ex.Message);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -1653,7 +1676,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(ex.Message);
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
 
                 Report.DataSource = RadResult.spRPTRadResult_Mobile;
@@ -1684,15 +1707,15 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf";
+                FileName = FileName + Path.GetFileName(LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf");
                 Report.ExportToPdf(FileName);
-                string currentPath = GetBaseUrl() + "//MobileReports//" + LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf";
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName(LabResultLayout1thType + "_" + RPatientCode + $"_{RFromDate.ToString("dd-MM-yyyy")}" + ".pdf");
 
                 return Json(new { Path = FileName, Url = currentPath });
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -1725,7 +1748,7 @@ namespace MitaRen.Controllers
                     catch (Exception ex)
                     {
 
-                        return Json(ex.Message);
+                        return Content(HttpStatusCode.InternalServerError, ex.Message);
                     }
 
                     string arbicLayoutPath = HostingEnvironment.MapPath($"~/Layout/Ar/");
@@ -1764,7 +1787,7 @@ namespace MitaRen.Controllers
                     }
                     catch (Exception ex)
                     {
-                        return Json(ex.Message);
+                        return Content(HttpStatusCode.InternalServerError, ex.Message);
                     }
 
                     string FileName = System.Web.HttpContext.Current.Server.MapPath("~/MobileReports/");
@@ -1792,7 +1815,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Json(ex.Message);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -1918,8 +1941,8 @@ namespace MitaRen.Controllers
                         var CreateDirectoryInfo = Directory.CreateDirectory(FileName);
                     }
                 }
-                FileName = FileName + PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf";
-                string currentPath = GetBaseUrl() + "//MobileReports//" + PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf";
+                FileName = FileName + Path.GetFileName(PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf");
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName(PRLayout1thType + "_" + PatientCode + "_" + DiagHdCode + "_" + branchID + ".pdf");
 
                 if (File.Exists(FileName))
                 {
@@ -1935,7 +1958,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -2010,15 +2033,15 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf";
+                FileName = FileName + Path.GetFileName(PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf");
                 Report.ExportToPdf(FileName);
-                string currentPath = GetBaseUrl() + "//MobileReports//" + PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf";
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName(PRLayout1thType + "_" + PrescriptionRequest.PatientCode + "_" + DiagHdCode + "_" + branch + ".pdf");
 
                 return Json(new { Path = FileName, Url = currentPath });
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
         #endregion
@@ -2071,7 +2094,7 @@ namespace MitaRen.Controllers
                 }
                 catch (Exception ex)
                 {
-                    return Json(ex.Message);
+                    return Content(HttpStatusCode.InternalServerError, ex.Message);
                 }
 
                 Report.DataSource = DocResult.spGetTrnPharmacy_Detail_Mobile;
@@ -2102,15 +2125,15 @@ namespace MitaRen.Controllers
                     }
 
                 }
-                FileName = FileName + PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf";
+                FileName = FileName + Path.GetFileName(PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf");
                 Report.ExportToPdf(FileName);
-                string currentPath = GetBaseUrl() + "//MobileReports//" + PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf";
+                string currentPath = GetBaseUrl() + "//MobileReports//" + Path.GetFileName(PRLayout1thType + "_" + PRPatientCode + "_" + branch + "_" + PRFromDate.ToString("dd-MM-yyyy") + ".pdf");
 
                 return Json(new { Path = FileName, Url = currentPath });
             }
             catch (Exception ex)
             {
-                return Json(ex);
+                return Content(HttpStatusCode.InternalServerError, ex.Message);
             }
         }
 
@@ -2134,7 +2157,7 @@ namespace MitaRen.Controllers
             string appUrl = HttpRuntime.AppDomainAppVirtualPath;
 
             if (appUrl != "/")
-                appUrl = "/" + appUrl;
+                appUrl += "/";
 
             string baseUrl = string.Format("{0}://{1}{2}", request.Url.Scheme, request.Url.Authority, appUrl);
             return baseUrl;
