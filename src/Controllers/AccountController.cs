@@ -86,6 +86,8 @@ namespace MitaRen.Controllers
             var user = dal.ExecuteQueryStoredProcedure("Mob.usp_GetPatientData_By_PatientCode", new System.Data.SqlClient.SqlParameter { ParameterName = "@Patient_Code", Value = Patient_Code });
             if (user != null && user.Rows.Count > 0)
             {
+                user.Columns.Remove("Password");
+                user.Columns.Remove("Salt");
                 return Json(user);
             }
             return Json("هذا اسم المستخدم غير مسجل على النظام");
@@ -126,6 +128,8 @@ namespace MitaRen.Controllers
                 {
                     return Json(" رقم الهويه غير موجود علي النظام");
                 }
+                IDNumberResult.Password = null;
+                IDNumberResult.Salt = null;
                 return Json(IDNumberResult);
             }
             return Json(" رقم الهويه غير موجود علي النظام");
@@ -177,7 +181,7 @@ namespace MitaRen.Controllers
            
             hash = SecurityHash.ComputeHash(model.Password, user.ID_Number, "MD5", salt);
 
-            if (user.ID_Number == model.IDNumber && user.Password != hash)
+            if (user.Password != hash)
             {
                 return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من صحة بيانات الدخول", this);
             }
@@ -2225,7 +2229,13 @@ namespace MitaRen.Controllers
         [Route("CheckIDNO/{IDNO}")]
         public IHttpActionResult CheckIDNO(string IDNO)
         {
-            return Ok(GetPatientByUsername(IDNO));
+            Patient result = GetPatientByUsername(IDNO);
+            if (result != null)
+            {
+                result.Password = null;
+                result.Salt = null;
+            }
+            return Ok(result);
         }
         [HttpGet]
         [Route("TranslateAr/{Name}")]

@@ -97,6 +97,7 @@ namespace MitaRen.Tests
             SignUp("acc_ulogin");
             Assert.Equal("acc_ulogin", (string)api.Get("api/Account/ULogin?IDNumber=id_acc_ulogin&Password=secret1")["User_Name"]);
             Assert.Equal(500, Call("api/Account/ULogin?IDNumber=id_acc_ulogin&Password=other").Item1);
+            Assert.Equal(500, Call("api/Account/ULogin?IDNumber=ID_ACC_ULOGIN&Password=other").Item1);
             Assert.Equal(500, Call("api/Account/ULogin?IDNumber=&Password=secret1").Item1);
         }
 
@@ -121,8 +122,12 @@ namespace MitaRen.Tests
         public void GetPatientDataAndCheckIdNoFindThePatient()
         {
             var code = SignUp("acc_data");
-            Assert.Equal("acc_data", (string)api.Get("api/Account/GetPatientData?Patient_Code=" + code)[0]["User_Name"]);
-            Assert.Equal(code, (string)api.Get("api/Account/CheckIDNO/id_acc_data")["Patient_Code"]);
+            var row = api.Get("api/Account/GetPatientData?Patient_Code=" + code)[0];
+            Assert.Equal("acc_data", (string)row["User_Name"]);
+            Assert.Null((string)row["Password"]);
+            var found = api.Get("api/Account/CheckIDNO/id_acc_data");
+            Assert.Equal(code, (string)found["Patient_Code"]);
+            Assert.Null((string)found["Password"]);
         }
 
         [Fact]
@@ -139,7 +144,9 @@ namespace MitaRen.Tests
         {
             var code = SignUp("acc_complete");
             Assert.Equal("تم استكمال البيانات", (string)api.Get($"api/Account/CompleteData?Patient_Code={code}&ID_Number=acc_cid9&Patient_ID_Type=2"));
-            Assert.Equal(code, (string)api.Get("api/Account/LoginforIdNumber?IDNumber=acc_cid9")["Patient_Code"]);
+            var found = api.Get("api/Account/LoginforIdNumber?IDNumber=acc_cid9");
+            Assert.Equal(code, (string)found["Patient_Code"]);
+            Assert.Null((string)found["Password"]);
             Assert.Equal("تاكد من البيانات السابقة", (string)api.Get($"api/Account/CompleteData?Patient_Code={code}&ID_Number=&Patient_ID_Type=2"));
         }
 

@@ -18,9 +18,10 @@ AS
 SELECT * FROM MstPatient WHERE Patient_Code = @Patient_Code;
 GO
 
+-- ID numbers compare without case, as on the server's collation
 CREATE PROCEDURE Mob.usp_GetPatientData_By_IDNumber
 AS
-SELECT * FROM MstPatient WHERE ID_Number = @ID_Number ORDER BY Patient_ID;
+SELECT * FROM MstPatient WHERE ID_Number = @ID_Number COLLATE NOCASE ORDER BY Patient_ID;
 GO
 
 -- the account a user name, an e-mail or an ID number belongs to
