@@ -1455,6 +1455,11 @@ namespace MitaRen.Controllers
                 }
                 else
                 {
+                    var owner = GetPatientByCode(_PatientCode);
+                    if (owner == null || !string.Equals(owner.Email, user.Email, StringComparison.OrdinalIgnoreCase))
+                    {
+                        return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.Conflict, "يرجى التاكد من صحة البيانات المدخلة", this);
+                    }
                     CustomMailMessage.SendForgetPasswordCode(user.Email, user.User_Name, code);
                     var res = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_Update_Verfication_Code_ByPatientCode]",
                          new System.Data.SqlClient.SqlParameter { ParameterName = "@Patient_Code", Value = _PatientCode },

@@ -388,6 +388,7 @@ namespace MitaRen.Tests
             var form = Form("acc_famr_f", "0500000005").Replace("Email=acc_famr_f@", "Email=acc_famr_m@");
             api.Get($"api/Account/SignUpFollower?{form}&PatientCodeMember={main}&Relation=3");
             var follower = (string)api.Get("api/Account/CheckIDNO/id_acc_famr_f")["Patient_Code"];
+            Assert.Equal(409, Call("api/Account/SendForgetPassword?Email=acc_famr_m@example.com&_PatientCode=70001").Item1);
             Assert.Equal("Done", (string)api.Get($"api/Account/SendForgetPassword?Email=acc_famr_m@example.com&_PatientCode={follower}"));
             var sent = Code(Mail("acc_famr_m@example.com"));
             Assert.Equal("true", (string)api.Get($"api/Account/ConfirmResetPassword?Email=acc_famr_m@example.com&Verfication_Code={sent}&NewPassword=new1"));
