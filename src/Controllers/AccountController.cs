@@ -1838,7 +1838,12 @@ namespace MitaRen.Controllers
                 var postedFile = HttpContext.Current.Request.Files.Count > 0 ? HttpContext.Current.Request.Files[0] : null;
                 if (postedFile != null && postedFile.ContentLength > 0)
                 {
-                    imageName = Path.GetFileName(postedFile.FileName);
+                    string Ext = Path.GetExtension(postedFile.FileName);
+                    if (!MimeMapping.GetMimeMapping("file" + Ext).StartsWith("image/", StringComparison.OrdinalIgnoreCase))
+                    {
+                        Ext = ".jpeg";
+                    }
+                    imageName = Guid.NewGuid() + Ext;
                     filePath = Path.Combine(HttpContext.Current.Server.MapPath("/Uploaded_Files/PatientImages"), (imageName));
                     postedFile.SaveAs(filePath);
                 }
@@ -1869,7 +1874,13 @@ namespace MitaRen.Controllers
                 var postedFile = HttpContext.Current.Request.Files.Count > 0 ? HttpContext.Current.Request.Files[0] : null;
                 if (postedFile != null && postedFile.ContentLength > 0)
                 {
-                    imageName = Path.GetFileName(postedFile.FileName);
+                    string Ext = Path.GetExtension(postedFile.FileName);
+                    string mime = MimeMapping.GetMimeMapping("file" + Ext);
+                    if (!mime.StartsWith("image/") && mime != "application/pdf" && mime != "application/msword" && !mime.StartsWith("application/vnd."))
+                    {
+                        return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.Conflict, "تاكد من البيانات المدخلة ", this);
+                    }
+                    imageName = Guid.NewGuid() + Ext;
                     filePath = Path.Combine(HttpContext.Current.Server.MapPath("/Uploaded_Files/DoctorFiles"), (imageName));
                     postedFile.SaveAs(filePath);
                     FileInfo fileInfo = new FileInfo(HttpContext.Current.Server.MapPath("/Uploaded_Files/DoctorFiles/") + imageName);

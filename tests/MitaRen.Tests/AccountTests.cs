@@ -189,11 +189,19 @@ namespace MitaRen.Tests
         [Fact]
         public void UpdatePatientImgSavesTheFileGetPatientImgNamesIt()
         {
-            var code = SignUp("acc_img");
-            var form = new MultipartFormDataContent { { new ByteArrayContent(Encoding.ASCII.GetBytes("png-bytes")), "file", "acc_face.png" } };
-            Assert.Equal("/Uploaded_Files/PatientImages/acc_face.png", (string)Call($"api/Account/UpdatePatientIMG/{code}", form).Item2["path"]);
-            Assert.Equal("/Uploaded_Files/PatientImages/acc_face.png", (string)api.Get("api/Account/GetPatientIMG?Patient_Code=" + code)["path"]);
-            Assert.Equal("png-bytes", File.ReadAllText(Path.Combine(ApiFixture.Root, "src/Uploaded_Files/PatientImages/acc_face.png")));
+            string Upload(string user, string bytes)
+            {
+                var code = SignUp(user);
+                var form = new MultipartFormDataContent { { new ByteArrayContent(Encoding.ASCII.GetBytes(bytes)), "file", "face.png" } };
+                var path = (string)Call($"api/Account/UpdatePatientIMG/{code}", form).Item2["path"];
+                Assert.Equal(path, (string)api.Get("api/Account/GetPatientIMG?Patient_Code=" + code)["path"]);
+                return path;
+            }
+            var first = Upload("acc_img", "png-bytes");
+            Upload("acc_img2", "other-bytes");
+            Assert.StartsWith("/Uploaded_Files/PatientImages/", first);
+            Assert.EndsWith(".png", first);
+            Assert.Equal("png-bytes", File.ReadAllText(Path.Combine(ApiFixture.Root, "src" + first)));
         }
 
         [Fact]
@@ -449,11 +457,13 @@ namespace MitaRen.Tests
         {
             Assert.Equal(3, api.Get("api/Account/getDoctorFileType")["result"].Count());
             var form = new MultipartFormDataContent { { new ByteArrayContent(Encoding.ASCII.GetBytes("licence-bytes")), "file", "acc_licence.pdf" } };
-            Assert.EndsWith("/Uploaded_Files/DoctorFiles/acc_licence.pdf", (string)Call("api/Account/AddDoctorFile?DoctorCode=6004&FileDescription=Licence&DoctorFileType_ID=2", form).Item2["path"]);
+            var path = (string)Call("api/Account/AddDoctorFile?DoctorCode=6004&FileDescription=Licence&DoctorFileType_ID=2", form).Item2["path"];
+            Assert.Contains("/Uploaded_Files/DoctorFiles/", path);
+            Assert.EndsWith(".pdf", path);
             var file = api.Get("api/Account/getDoctorFile?DoctorCode=6004&DoctorFileType_ID=2")["result"].Single();
             Assert.Equal("Licence", (string)file["FileDescription"]);
             Assert.Equal("licence-bytes", Encoding.ASCII.GetString(Convert.FromBase64String((string)file["Image"])));
-            Assert.Equal("licence-bytes", File.ReadAllText(Path.Combine(ApiFixture.Root, "src/Uploaded_Files/DoctorFiles/acc_licence.pdf")));
+            Assert.Equal("licence-bytes", File.ReadAllText(Path.Combine(ApiFixture.Root, "src/Uploaded_Files/DoctorFiles", path.Substring(path.LastIndexOf('/') + 1))));
         }
     }
 }
