@@ -1387,7 +1387,7 @@ namespace MitaRen.Controllers
                 var Res = dal.ExecuteNonQueryStoredProcedure("[Mob].[Usp_MstPatient_Update]", p.ToArray());
                 if (Res > 0)
                 {
-                    Patient result = GetPatientByUsername(model.Email);
+                    Patient result = GetPatientByCode(model.Patient_Code);
                     result.Password = null;
                     result.Salt = null;
                     return Ok(result);

@@ -170,6 +170,7 @@ namespace MitaRen.Tests
             var code = SignUp("acc_edit");
             var res = api.Post("api/Account/EditUser", new { Patient_Code = code, Patient_Name_En = "Sara Edited", City = "Jeddah", Email = "acc_edit@example.com", org_Id = 1 });
             Assert.Null((string)res["Password"]);
+            Assert.Equal(code, (string)api.Post("api/Account/EditUser", new { Patient_Code = code, City = "Jeddah", org_Id = 1 })["Patient_Code"]);
             var row = api.Get($"api/Account/GetUserDetail?Patient_Code={code}&Fk_Company_ID=1")[0];
             Assert.Equal("Sara Edited", (string)row["Patient_Name_En"]);
             Assert.Equal("Jeddah", (string)row["City"]);
