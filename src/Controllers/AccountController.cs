@@ -2050,7 +2050,7 @@ namespace MitaRen.Controllers
         {
             try
             {
-                var Result = dal.ExecuteQueryStoredProcedure("[API].[Usp_SelectCountOfNewPatients]",
+                var Result = dal.ExecuteQueryStoredProcedure("[API].[Usp_SelectCountOfConsultations]",
                    new System.Data.SqlClient.SqlParameter { ParameterName = "@Org_ID", Value = Org_ID },
                    new System.Data.SqlClient.SqlParameter { ParameterName = "@DateFrom", Value = DateFrom },
                    new System.Data.SqlClient.SqlParameter { ParameterName = "@DateTo", Value = DateTo }

@@ -428,11 +428,11 @@ namespace MitaRen.Tests
             Assert.Equal(2, (int)api.Get("api/Account/getTotalCountOfPatients?Org_ID=7701")["result"][0]["TotalCountOfPatients"]);
             Assert.Equal(2, (int)api.Get($"api/Account/getCountOfNewPatients?Org_ID=7701&DateFrom={today}&DateTo={today}")["result"][0]["CountOfNewPatients"]);
             Assert.Equal(0, (int)api.Get("api/Account/getCountOfNewPatients?Org_ID=7701&DateFrom=2024-01-01&DateTo=2024-12-31")["result"][0]["CountOfNewPatients"]);
-            Assert.Equal(2, (int)api.Get($"api/Account/getCountOfConsultaions?Org_ID=7701&DateFrom={today}&DateTo={today}")["result"][0]["CountOfNewPatients"]);
         }
 
         [Theory]
         [InlineData("getCountOfRadTests?Branch_ID=1&ClinicCode=&DoctorCode=", "CountOfRadTests", "1")]
+        [InlineData("getCountOfConsultaions?", "CountOfConsultations", "1")]
         [InlineData("getCountOfLabTests?Branch_ID=1&ClinicCode=C01&DoctorCode=", "CountOfLabTests", "3")]
         [InlineData("getCountOfPrescriptionsIssued?Branch_ID=1&ClinicCode=&DoctorCode=6002", "CountOfPrescriptions", "1")]
         [InlineData("getAverageWaitingTime?Branch_ID=&ClinicCode=&DoctorCode=", "AverageWaitingMinutes", "32.5")]

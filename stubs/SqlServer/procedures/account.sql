@@ -296,6 +296,14 @@ SELECT count(*) AS CountOfNewPatients FROM MstPatient
 WHERE Fk_Company_ID = @Org_ID AND date(Created_at) BETWEEN date(@DateFrom) AND date(@DateTo);
 GO
 
+-- consultations: the consultation services (type 1) ordered on the period's visits
+CREATE PROCEDURE API.Usp_SelectCountOfConsultations
+RETURNS CountOfConsultations int
+AS
+SELECT count(*) AS CountOfConsultations FROM TrnDiagnosis_Detail f JOIN MstService s ON s.Service_Code = f.Service_Code JOIN MstBranch b ON b.Branch_ID = f.Fk_Branch_ID
+WHERE s.Service_Type = 1 AND b.Fk_Org_ID = @Org_ID AND IFNULL(f.Del_Flag, 0) = 0 AND date(f.Visit_Date) BETWEEN date(@DateFrom) AND date(@DateTo);
+GO
+
 CREATE PROCEDURE API.Usp_SelectCountOfLabTests
 RETURNS CountOfLabTests int
 AS
