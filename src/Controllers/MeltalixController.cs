@@ -32,9 +32,9 @@ namespace MitaRen.Controllers
                 {
                     if (!string.IsNullOrEmpty(item.hostName))
                     {
-                        string api = "http://" + item.hostName.Trim() + "/api/Account/SignUp?Patient_FirstName_Ar=" + Patient_FirstName_Ar + "&Patient_FatherName_Ar=" + Patient_FatherName_Ar + "&Patient_MiddleName_Ar=" + Patient_MiddleName_Ar + "&Patient_LastName_Ar=" + Patient_LastName_Ar + "&Patient_Name_Ar=" + Patient_Name_Ar + "&Patient_FirstName_En=" + Patient_FirstName_En + "&Patient_FatherName_En=" + Patient_FatherName_En + "&Patient_MiddleName_En=" + Patient_MiddleName_En + "&Patient_LastName_En=" + Patient_LastName_En + "&Patient_Name_En=" + Patient_Name_En + "&Sex=" + Sex + "&Patient_BirthDate=" + Patient_BirthDate + "&Patient_Mobile=" + Patient_Mobile + "&Patient_Phone=" + Patient_Phone + "&ID_Number=" + ID_Number + "&User_Name="+ User_Name + "&Password="+ Password + "&IMG=&Email=" + Email + "&CountryCode="+ CountryCode + "&org=9999";
-                        var handler = new HttpClient();
-                        var response = await handler.GetAsync(api);
+                        string api = "http://" + item.hostName.Trim() + "/api/Account/SignUp?Patient_FirstName_Ar=" + HttpUtility.UrlEncode(Patient_FirstName_Ar) + "&Patient_FatherName_Ar=" + HttpUtility.UrlEncode(Patient_FatherName_Ar) + "&Patient_MiddleName_Ar=" + HttpUtility.UrlEncode(Patient_MiddleName_Ar) + "&Patient_LastName_Ar=" + HttpUtility.UrlEncode(Patient_LastName_Ar) + "&Patient_Name_Ar=" + HttpUtility.UrlEncode(Patient_Name_Ar) + "&Patient_FirstName_En=" + HttpUtility.UrlEncode(Patient_FirstName_En) + "&Patient_FatherName_En=" + HttpUtility.UrlEncode(Patient_FatherName_En) + "&Patient_MiddleName_En=" + HttpUtility.UrlEncode(Patient_MiddleName_En) + "&Patient_LastName_En=" + HttpUtility.UrlEncode(Patient_LastName_En) + "&Patient_Name_En=" + HttpUtility.UrlEncode(Patient_Name_En) + "&Sex=" + HttpUtility.UrlEncode(Sex) + "&Patient_BirthDate=" + Patient_BirthDate + "&Patient_Mobile=" + HttpUtility.UrlEncode(Patient_Mobile) + "&Patient_Phone=" + HttpUtility.UrlEncode(Patient_Phone) + "&ID_Number=" + HttpUtility.UrlEncode(ID_Number) + "&User_Name="+ HttpUtility.UrlEncode(User_Name) + "&Password="+ HttpUtility.UrlEncode(Password) + "&IMG=&Email=" + HttpUtility.UrlEncode(Email) + "&CountryCode="+ HttpUtility.UrlEncode(CountryCode) + "&org=9999";
+                        using var handler = new HttpClient();
+                        using var response = await handler.GetAsync(api);
                         if (response.IsSuccessStatusCode)
                         {
                             var Dr = await   response.Content.ReadAsAsync<object>();
@@ -48,7 +48,7 @@ namespace MitaRen.Controllers
             catch (Exception ex)
             {
 
-                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من وجود فايل لقراءه البيانات\n" + ex.ToString(), this);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من وجود فايل لقراءه البيانات\n" + ex.Message, this);
             }
         }
 
@@ -69,9 +69,9 @@ namespace MitaRen.Controllers
                 {
                     if (!string.IsNullOrEmpty(item.hostName))
                     {
-                        string api = "http://" + item.hostName.Trim() + "/api/Account/LoginForMobile?username="+ username + "&OrgId=9999";
-                        var handler = new HttpClient();
-                        var response = await handler.GetAsync(api);
+                        string api = "http://" + item.hostName.Trim() + "/api/Account/LoginForMobile?username="+ HttpUtility.UrlEncode(username) + "&OrgId=9999";
+                        using var handler = new HttpClient();
+                        using var response = await handler.GetAsync(api);
                         if (response.IsSuccessStatusCode)
                         {
                             var Dr = await response.Content.ReadAsAsync<object>();
@@ -85,7 +85,7 @@ namespace MitaRen.Controllers
             catch (Exception ex)
             {
 
-                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من وجود فايل لقراءه البيانات\n" + ex.ToString(), this);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من وجود فايل لقراءه البيانات\n" + ex.Message, this);
             }
         }
 
@@ -103,7 +103,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من وجود فايل لقراءه البيانات\n" + ex.ToString(), this);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من وجود فايل لقراءه البيانات\n" + ex.Message, this);
             }
         }
 
@@ -126,7 +126,7 @@ namespace MitaRen.Controllers
             catch (Exception ex)
             {
 
-                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من وجود فايل لقراءه البيانات\n" + ex.ToString(), this);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من وجود فايل لقراءه البيانات\n" + ex.Message, this);
             }
         }
 
@@ -160,7 +160,7 @@ namespace MitaRen.Controllers
             catch (Exception ex)
             {
 
-                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من وجود فايل لقراءه البيانات\n" + ex.ToString(), this);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من وجود فايل لقراءه البيانات\n" + ex.Message, this);
             }
         }
 
@@ -190,7 +190,7 @@ namespace MitaRen.Controllers
             catch (Exception ex)
             {
 
-                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من وجود فايل لقراءه البيانات\n" + ex.ToString(), this);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من وجود فايل لقراءه البيانات\n" + ex.Message, this);
             }
         }
 

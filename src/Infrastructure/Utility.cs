@@ -55,8 +55,8 @@ namespace MitaRen.Infrastructure
                 // The url is joined straight after the host, so it needs its own leading "/". A
                 // null url throws.
                 var _url = "http://" + hostName.Trim() + url.Trim();
-                HttpClient _client = new HttpClient();
-                var _response = await _client.GetAsync(_url);
+                using HttpClient _client = new HttpClient();
+                using var _response = await _client.GetAsync(_url);
                 if (_response.IsSuccessStatusCode)
                 {
                     var _data = await _response.Content.ReadAsAsync<object>();
@@ -76,9 +76,9 @@ namespace MitaRen.Infrastructure
             {
                 string _url = "http://" + hostName.Trim() + url.Trim();
                 var json = JsonConvert.SerializeObject(model);
-                var content = new StringContent(json, Encoding.UTF8, "application/json");
-                var _client = new HttpClient();
-                HttpResponseMessage response = await _client.PostAsync(_url, content);
+                using var content = new StringContent(json, Encoding.UTF8, "application/json");
+                using var _client = new HttpClient();
+                using HttpResponseMessage response = await _client.PostAsync(_url, content);
 
                 var responseString = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)

@@ -260,11 +260,11 @@ namespace MitaRen.Tests
         [Fact]
         public void TababcomSignUpAndLoginReachThisServersAccount()
         {
-            var res = api.Get($"api/Tababcom/SignUp?{Form("acc_tab", "0500000004")}")[0];
+            var res = api.Get($"api/Tababcom/SignUp?{Form("acc_tab", "0500000004", password: "se%2Bcret1")}")[0];
             Assert.Equal("127.0.0.1:8080", (string)res["hostname"]);
             var code = (string)res["url"]["org"][0]["Patient_Code"];
             Assert.Equal(code, (string)api.Get("api/Tababcom/LoginForMobile?username=acc_tab")[0]["url"][0]["Patient_Code"]);
-            Assert.Equal("acc_tab", (string)api.Get($"api/Account/Login?Patient_Code={code}&Password=secret1")["User_Name"]);
+            Assert.Equal("acc_tab", (string)api.Get($"api/Account/Login?Patient_Code={code}&Password=se%2Bcret1")["User_Name"]);
         }
 
         // ---- codes by SMS and e-mail, activation -----------------------------------------------------------------------

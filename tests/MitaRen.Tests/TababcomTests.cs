@@ -28,6 +28,14 @@ namespace MitaRen.Tests
         }
 
         [Fact]
+        public void AFailedFanOutAnswersTheMessageWithoutTheStackTrace()
+        {
+            var (status, body) = api.Send("api/Tababcom/getApiMeltalix?url=");
+            Assert.Equal(500, (int)status);
+            Assert.DoesNotContain(" at ", body);
+        }
+
+        [Fact]
         public void GetApiMeltalixDifferentUrlSkipsHostsNotConfigured()
         {
             var res = (JArray)api.Post("api/Tababcom/getApiMeltalixDifferentUrl", new
