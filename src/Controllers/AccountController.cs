@@ -110,7 +110,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception e)
             {
-                return Ok(e.Message);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, e.Message, this);
             }
         }
         [HttpGet]
@@ -1040,12 +1040,12 @@ namespace MitaRen.Controllers
 
             var endpoint = baseURL + string.Format("/v1/{0}", endPoint);
 
-            var client = new HttpClient();
+            using var client = new HttpClient();
             client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
 
-            var body = new StringContent(convertedBody, Encoding.UTF8, "application/json");
-            var response = await client.PostAsync(endpoint, body).ConfigureAwait(false);
+            using var body = new StringContent(convertedBody, Encoding.UTF8, "application/json");
+            using var response = await client.PostAsync(endpoint, body).ConfigureAwait(false);
 
             object id = string.Empty;
             if (!response.IsSuccessStatusCode)
@@ -1856,7 +1856,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -1888,8 +1888,8 @@ namespace MitaRen.Controllers
                     {
                         Int32 length = 2048;
                         Byte[] buffer = new Byte[length];
-                        FileStream fileStream = fileInfo.OpenRead();
-                        BinaryReader bresds = new BinaryReader(fileStream);
+                        using FileStream fileStream = fileInfo.OpenRead();
+                        using BinaryReader bresds = new BinaryReader(fileStream);
                         File = bresds.ReadBytes((int)fileStream.Length);
                     }
                     catch (WebException)
@@ -1914,7 +1914,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
         public string GetBaseUrl()
@@ -1922,9 +1922,9 @@ namespace MitaRen.Controllers
             HttpRequest request = HttpContext.Current.Request;
             var appUrl = HttpRuntime.AppDomainAppVirtualPath;
 
-            if (appUrl != "/")
+            if (appUrl == "/")
             {
-                appUrl = "/" + appUrl;
+                appUrl = "";
             }
 
             var baseUrl = string.Format("{0}://{1}{2}", request.Url.Scheme, request.Url.Authority, appUrl);
@@ -1944,7 +1944,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -1960,7 +1960,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
         [HttpGet]
@@ -1978,7 +1978,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2002,7 +2002,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2020,7 +2020,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2040,7 +2040,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2060,7 +2060,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2082,7 +2082,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2105,7 +2105,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2126,7 +2126,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex.InnerException);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
         [System.Web.Http.Route("getMissingMedicationInPeriod")]
@@ -2147,7 +2147,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex.InnerException);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2166,7 +2166,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex.InnerException);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2185,7 +2185,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex.InnerException);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2208,7 +2208,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2230,7 +2230,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
