@@ -86,6 +86,8 @@ namespace MitaRen.Controllers
             var user = dal.ExecuteQueryStoredProcedure("Mob.usp_GetPatientData_By_PatientCode", new System.Data.SqlClient.SqlParameter { ParameterName = "@Patient_Code", Value = Patient_Code });
             if (user != null && user.Rows.Count > 0)
             {
+                user.Columns.Remove("Password");
+                user.Columns.Remove("Salt");
                 return Json(user);
             }
             return Json("هذا اسم المستخدم غير مسجل على النظام");
@@ -108,7 +110,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception e)
             {
-                return Ok(e.Message);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, e.Message, this);
             }
         }
         [HttpGet]
@@ -126,6 +128,8 @@ namespace MitaRen.Controllers
                 {
                     return Json(" رقم الهويه غير موجود علي النظام");
                 }
+                IDNumberResult.Password = null;
+                IDNumberResult.Salt = null;
                 return Json(IDNumberResult);
             }
             return Json(" رقم الهويه غير موجود علي النظام");
@@ -177,7 +181,7 @@ namespace MitaRen.Controllers
            
             hash = SecurityHash.ComputeHash(model.Password, user.ID_Number, "MD5", salt);
 
-            if (user.ID_Number == model.IDNumber && user.Password != hash)
+            if (user.Password != hash)
             {
                 return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "تاكد من صحة بيانات الدخول", this);
             }
@@ -1036,12 +1040,12 @@ namespace MitaRen.Controllers
 
             var endpoint = baseURL + string.Format("/v1/{0}", endPoint);
 
-            var client = new HttpClient();
+            using var client = new HttpClient();
             client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
 
-            var body = new StringContent(convertedBody, Encoding.UTF8, "application/json");
-            var response = await client.PostAsync(endpoint, body).ConfigureAwait(false);
+            using var body = new StringContent(convertedBody, Encoding.UTF8, "application/json");
+            using var response = await client.PostAsync(endpoint, body).ConfigureAwait(false);
 
             object id = string.Empty;
             if (!response.IsSuccessStatusCode)
@@ -1383,7 +1387,7 @@ namespace MitaRen.Controllers
                 var Res = dal.ExecuteNonQueryStoredProcedure("[Mob].[Usp_MstPatient_Update]", p.ToArray());
                 if (Res > 0)
                 {
-                    Patient result = GetPatientByUsername(model.Email);
+                    Patient result = GetPatientByCode(model.Patient_Code);
                     result.Password = null;
                     result.Salt = null;
                     return Ok(result);
@@ -1451,6 +1455,11 @@ namespace MitaRen.Controllers
                 }
                 else
                 {
+                    var owner = GetPatientByCode(_PatientCode);
+                    if (owner == null || !string.Equals(owner.Email, user.Email, StringComparison.OrdinalIgnoreCase))
+                    {
+                        return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.Conflict, "يرجى التاكد من صحة البيانات المدخلة", this);
+                    }
                     CustomMailMessage.SendForgetPasswordCode(user.Email, user.User_Name, code);
                     var res = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_Update_Verfication_Code_ByPatientCode]",
                          new System.Data.SqlClient.SqlParameter { ParameterName = "@Patient_Code", Value = _PatientCode },
@@ -1829,7 +1838,12 @@ namespace MitaRen.Controllers
                 var postedFile = HttpContext.Current.Request.Files.Count > 0 ? HttpContext.Current.Request.Files[0] : null;
                 if (postedFile != null && postedFile.ContentLength > 0)
                 {
-                    imageName = Path.GetFileName(postedFile.FileName);
+                    string Ext = Path.GetExtension(postedFile.FileName);
+                    if (!MimeMapping.GetMimeMapping("file" + Ext).StartsWith("image/", StringComparison.OrdinalIgnoreCase))
+                    {
+                        Ext = ".jpeg";
+                    }
+                    imageName = Guid.NewGuid() + Ext;
                     filePath = Path.Combine(HttpContext.Current.Server.MapPath("/Uploaded_Files/PatientImages"), (imageName));
                     postedFile.SaveAs(filePath);
                 }
@@ -1842,7 +1856,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -1860,7 +1874,13 @@ namespace MitaRen.Controllers
                 var postedFile = HttpContext.Current.Request.Files.Count > 0 ? HttpContext.Current.Request.Files[0] : null;
                 if (postedFile != null && postedFile.ContentLength > 0)
                 {
-                    imageName = Path.GetFileName(postedFile.FileName);
+                    string Ext = Path.GetExtension(postedFile.FileName);
+                    string mime = MimeMapping.GetMimeMapping("file" + Ext);
+                    if (!mime.StartsWith("image/") && mime != "application/pdf" && mime != "application/msword" && !mime.StartsWith("application/vnd."))
+                    {
+                        return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.Conflict, "تاكد من البيانات المدخلة ", this);
+                    }
+                    imageName = Guid.NewGuid() + Ext;
                     filePath = Path.Combine(HttpContext.Current.Server.MapPath("/Uploaded_Files/DoctorFiles"), (imageName));
                     postedFile.SaveAs(filePath);
                     FileInfo fileInfo = new FileInfo(HttpContext.Current.Server.MapPath("/Uploaded_Files/DoctorFiles/") + imageName);
@@ -1868,8 +1888,8 @@ namespace MitaRen.Controllers
                     {
                         Int32 length = 2048;
                         Byte[] buffer = new Byte[length];
-                        FileStream fileStream = fileInfo.OpenRead();
-                        BinaryReader bresds = new BinaryReader(fileStream);
+                        using FileStream fileStream = fileInfo.OpenRead();
+                        using BinaryReader bresds = new BinaryReader(fileStream);
                         File = bresds.ReadBytes((int)fileStream.Length);
                     }
                     catch (WebException)
@@ -1894,7 +1914,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
         public string GetBaseUrl()
@@ -1902,9 +1922,9 @@ namespace MitaRen.Controllers
             HttpRequest request = HttpContext.Current.Request;
             var appUrl = HttpRuntime.AppDomainAppVirtualPath;
 
-            if (appUrl != "/")
+            if (appUrl == "/")
             {
-                appUrl = "/" + appUrl;
+                appUrl = "";
             }
 
             var baseUrl = string.Format("{0}://{1}{2}", request.Url.Scheme, request.Url.Authority, appUrl);
@@ -1924,7 +1944,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -1940,7 +1960,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
         [HttpGet]
@@ -1958,7 +1978,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -1982,7 +2002,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2000,7 +2020,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2020,7 +2040,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2030,7 +2050,7 @@ namespace MitaRen.Controllers
         {
             try
             {
-                var Result = dal.ExecuteQueryStoredProcedure("[API].[Usp_SelectCountOfNewPatients]",
+                var Result = dal.ExecuteQueryStoredProcedure("[API].[Usp_SelectCountOfConsultations]",
                    new System.Data.SqlClient.SqlParameter { ParameterName = "@Org_ID", Value = Org_ID },
                    new System.Data.SqlClient.SqlParameter { ParameterName = "@DateFrom", Value = DateFrom },
                    new System.Data.SqlClient.SqlParameter { ParameterName = "@DateTo", Value = DateTo }
@@ -2040,7 +2060,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2062,7 +2082,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2085,7 +2105,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2106,7 +2126,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex.InnerException);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
         [System.Web.Http.Route("getMissingMedicationInPeriod")]
@@ -2127,7 +2147,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex.InnerException);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2146,7 +2166,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex.InnerException);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2165,7 +2185,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex.InnerException);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2188,7 +2208,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2210,7 +2230,7 @@ namespace MitaRen.Controllers
             }
             catch (Exception ex)
             {
-                return Ok(ex);
+                return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, ex.Message, this);
             }
         }
 
@@ -2225,7 +2245,13 @@ namespace MitaRen.Controllers
         [Route("CheckIDNO/{IDNO}")]
         public IHttpActionResult CheckIDNO(string IDNO)
         {
-            return Ok(GetPatientByUsername(IDNO));
+            Patient result = GetPatientByUsername(IDNO);
+            if (result != null)
+            {
+                result.Password = null;
+                result.Salt = null;
+            }
+            return Ok(result);
         }
         [HttpGet]
         [Route("TranslateAr/{Name}")]

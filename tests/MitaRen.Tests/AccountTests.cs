@@ -97,6 +97,7 @@ namespace MitaRen.Tests
             SignUp("acc_ulogin");
             Assert.Equal("acc_ulogin", (string)api.Get("api/Account/ULogin?IDNumber=id_acc_ulogin&Password=secret1")["User_Name"]);
             Assert.Equal(500, Call("api/Account/ULogin?IDNumber=id_acc_ulogin&Password=other").Item1);
+            Assert.Equal(500, Call("api/Account/ULogin?IDNumber=ID_ACC_ULOGIN&Password=other").Item1);
             Assert.Equal(500, Call("api/Account/ULogin?IDNumber=&Password=secret1").Item1);
         }
 
@@ -121,8 +122,12 @@ namespace MitaRen.Tests
         public void GetPatientDataAndCheckIdNoFindThePatient()
         {
             var code = SignUp("acc_data");
-            Assert.Equal("acc_data", (string)api.Get("api/Account/GetPatientData?Patient_Code=" + code)[0]["User_Name"]);
-            Assert.Equal(code, (string)api.Get("api/Account/CheckIDNO/id_acc_data")["Patient_Code"]);
+            var row = api.Get("api/Account/GetPatientData?Patient_Code=" + code)[0];
+            Assert.Equal("acc_data", (string)row["User_Name"]);
+            Assert.Null((string)row["Password"]);
+            var found = api.Get("api/Account/CheckIDNO/id_acc_data");
+            Assert.Equal(code, (string)found["Patient_Code"]);
+            Assert.Null((string)found["Password"]);
         }
 
         [Fact]
@@ -139,7 +144,9 @@ namespace MitaRen.Tests
         {
             var code = SignUp("acc_complete");
             Assert.Equal("تم استكمال البيانات", (string)api.Get($"api/Account/CompleteData?Patient_Code={code}&ID_Number=acc_cid9&Patient_ID_Type=2"));
-            Assert.Equal(code, (string)api.Get("api/Account/LoginforIdNumber?IDNumber=acc_cid9")["Patient_Code"]);
+            var found = api.Get("api/Account/LoginforIdNumber?IDNumber=acc_cid9");
+            Assert.Equal(code, (string)found["Patient_Code"]);
+            Assert.Null((string)found["Password"]);
             Assert.Equal("تاكد من البيانات السابقة", (string)api.Get($"api/Account/CompleteData?Patient_Code={code}&ID_Number=&Patient_ID_Type=2"));
         }
 
@@ -163,6 +170,7 @@ namespace MitaRen.Tests
             var code = SignUp("acc_edit");
             var res = api.Post("api/Account/EditUser", new { Patient_Code = code, Patient_Name_En = "Sara Edited", City = "Jeddah", Email = "acc_edit@example.com", org_Id = 1 });
             Assert.Null((string)res["Password"]);
+            Assert.Equal(code, (string)api.Post("api/Account/EditUser", new { Patient_Code = code, City = "Jeddah", org_Id = 1 })["Patient_Code"]);
             var row = api.Get($"api/Account/GetUserDetail?Patient_Code={code}&Fk_Company_ID=1")[0];
             Assert.Equal("Sara Edited", (string)row["Patient_Name_En"]);
             Assert.Equal("Jeddah", (string)row["City"]);
@@ -182,11 +190,19 @@ namespace MitaRen.Tests
         [Fact]
         public void UpdatePatientImgSavesTheFileGetPatientImgNamesIt()
         {
-            var code = SignUp("acc_img");
-            var form = new MultipartFormDataContent { { new ByteArrayContent(Encoding.ASCII.GetBytes("png-bytes")), "file", "acc_face.png" } };
-            Assert.Equal("/Uploaded_Files/PatientImages/acc_face.png", (string)Call($"api/Account/UpdatePatientIMG/{code}", form).Item2["path"]);
-            Assert.Equal("/Uploaded_Files/PatientImages/acc_face.png", (string)api.Get("api/Account/GetPatientIMG?Patient_Code=" + code)["path"]);
-            Assert.Equal("png-bytes", File.ReadAllText(Path.Combine(ApiFixture.Root, "src/Uploaded_Files/PatientImages/acc_face.png")));
+            string Upload(string user, string bytes)
+            {
+                var code = SignUp(user);
+                var form = new MultipartFormDataContent { { new ByteArrayContent(Encoding.ASCII.GetBytes(bytes)), "file", "face.png" } };
+                var path = (string)Call($"api/Account/UpdatePatientIMG/{code}", form).Item2["path"];
+                Assert.Equal(path, (string)api.Get("api/Account/GetPatientIMG?Patient_Code=" + code)["path"]);
+                return path;
+            }
+            var first = Upload("acc_img", "png-bytes");
+            Upload("acc_img2", "other-bytes");
+            Assert.StartsWith("/Uploaded_Files/PatientImages/", first);
+            Assert.EndsWith(".png", first);
+            Assert.Equal("png-bytes", File.ReadAllText(Path.Combine(ApiFixture.Root, "src" + first)));
         }
 
         [Fact]
@@ -244,11 +260,11 @@ namespace MitaRen.Tests
         [Fact]
         public void TababcomSignUpAndLoginReachThisServersAccount()
         {
-            var res = api.Get($"api/Tababcom/SignUp?{Form("acc_tab", "0500000004")}")[0];
+            var res = api.Get($"api/Tababcom/SignUp?{Form("acc_tab", "0500000004", password: "se%2Bcret1")}")[0];
             Assert.Equal("127.0.0.1:8080", (string)res["hostname"]);
             var code = (string)res["url"]["org"][0]["Patient_Code"];
             Assert.Equal(code, (string)api.Get("api/Tababcom/LoginForMobile?username=acc_tab")[0]["url"][0]["Patient_Code"]);
-            Assert.Equal("acc_tab", (string)api.Get($"api/Account/Login?Patient_Code={code}&Password=secret1")["User_Name"]);
+            Assert.Equal("acc_tab", (string)api.Get($"api/Account/Login?Patient_Code={code}&Password=se%2Bcret1")["User_Name"]);
         }
 
         // ---- codes by SMS and e-mail, activation -----------------------------------------------------------------------
@@ -381,6 +397,7 @@ namespace MitaRen.Tests
             var form = Form("acc_famr_f", "0500000005").Replace("Email=acc_famr_f@", "Email=acc_famr_m@");
             api.Get($"api/Account/SignUpFollower?{form}&PatientCodeMember={main}&Relation=3");
             var follower = (string)api.Get("api/Account/CheckIDNO/id_acc_famr_f")["Patient_Code"];
+            Assert.Equal(409, Call("api/Account/SendForgetPassword?Email=acc_famr_m@example.com&_PatientCode=70001").Item1);
             Assert.Equal("Done", (string)api.Get($"api/Account/SendForgetPassword?Email=acc_famr_m@example.com&_PatientCode={follower}"));
             var sent = Code(Mail("acc_famr_m@example.com"));
             Assert.Equal("true", (string)api.Get($"api/Account/ConfirmResetPassword?Email=acc_famr_m@example.com&Verfication_Code={sent}&NewPassword=new1"));
@@ -411,11 +428,11 @@ namespace MitaRen.Tests
             Assert.Equal(2, (int)api.Get("api/Account/getTotalCountOfPatients?Org_ID=7701")["result"][0]["TotalCountOfPatients"]);
             Assert.Equal(2, (int)api.Get($"api/Account/getCountOfNewPatients?Org_ID=7701&DateFrom={today}&DateTo={today}")["result"][0]["CountOfNewPatients"]);
             Assert.Equal(0, (int)api.Get("api/Account/getCountOfNewPatients?Org_ID=7701&DateFrom=2024-01-01&DateTo=2024-12-31")["result"][0]["CountOfNewPatients"]);
-            Assert.Equal(2, (int)api.Get($"api/Account/getCountOfConsultaions?Org_ID=7701&DateFrom={today}&DateTo={today}")["result"][0]["CountOfNewPatients"]);
         }
 
         [Theory]
         [InlineData("getCountOfRadTests?Branch_ID=1&ClinicCode=&DoctorCode=", "CountOfRadTests", "1")]
+        [InlineData("getCountOfConsultaions?", "CountOfConsultations", "1")]
         [InlineData("getCountOfLabTests?Branch_ID=1&ClinicCode=C01&DoctorCode=", "CountOfLabTests", "3")]
         [InlineData("getCountOfPrescriptionsIssued?Branch_ID=1&ClinicCode=&DoctorCode=6002", "CountOfPrescriptions", "1")]
         [InlineData("getAverageWaitingTime?Branch_ID=&ClinicCode=&DoctorCode=", "AverageWaitingMinutes", "32.5")]
@@ -441,11 +458,13 @@ namespace MitaRen.Tests
         {
             Assert.Equal(3, api.Get("api/Account/getDoctorFileType")["result"].Count());
             var form = new MultipartFormDataContent { { new ByteArrayContent(Encoding.ASCII.GetBytes("licence-bytes")), "file", "acc_licence.pdf" } };
-            Assert.EndsWith("/Uploaded_Files/DoctorFiles/acc_licence.pdf", (string)Call("api/Account/AddDoctorFile?DoctorCode=6004&FileDescription=Licence&DoctorFileType_ID=2", form).Item2["path"]);
+            var path = (string)Call("api/Account/AddDoctorFile?DoctorCode=6004&FileDescription=Licence&DoctorFileType_ID=2", form).Item2["path"];
+            Assert.Contains("/Uploaded_Files/DoctorFiles/", path);
+            Assert.EndsWith(".pdf", path);
             var file = api.Get("api/Account/getDoctorFile?DoctorCode=6004&DoctorFileType_ID=2")["result"].Single();
             Assert.Equal("Licence", (string)file["FileDescription"]);
             Assert.Equal("licence-bytes", Encoding.ASCII.GetString(Convert.FromBase64String((string)file["Image"])));
-            Assert.Equal("licence-bytes", File.ReadAllText(Path.Combine(ApiFixture.Root, "src/Uploaded_Files/DoctorFiles/acc_licence.pdf")));
+            Assert.Equal("licence-bytes", File.ReadAllText(Path.Combine(ApiFixture.Root, "src/Uploaded_Files/DoctorFiles", path.Substring(path.LastIndexOf('/') + 1))));
         }
     }
 }
