@@ -73,8 +73,7 @@ namespace MitaRen.Controllers
             string uriPath = FileName;
             var uri = new Uri(uriPath);
             var localPath = uri.LocalPath;
-            if (!IsInsideFolder(localPath, HostingEnvironment.MapPath("~/MobileReports/"))
-                && !IsInsideFolder(localPath, HostingEnvironment.MapPath("~/Uploaded_Files/")))
+            if (!IsInAppFolders(localPath))
             {
                 return new HttpResponseMessage(HttpStatusCode.NotFound);
             }
@@ -123,9 +122,7 @@ namespace MitaRen.Controllers
         public HttpResponseMessage GetFile(string filePath)
         {
             HttpResponseMessage result = Request.CreateResponse(HttpStatusCode.OK);
-            bool inAppFolders = IsInsideFolder(filePath, HostingEnvironment.MapPath("~/MobileReports/"))
-                || IsInsideFolder(filePath, HostingEnvironment.MapPath("~/Uploaded_Files/"));
-            if (!inAppFolders || !File.Exists(filePath))
+            if (!IsInAppFolders(filePath) || !File.Exists(filePath))
             {
                 result.StatusCode = HttpStatusCode.NotFound;
                 result.ReasonPhrase = String.Format("File not found: {0} .", filePath);
@@ -980,8 +977,7 @@ namespace MitaRen.Controllers
                 string fileSavePath = null;
                 string fileExtension = Path.GetExtension(httpPostedFile.FileName);
                 string fileExtensionNames = $"{Guid.NewGuid()}{(string.IsNullOrEmpty(fileExtension) ? ".jpeg" : fileExtension)}";
-                string fileMime = MimeMapping.GetMimeMapping(fileExtensionNames);
-                if (!fileMime.StartsWith("image/") && fileMime != "application/pdf")
+                if (!IsImageOrPdf(fileExtensionNames))
                 {
                     return new NegotiatedContentResult<string>(HttpStatusCode.UnsupportedMediaType, "File type not allowed", this);
                 }
@@ -1054,8 +1050,7 @@ namespace MitaRen.Controllers
 
                 string fileExtension = Path.GetExtension(httpPostedFile.FileName);
                 string fileExtensionNames = $"{Guid.NewGuid()}{(string.IsNullOrEmpty(fileExtension) ? ".jpeg" : fileExtension)}";
-                string fileMime = MimeMapping.GetMimeMapping(fileExtensionNames);
-                if (!fileMime.StartsWith("image/") && fileMime != "application/pdf")
+                if (!IsImageOrPdf(fileExtensionNames))
                 {
                     return new NegotiatedContentResult<string>(HttpStatusCode.UnsupportedMediaType, "File type not allowed", this);
                 }
@@ -1224,8 +1219,7 @@ namespace MitaRen.Controllers
 
                 string fileExtension = Path.GetExtension(httpPostedFile.FileName);
                 string fileExtensionNames = $"{Guid.NewGuid()}{(string.IsNullOrEmpty(fileExtension) ? ".jpeg" : fileExtension)}";
-                string fileMime = MimeMapping.GetMimeMapping(fileExtensionNames);
-                if (!fileMime.StartsWith("image/") && fileMime != "application/pdf")
+                if (!IsImageOrPdf(fileExtensionNames))
                 {
                     return new NegotiatedContentResult<string>(HttpStatusCode.UnsupportedMediaType, "File type not allowed", this);
                 }
@@ -2137,6 +2131,18 @@ namespace MitaRen.Controllers
             }
         }
 
+
+        private static bool IsInAppFolders(string path)
+        {
+            return IsInsideFolder(path, HostingEnvironment.MapPath("~/MobileReports/"))
+                || IsInsideFolder(path, HostingEnvironment.MapPath("~/Uploaded_Files/"));
+        }
+
+        private static bool IsImageOrPdf(string fileName)
+        {
+            string fileMime = MimeMapping.GetMimeMapping(fileName);
+            return fileMime.StartsWith("image/") || fileMime == "application/pdf";
+        }
 
         private static bool IsInsideFolder(string path, string baseFolder)
         {
