@@ -66,10 +66,10 @@ namespace MitaRen.Controllers
             {
                 string successMess = "The bill has been successfully booked";
                
-                return Ok(new br<string>(successMess));
+                return Ok(new BotMessage<string>(successMess));
             }
             string failMess = "failed to book bill";
-            return Ok(new br<string>(failMess));
+            return Ok(new BotMessage<string>(failMess));
         }
 
         [HttpPost]
@@ -82,10 +82,10 @@ namespace MitaRen.Controllers
             {
                 string successMess = "The bill has been successfully booked";
                
-                return Ok(new bs<string, DataTable>(successMess,dt));
+                return Ok(new BotMessageWithData<string, DataTable>(successMess,dt));
             }
             string failMess = "failed to book bill";
-            return Ok(new br<string>(failMess));
+            return Ok(new BotMessage<string>(failMess));
         }
 
         [HttpPost]
@@ -138,11 +138,11 @@ namespace MitaRen.Controllers
                             return Ok(" error happens ");
                         }
                         string notClosedPatientFileMess = "حدث خطا عند غلق الموعد";
-                        return Ok(new br<string>(notClosedPatientFileMess));
+                        return Ok(new BotMessage<string>(notClosedPatientFileMess));
 
             }
             string failMess = "حدث خطا عند عمل فاتوره صفريه";
-            return Ok(new br<string>(failMess));
+            return Ok(new BotMessage<string>(failMess));
                 
 
             
@@ -165,10 +165,10 @@ namespace MitaRen.Controllers
             code , string.IsNullOrEmpty(data.pat_nameAr) ? data.ContactName : data.pat_nameAr, data.identity_no, string.IsNullOrEmpty(data.mobile_no)? data.ContactMobile : data.mobile_no, Convert.ToInt32(data.pat_age), data.dr_code,
                   1, true, "", data.BranchId, 1, 0, false, true, 0, "",null, data.dr_code, Newtonsoft.Json.JsonConvert.SerializeObject(data));
             if (rslt != 1 && rslt != 4)
-                return Content(System.Net.HttpStatusCode.InternalServerError, new bt<long, int, string, string>(res, rslt ?? 0, "عفوا .. لم يتم حجز الموعد", "The appointment has not been booked"));
+                return Content(System.Net.HttpStatusCode.InternalServerError, new BotBooking<long, int, string, string>(res, rslt ?? 0, "عفوا .. لم يتم حجز الموعد", "The appointment has not been booked"));
             string mess = " تم حجز الموعد بنجاح مع " + data.dr_codeText + " بتاريخ " + data.app_idText + " الساعة " + data.slot_idText;
             string messEn = "The appointment has been successfully booked with" + data.codeText_dr + " on " + data.app_idText + " at " + data.slot_idText;
-            return Ok(new bt<long, int, string, string>(res, 1, mess, messEn));
+            return Ok(new BotBooking<long, int, string, string>(res, 1, mess, messEn));
         }
     }
 }

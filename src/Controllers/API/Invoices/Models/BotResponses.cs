@@ -1,9 +1,9 @@
 namespace MitaRen.Controllers.API.Invoices.Models
 {
     /// <summary>Replies to the chat-bot: a message; a message with data; a booked id with its status and messages.</summary>
-    public class br<T>
+    public class BotMessage<T>
     {
-        public br(T message)
+        public BotMessage(T message)
         {
             Message = message;
         }
@@ -11,9 +11,9 @@ namespace MitaRen.Controllers.API.Invoices.Models
         public T Message { get; set; }
     }
 
-    public class bs<T1, T2>
+    public class BotMessageWithData<T1, T2>
     {
-        public bs(T1 message, T2 data)
+        public BotMessageWithData(T1 message, T2 data)
         {
             Message = message;
             Data = data;
@@ -23,9 +23,9 @@ namespace MitaRen.Controllers.API.Invoices.Models
         public T2 Data { get; set; }
     }
 
-    public class bt<T1, T2, T3, T4>
+    public class BotBooking<T1, T2, T3, T4>
     {
-        public bt(T1 id, T2 status, T3 messageAr, T4 messageEn)
+        public BotBooking(T1 id, T2 status, T3 messageAr, T4 messageEn)
         {
             Id = id;
             Status = status;
