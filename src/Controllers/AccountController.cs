@@ -204,7 +204,6 @@ namespace MitaRen.Controllers
                     return new System.Web.Http.Results.NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, "  اسم المستخدم موجود من قبل ", this);
 
                 }
-                List<SqlParameter> p = new List<SqlParameter>();
                 string salt = SecurityHash.GenerateRandomPassword(6);
                 Password = SecurityHash.ComputeHash(Password, User_Name, "MD5", Encoding.UTF8.GetBytes(salt));
                 string sPhone = "";
@@ -304,7 +303,6 @@ namespace MitaRen.Controllers
 
                 }
 
-                List<SqlParameter> p = new List<SqlParameter>();
                 string salt = SecurityHash.GenerateRandomPassword(6);
                 Password = SecurityHash.ComputeHash(Password, User_Name, "MD5", Encoding.UTF8.GetBytes(salt));
                 string sPhone = "";
@@ -398,7 +396,6 @@ namespace MitaRen.Controllers
                     return Json(new { error = "اسم المستخدم موجود من قبل" });
 
                 }
-                List<SqlParameter> p = new List<SqlParameter>();
                 string salt = SecurityHash.GenerateRandomPassword(6);
                 Password = SecurityHash.ComputeHash(Password, User_Name, "MD5", Encoding.UTF8.GetBytes(salt));
                 string sPhone = "";
@@ -493,7 +490,6 @@ namespace MitaRen.Controllers
                     return Json(new { error = "اسم المستخدم موجود من قبل" });
 
                 }
-                List<SqlParameter> p = new List<SqlParameter>();
                 string salt = SecurityHash.GenerateRandomPassword(6);
                 Password = SecurityHash.ComputeHash(Password, User_Name, "MD5", Encoding.UTF8.GetBytes(salt));
                 string sPhone = "";
@@ -587,7 +583,6 @@ namespace MitaRen.Controllers
                     return Json(new { error = "اسم المستخدم موجود من قبل" });
 
                 }
-                List<SqlParameter> p = new List<SqlParameter>();
                 string salt = SecurityHash.GenerateRandomPassword(6);
                 Password = SecurityHash.ComputeHash(Password, User_Name, "MD5", Encoding.UTF8.GetBytes(salt));
                 string sPhone = "";
@@ -679,7 +674,6 @@ namespace MitaRen.Controllers
                     return Json(new { error = "اسم المستخدم موجود من قبل" });
 
                 }
-                List<SqlParameter> p = new List<SqlParameter>();
                 string salt = SecurityHash.GenerateRandomPassword(6);
                 Password = SecurityHash.ComputeHash(Password, User_Name, "MD5", Encoding.UTF8.GetBytes(salt));
                 string sPhone = "";
@@ -1047,18 +1041,18 @@ namespace MitaRen.Controllers
             using var body = new StringContent(convertedBody, Encoding.UTF8, "application/json");
             using var response = await client.PostAsync(endpoint, body).ConfigureAwait(false);
 
-            object id = string.Empty;
+            object result = string.Empty;
             if (!response.IsSuccessStatusCode)
             {
-                id = new { status = false, data = response.StatusCode.ToString() };
+                result = new { status = false, data = response.StatusCode.ToString() };
             }
             else
             {
                 string content = await response.Content.ReadAsStringAsync();
-                id = new { status = true, data = content };
+                result = new { status = true, data = content };
             }
 
-            return id;
+            return result;
             // Note: any 2XX code is recognized as a success in this case
         }
 
@@ -1886,11 +1880,9 @@ namespace MitaRen.Controllers
                     FileInfo fileInfo = new FileInfo(HttpContext.Current.Server.MapPath("/Uploaded_Files/DoctorFiles/") + imageName);
                     try
                     {
-                        Int32 length = 2048;
-                        Byte[] buffer = new Byte[length];
                         using FileStream fileStream = fileInfo.OpenRead();
-                        using BinaryReader bresds = new BinaryReader(fileStream);
-                        File = bresds.ReadBytes((int)fileStream.Length);
+                        using BinaryReader reader = new BinaryReader(fileStream);
+                        File = reader.ReadBytes((int)fileStream.Length);
                     }
                     catch (WebException)
                     {
