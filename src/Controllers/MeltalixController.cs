@@ -33,12 +33,12 @@ namespace MitaRen.Controllers
                     if (!string.IsNullOrEmpty(item.hostName))
                     {
                         string api = "http://" + item.hostName.Trim() + "/api/Account/SignUp?Patient_FirstName_Ar=" + HttpUtility.UrlEncode(Patient_FirstName_Ar) + "&Patient_FatherName_Ar=" + HttpUtility.UrlEncode(Patient_FatherName_Ar) + "&Patient_MiddleName_Ar=" + HttpUtility.UrlEncode(Patient_MiddleName_Ar) + "&Patient_LastName_Ar=" + HttpUtility.UrlEncode(Patient_LastName_Ar) + "&Patient_Name_Ar=" + HttpUtility.UrlEncode(Patient_Name_Ar) + "&Patient_FirstName_En=" + HttpUtility.UrlEncode(Patient_FirstName_En) + "&Patient_FatherName_En=" + HttpUtility.UrlEncode(Patient_FatherName_En) + "&Patient_MiddleName_En=" + HttpUtility.UrlEncode(Patient_MiddleName_En) + "&Patient_LastName_En=" + HttpUtility.UrlEncode(Patient_LastName_En) + "&Patient_Name_En=" + HttpUtility.UrlEncode(Patient_Name_En) + "&Sex=" + HttpUtility.UrlEncode(Sex) + "&Patient_BirthDate=" + Patient_BirthDate + "&Patient_Mobile=" + HttpUtility.UrlEncode(Patient_Mobile) + "&Patient_Phone=" + HttpUtility.UrlEncode(Patient_Phone) + "&ID_Number=" + HttpUtility.UrlEncode(ID_Number) + "&User_Name="+ HttpUtility.UrlEncode(User_Name) + "&Password="+ HttpUtility.UrlEncode(Password) + "&IMG=&Email=" + HttpUtility.UrlEncode(Email) + "&CountryCode="+ HttpUtility.UrlEncode(CountryCode) + "&org=9999";
-                        using var handler = new HttpClient();
-                        using var response = await handler.GetAsync(api);
+                        using var client = new HttpClient();
+                        using var response = await client.GetAsync(api);
                         if (response.IsSuccessStatusCode)
                         {
-                            var Dr = await   response.Content.ReadAsAsync<object>();
-                            data.Add(new { hostname = item.hostName, url = Dr }); 
+                            var reply = await   response.Content.ReadAsAsync<object>();
+                            data.Add(new { hostname = item.hostName, url = reply }); 
                         }
                     }
                 }
@@ -70,12 +70,12 @@ namespace MitaRen.Controllers
                     if (!string.IsNullOrEmpty(item.hostName))
                     {
                         string api = "http://" + item.hostName.Trim() + "/api/Account/LoginForMobile?username="+ HttpUtility.UrlEncode(username) + "&OrgId=9999";
-                        using var handler = new HttpClient();
-                        using var response = await handler.GetAsync(api);
+                        using var client = new HttpClient();
+                        using var response = await client.GetAsync(api);
                         if (response.IsSuccessStatusCode)
                         {
-                            var Dr = await response.Content.ReadAsAsync<object>();
-                            data.Add(new { hostname = item.hostName, url = Dr });
+                            var reply = await response.Content.ReadAsAsync<object>();
+                            data.Add(new { hostname = item.hostName, url = reply });
                         }
                     }
                 }
@@ -214,8 +214,7 @@ namespace MitaRen.Controllers
         {
             var path = System.Web.HttpContext.Current.Server.MapPath("~/Json/meltalixConfig.json");
             string jsonContent = System.IO.File.ReadAllText(path);
-            List<meltalixConfig> jsonDataList = System.Text.Json.JsonSerializer.Deserialize<List<meltalixConfig>>(jsonContent);
-            return jsonDataList;
+            return System.Text.Json.JsonSerializer.Deserialize<List<meltalixConfig>>(jsonContent);
         }
     }
 }
