@@ -46,7 +46,6 @@ namespace MitaRen.Controllers
         public HttpResponseMessage Generate(string FileName)
         {
             // Get physical path to file
-            string PrintViewPath = FileName;
             string PhysicalLocationOnServer = HostingEnvironment.MapPath("~/LabResultAR.pdf");
             string Filename = FileName;
             Filename = Filename.ToLower();
@@ -70,8 +69,7 @@ namespace MitaRen.Controllers
         [HttpGet]
         public HttpResponseMessage GetBookForHRM(string FileName)
         {
-            string uriPath = FileName;
-            var uri = new Uri(uriPath);
+            var uri = new Uri(FileName);
             var localPath = uri.LocalPath;
             if (!IsInAppFolders(localPath))
             {
@@ -1991,8 +1989,7 @@ namespace MitaRen.Controllers
                     foreach (var objectDS in dataSources)
                     {
                         var objType = objectDS.DataSource as Type;
-                        var type = objType;
-                        if (objType != null && type == typeof(PrescriptionRequestJson))
+                        if (objType != null && objType == typeof(PrescriptionRequestJson))
                         {
                             objectDS.Constructor = null;
                             objectDS.DataSource = PrescriptionRequest;
