@@ -19,7 +19,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                var p = this.dal;
 
                 string proedure = "[Plus].[spAddNewTrnICDData]";
                 SqlParameter[] sqlParameters =
@@ -45,7 +44,7 @@ namespace MitaRen.Controllers
 
                  };
 
-                var da = p.ExecuteQueryStoredProcedure(proedure, sqlParameters);
+                var da = dal.ExecuteQueryStoredProcedure(proedure, sqlParameters);
 
                 return Ok("تم الحفظ بنجاح");
             }

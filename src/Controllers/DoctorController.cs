@@ -63,7 +63,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                var dal = this.dal;
 
                // The stored procedure's affected-row count decides the response, so zero rows (no
                // header with that code) is reported as a conflict rather than an error.
