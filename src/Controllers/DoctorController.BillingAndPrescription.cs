@@ -137,8 +137,6 @@ namespace MitaRen.Controllers
 
         public TrnCashBillingHeader CalculateInvoice(TrnCashBillingHeader bill)
         {
-            TrnCashBillingHeader model = bill;
-            string patientCode = bill.Patient_Code;
             if (bill.Patient_Type == "Company")
             {
                 bill.Patient_Type = "2";
@@ -146,7 +144,7 @@ namespace MitaRen.Controllers
 
 
 
-            return model;
+            return bill;
         }
 
         public string CloseVisitStore(string PatientCode, string EntryDate, string ClinicCode, string DoctorCode, bool CloseFile)
@@ -224,13 +222,13 @@ namespace MitaRen.Controllers
                 bool? IsExcludedMedSev = false;
                 string ExcludedMedSevList = "";
 
-                string autoFunc1 = GetConfigurationValue("SendInternalApprovalAfterAddServiceOrMedecine" , BranchId);
-                string autoFunc2 = GetConfigurationValue("UseMaxInsuranceLimit", BranchId);
-                string autoFunc3 = GetConfigurationValue("NotApplyPharmacyInInsuranceMaxLimit", BranchId);
-                string autoFunc4 = GetConfigurationValue("PreventAutoSendNotNeededMedServtoApprovals", BranchId);
-                if (autoFunc3 == "1")
+                string sendInternalApprovalAfterAdd = GetConfigurationValue("SendInternalApprovalAfterAddServiceOrMedecine" , BranchId);
+                string useMaxInsuranceLimit = GetConfigurationValue("UseMaxInsuranceLimit", BranchId);
+                string notApplyPharmacyInMaxLimit = GetConfigurationValue("NotApplyPharmacyInInsuranceMaxLimit", BranchId);
+                string preventAutoSendNotNeededToApprovals = GetConfigurationValue("PreventAutoSendNotNeededMedServtoApprovals", BranchId);
+                if (notApplyPharmacyInMaxLimit == "1")
                 {
-                    autoFunc2 = "0";
+                    useMaxInsuranceLimit = "0";
                 }
 
 
@@ -283,8 +281,8 @@ namespace MitaRen.Controllers
                             medecine.PBMDuration, medecine.PBMPer, medecine.PBMTimes, medecine.PBMUnit, PrescriptionRequest.Fk_Pat_ID, medecine.Prescription_Ar, medecine.PBRoute ,
                              medecine.StockQty , !string.IsNullOrEmpty(medecine.Medicine_Id) ? null : medecine.Medicine_NameEn, !string.IsNullOrEmpty(medecine.Medicine_Id) ? null : medecine.StrengthValue, !string.IsNullOrEmpty(medecine.Medicine_Id) ? null : medecine.DosageForm);
 
-                            if (!string.IsNullOrEmpty(medecine.Medicine_Id) &&  autoFunc2 == "0" && PrescriptionRequest.FileType == "2" && !medecine.IsCash
-                               && !string.IsNullOrEmpty(PrescriptionRequest.InsCompanyCode) && !string.IsNullOrEmpty(autoFunc1) && autoFunc1 == "1" && medecine.NeedApproval == true)
+                            if (!string.IsNullOrEmpty(medecine.Medicine_Id) &&  useMaxInsuranceLimit == "0" && PrescriptionRequest.FileType == "2" && !medecine.IsCash
+                               && !string.IsNullOrEmpty(PrescriptionRequest.InsCompanyCode) && !string.IsNullOrEmpty(sendInternalApprovalAfterAdd) && sendInternalApprovalAfterAdd == "1" && medecine.NeedApproval == true)
                             {
                                 add_pending = 2;
                                 var InternalApprovalSeviceList = new List<InternalApprovalDetails>();
@@ -294,7 +292,7 @@ namespace MitaRen.Controllers
                                     ServiceNameEn = medecine.Medicine_NameEn,
                                     ServiceType_Code = "99",
                                     Quantity = int.Parse(medecine.Quantity.ToString()),
-                                    ServiceAmount = Convert.ToDecimal(medecine.Price),
+                                    ServiceAmount = medecine.Price,
                                     Status = add_pending,
                                     Tooth_ID = "0",
                                     Del_Flag = false,
@@ -319,8 +317,8 @@ namespace MitaRen.Controllers
                                 null, null, null, null, null, null, BranchId, InternalApprovalSeviceList);
                                 continue;
                             }
-                            if (autoFunc4 == "0" &&
-                                !string.IsNullOrEmpty(medecine.Medicine_Id) && autoFunc2 == "0" && PrescriptionRequest.FileType == "2"
+                            if (preventAutoSendNotNeededToApprovals == "0" &&
+                                !string.IsNullOrEmpty(medecine.Medicine_Id) && useMaxInsuranceLimit == "0" && PrescriptionRequest.FileType == "2"
                                 && !medecine.IsCash && (medecine.NeedApproval == null || medecine.NeedApproval == false)
                                 && !string.IsNullOrEmpty(PrescriptionRequest.InsCompanyCode))
                             {
@@ -331,7 +329,7 @@ namespace MitaRen.Controllers
                                     ServiceNameEn = medecine.Medicine_NameEn,
                                     ServiceType_Code = "99",
                                     Quantity = int.Parse(medecine.Quantity.ToString()),
-                                    ServiceAmount = Convert.ToDecimal(medecine.Price),
+                                    ServiceAmount = medecine.Price,
                                     Status = 1,
                                     Tooth_ID = "0",
                                     Del_Flag = false,
