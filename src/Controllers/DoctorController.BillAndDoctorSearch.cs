@@ -49,13 +49,13 @@ namespace MitaRen.Controllers
 
             foreach (TrnCashBillingDetail detail in BillingHeader.TrnCashBillingDetailList)
             {
-                if (ValidateResult == 0 && IsPatientsRemainingAmtBill == false && IsPartialReturnedBill == false && (detail.ServiceType == (long)vitalSignsId || detail.ServiceType == (long)orderId || detail.ServiceType == (long)nurseServiceId || detail.ServiceType == (long)physcianServiceId))
+                if (ValidateResult == 0 && IsPatientsRemainingAmtBill == false && IsPartialReturnedBill == false && (detail.ServiceType == vitalSignsId || detail.ServiceType == orderId || detail.ServiceType == nurseServiceId || detail.ServiceType == physcianServiceId))
                 {
                     ValidateResult = GetLabRadServiceValidation(BillingHeader.Bill_Code, BranchId, BillingHeader.Patient_Code, BillingHeader.DoctorCode, BillingHeader.BillDate.Value, detail.ServiceCode, detail.ServiceType.ToString());
                     if (ValidateResult == 3)
                         servicesByNameToLog += detail.ServiceCode + " , ";
                 }
-                else if (detail.ServiceType != (long)vitalSignsId && detail.ServiceType != (long)orderId && detail.ServiceType != (long)nurseServiceId && detail.ServiceType != (long)physcianServiceId)
+                else if (detail.ServiceType != vitalSignsId && detail.ServiceType != orderId && detail.ServiceType != nurseServiceId && detail.ServiceType != physcianServiceId)
                 {
                     if (ValidateResult == 0 && IsPatientsRemainingAmtBill == false && IsPartialReturnedBill == false)
                     {
@@ -72,7 +72,7 @@ namespace MitaRen.Controllers
                 {
                     ServiceCode = detail.ServiceCode,
                     ClinicDept_Code = detail.ClinicDept_Code,
-                    ServiceAmount = Convert.ToDecimal(Math.Round(detail.ServiceAmount.Value, 2)),
+                    ServiceAmount = Math.Round(detail.ServiceAmount.Value, 2),
                     Quantity = detail.Quantity,
                     DiscountAmount = detail.DiscountAmount,
                     NetAmount = detail.NetAmount,
@@ -117,12 +117,12 @@ namespace MitaRen.Controllers
             else
             {
                 // if web come from Mobile NurseUserId is in Model
-                long? Nurse_Code = null;
+                long? nurseUserId = null;
                 if (BillingHeader.NurseExist == true)
                 {
                     if (BillingHeader.NurseUserId != null)
                     {
-                        Nurse_Code = BillingHeader.NurseUserId;
+                        nurseUserId = BillingHeader.NurseUserId;
                     }
                 }
 
@@ -171,7 +171,7 @@ namespace MitaRen.Controllers
                     Diag_HD_Code: BillingHeader.Diag_HD_Code,
                     AuthKey: BillingHeader.AuthKey,
                     ValueAddedTaxPerc: BillingHeader.ValueAddedTaxPerc ?? 0,
-                    NurseUserID: Nurse_Code,
+                    NurseUserID: nurseUserId,
                     Payment_Type2: BillingHeader.Payment_Type2,
                     PatientQuotation_ID: BillingHeader.PatientQuotation_ID,
                     Fk_Pat_ID: BillingHeader.Fk_Pat_ID ?? 0,
@@ -411,18 +411,18 @@ namespace MitaRen.Controllers
                 // Appointment for a week range from the start date
                 for (int i = 0; i < 7; i++)
                 {
-                    var endDate = model.StartDate.AddDays(i);
-                    var terms = new AppointmentListItem()
+                    var day = model.StartDate.AddDays(i);
+                    var dayItem = new AppointmentListItem()
                     {
-                        Date = endDate.ToString("yyyy-MM-dd")
+                        Date = day.ToString("yyyy-MM-dd")
                     };
 
                     var parameters = new List<SqlParameter>();
-                    parameters.Add(new SqlParameter() { ParameterName = "@StartTime", Value = i == 0 ? Convert.ToDateTime(endDate) : Convert.ToDateTime(endDate.ToShortDateString() + " 00:00:00") });
-                    parameters.Add(new SqlParameter() { ParameterName = "@EndTime", Value = Convert.ToDateTime(endDate.ToShortDateString() + " 23:59:59") });
+                    parameters.Add(new SqlParameter() { ParameterName = "@StartTime", Value = i == 0 ? day : Convert.ToDateTime(day.ToShortDateString() + " 00:00:00") });
+                    parameters.Add(new SqlParameter() { ParameterName = "@EndTime", Value = Convert.ToDateTime(day.ToShortDateString() + " 23:59:59") });
                     parameters.Add(new SqlParameter() { ParameterName = "@DoctorCode", Value = model.DoctorCode });
                     parameters.Add(new SqlParameter() { ParameterName = "@Fk_Branch_ID", Value = model.Fk_Branch_ID });
-                    parameters.Add(new SqlParameter() { ParameterName = "@Date", Value = endDate });
+                    parameters.Add(new SqlParameter() { ParameterName = "@Date", Value = day });
                     parameters.Add(new SqlParameter() { ParameterName = "@IS_TeleMed", Value = model.IS_TeleMed });
                     parameters.Add(new SqlParameter() { ParameterName = "@Duration", Value = Appo_Period });
 
@@ -444,13 +444,13 @@ namespace MitaRen.Controllers
                         item.Appo_PeriodAr = item.Appo_Period;
                         if (item.ISDr_Shift)
                         {
-                            terms.DoctorAppointments.Add(item);
+                            dayItem.DoctorAppointments.Add(item);
                         }
                     }
 
-                    if (terms.DoctorAppointments.Count > 0)
+                    if (dayItem.DoctorAppointments.Count > 0)
                     {
-                        appointmentList.Add(terms);
+                        appointmentList.Add(dayItem);
                     }
                 }
 
