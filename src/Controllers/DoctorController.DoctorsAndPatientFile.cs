@@ -265,13 +265,13 @@ namespace MitaRen.Controllers
 				List<DataTable> DataLists = new List<DataTable>();
 				List<string> ColNames = new List<string>();
 				List<SqlParameter> SqlParameters = new List<SqlParameter>();
-				DateTime startDate = DateTime.Now;
-				DateTime endDate = DateTime.Now.AddDays(-1);
+				DateTime dateNow = DateTime.Now;
+				DateTime dateYesterday = DateTime.Now.AddDays(-1);
 
                 var result = dal.ExecuteQueryStoredProcedure("[Plus].[Usp_GetPatientWaitingList1_DoctorDeskTop]", new SqlParameter[]{
 					  new SqlParameter() { ParameterName = "@DoctorCode", Value = DoctorCode },
-					  new SqlParameter() { ParameterName = "@dateYesterday", Value = endDate },
-					  new SqlParameter() { ParameterName = "@dateNow", Value = startDate },
+					  new SqlParameter() { ParameterName = "@dateYesterday", Value = dateYesterday },
+					  new SqlParameter() { ParameterName = "@dateNow", Value = dateNow },
 					  new SqlParameter() { ParameterName = "@Fk_Org_ID", Value = Fk_Org_ID },
 					  new SqlParameter() { ParameterName = "@Fk_Branch_ID", Value = Fk_Branch_ID },
 					  new SqlParameter() { ParameterName = "@SearchCriteria", Value = 1 },
