@@ -28,33 +28,33 @@ namespace MitaRen.Controllers
                     securityRoleID = Convert.ToInt64(securityRoleValue);
                 }
 
-                string radiologyBranchID = "12";
-                string laboratoryBranchID = "13";
-                string DentalBranchID = "14";
+                string radiologyClinicCode = "12";
+                string laboratoryClinicCode = "13";
+                string dentalClinicCode = "14";
 
                 var radClinicCode = GetConfigurationValue("RadClinicCode", Convert.ToInt64(model.branchID.Value));
                 if (!string.IsNullOrEmpty(radClinicCode))
                 {
-                    radiologyBranchID = radClinicCode.ToString();
+                    radiologyClinicCode = radClinicCode.ToString();
                 }
 
                 var labClinicCode = GetConfigurationValue("LabClinicCode", Convert.ToInt64(model.branchID.Value));
                 if (!string.IsNullOrEmpty(labClinicCode))
                 {
-                    laboratoryBranchID = labClinicCode.ToString();
+                    laboratoryClinicCode = labClinicCode.ToString();
                 }
 
                 var dentalLabClinic = GetConfigurationValue("DentalLabClinic", Convert.ToInt64(model.branchID.Value));
                 if (!string.IsNullOrEmpty(dentalLabClinic))
                 {
-                    DentalBranchID = dentalLabClinic.ToString();
+                    dentalClinicCode = dentalLabClinic.ToString();
                 }
 
                 var LaboratoryDoctorTypeID = GetConfigurationValue("LaboratoryDoctorTypeID", Convert.ToInt64(model.branchID.Value));
                 var RadiologyDoctorTypeID = GetConfigurationValue("RadiologyDoctorTypeID", Convert.ToInt64(model.branchID.Value));
                 var DentalLabDoctorTypeID = GetConfigurationValue("DentalLabDoctorTypeID", Convert.ToInt64(model.branchID.Value));
 
-                if (clinicCode == laboratoryBranchID && !string.IsNullOrEmpty(LaboratoryDoctorTypeID))
+                if (clinicCode == laboratoryClinicCode && !string.IsNullOrEmpty(LaboratoryDoctorTypeID))
                 {
                     userType = Convert.ToInt64(LaboratoryDoctorTypeID);
                     var laboratorySecurityRole = GetConfigurationValue("LaboratoryDoctorSecurityRole", Convert.ToInt64(model.branchID.Value));
@@ -63,7 +63,7 @@ namespace MitaRen.Controllers
                         securityRoleID = Convert.ToInt64(laboratorySecurityRole);
                     }
                 }
-                else if (clinicCode == radiologyBranchID && !string.IsNullOrEmpty(RadiologyDoctorTypeID))
+                else if (clinicCode == radiologyClinicCode && !string.IsNullOrEmpty(RadiologyDoctorTypeID))
                 {
                     userType = Convert.ToInt64(RadiologyDoctorTypeID.ToString());
                     var radiologySecurityRole = GetConfigurationValue("RadiologyDoctorSecurityRole", Convert.ToInt64(model.branchID.Value));
@@ -72,7 +72,7 @@ namespace MitaRen.Controllers
                         securityRoleID = Convert.ToInt64(radiologySecurityRole);
                     }
                 }
-                else if (clinicCode == DentalBranchID && !string.IsNullOrEmpty(DentalLabDoctorTypeID))
+                else if (clinicCode == dentalClinicCode && !string.IsNullOrEmpty(DentalLabDoctorTypeID))
                 {
                     userType = Convert.ToInt64(DentalLabDoctorTypeID.ToString());
                     var dentalLabSecurityRole = GetConfigurationValue("DentalLabDoctorSecurityRole", Convert.ToInt64(model.branchID.Value));
