@@ -61,19 +61,19 @@ namespace MitaRen.Controllers
                 string fullToEnd = EndTime.ToString("yyyy-MM-dd 23:59:59.000");
 
                 System.Data.DataTable dt = dal.ExecuteQueryStoredProcedure("[dbo].[Usp_Bind_Appointment]",
-                       new SqlParameter("@startTime", (object)SatrtTime),
-                       new SqlParameter("@endTime", (object)fullToEnd),
-                       new SqlParameter("@Duration", (object)Duration),
-                       new SqlParameter("@Appo_ID", (object)null),
-                       new SqlParameter("@DoctorCode", (object)DoctorCode),
-                       new SqlParameter("@Fk_Branch_ID", (object)BranchId),
-                       new SqlParameter("@Lang", (object)null),
-                       new SqlParameter("@PatientCode", (object)null),
-                       new SqlParameter("@PtientMobile", (object)null),
-                       new SqlParameter("@Date", (object)Date),
-                       new SqlParameter("@IS_TeleMed", (object)null),
-                       new SqlParameter("@OverBooking", (object)null),
-                       new SqlParameter("@FK_Org_ID", (object)orgId));
+                       new SqlParameter("@startTime", SatrtTime),
+                       new SqlParameter("@endTime", fullToEnd),
+                       new SqlParameter("@Duration", Duration),
+                       new SqlParameter("@Appo_ID", null),
+                       new SqlParameter("@DoctorCode", DoctorCode),
+                       new SqlParameter("@Fk_Branch_ID", BranchId),
+                       new SqlParameter("@Lang", null),
+                       new SqlParameter("@PatientCode", null),
+                       new SqlParameter("@PtientMobile", null),
+                       new SqlParameter("@Date", Date),
+                       new SqlParameter("@IS_TeleMed", null),
+                       new SqlParameter("@OverBooking", null),
+                       new SqlParameter("@FK_Org_ID", orgId));
 
 
                 if (dt.Rows.Count > 0)
