@@ -49,8 +49,7 @@ namespace MitaRen.Controllers
 
             if (Convert.ToInt32(apps[0]["rSLT_STATUS"].ToString()) == 1 || Convert.ToInt32(apps[0]["rSLT_STATUS"].ToString()) == 4)
             {
-                long res1 = Convert.ToInt32(apps[0]["rSLT"].ToString());
-                res = res1;
+                res = Convert.ToInt32(apps[0]["rSLT"].ToString());
             }
 
             return Convert.ToInt32(apps[0]["rSLT_STATUS"].ToString());

@@ -65,8 +65,7 @@ namespace MitaRen.Controllers
             // The procedure must set @RSLT. A null or non-numeric result makes long.Parse throw,
             // and the record number is read only after the call has returned. The Int value is
             // widened to long on return.
-            long Result = long.Parse(output.Value.ToString());
-            return Result;
+            return long.Parse(output.Value.ToString());
 
         }
         #endregion

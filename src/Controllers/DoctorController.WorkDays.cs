@@ -23,7 +23,6 @@ namespace MitaRen.Controllers
             // returns 500 with the exception message.
             try
             {
-                var sqlDbProvider = dal;
                 var SpName = "[Plus].[Usp_Doctors_WorkDays_Insert]";
                 // Only dates, branch, exception flag and department are converted; the other
                 // values pass through with their JSON type, so a string where a number is expected
@@ -41,7 +40,7 @@ namespace MitaRen.Controllers
                             new SqlParameter("@Fk_Doctor_ClinicDeptID", model.DoctorClinicDept!=null ?     Convert.ToInt64(model.DoctorClinicDept.Value)         : (object)DBNull.Value)
                 };
 
-                var dt = sqlDbProvider.ExecuteQueryStoredProcedure(SpName, spPrams);
+                var dt = dal.ExecuteQueryStoredProcedure(SpName, spPrams);
                 // The procedure's result table is returned wrapped in Result as JSON.
                 return Json(new Result<DataTable>(dt));
             }
