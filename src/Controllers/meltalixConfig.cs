@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 namespace MitaRen.Controllers
 {
     /// <summary>
-    /// Renaming this property changes the JSON key Newtonsoft.Json writes and reads.
+    /// Renaming this property changes the JSON key System.Text.Json reads from Json/meltalixConfig.json.
     /// </summary>
     class meltalixConfig
     {
