@@ -22,7 +22,7 @@ namespace MitaRen.Controllers
         [Route("GetAllExistsSpecialityWithoutDoctorsWorkDays")]
         public IHttpActionResult GetAllExistsSpecialityWithoutDoctorsWorkDays(long? OrgId, long? BranchId)
         {
-            var SerUUID = Convert.ToString(WebConfigurationManager.AppSettings["ServerUUID"] ?? "50");
+            var SerUUID = WebConfigurationManager.AppSettings["ServerUUID"] ?? "50";
 
             var dt = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_GetAllExistsSpecialityWithoutDoctorsWorkDays]", new SqlParameter("@OrgId", OrgId),
                 new SqlParameter("@Branch_ID", BranchId));
@@ -36,7 +36,7 @@ namespace MitaRen.Controllers
 
         public IHttpActionResult GetClinics(long? OrgId, long? BranchId)
         {
-            var SerUUID = Convert.ToString(WebConfigurationManager.AppSettings["ServerUUID"] ?? "50");
+            var SerUUID = WebConfigurationManager.AppSettings["ServerUUID"] ?? "50";
 
             var dt = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_GetAllExistsSpeciality]", new SqlParameter("@OrgId", OrgId),
                 new SqlParameter("@Branch_ID", BranchId));
@@ -64,7 +64,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> parameterlist = new List<SqlParameter>();
                 var Table = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_GetNotActiveDoctorsByClinicCodeDDl_ByOrg]"
                     , new SqlParameter { ParameterName = "@FK_Branch_ID ", Value = branchID },
                     new SqlParameter { ParameterName = "@ClinicDept_Code", Value = ClinicDept_Code },
@@ -90,7 +89,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> parameterlist = new List<SqlParameter>();
                 var Table = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_GetDoctorsByClinicCodeDDl_ByOrg]"
                     , new SqlParameter { ParameterName = "@FK_Branch_ID ", Value = branchID },
                     new SqlParameter { ParameterName = "@ClinicDept_Code", Value = ClinicDept_Code },
@@ -116,7 +114,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> parameterlist = new List<SqlParameter>();
                 var Table = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_GetDoctorCountOfPatients]"
                     , new SqlParameter { ParameterName = "@Doctor_Code", Value = DoctorCode },
                     new SqlParameter { ParameterName = "@Fk_Org_ID ", Value = orgID }
@@ -141,7 +138,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> parameterlist = new List<SqlParameter>();
                 var Table = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_GetDoctorsByClinicCodeDDl_ByOrg]"
                     , new SqlParameter { ParameterName = "@FK_Branch_ID ", Value = branchID },
                     new SqlParameter { ParameterName = "@ClinicDept_Code", Value = ClinicDept_Code },
@@ -166,7 +162,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> parameterlist = new List<SqlParameter>();
                 var Table = dal.ExecuteQueryStoredProcedure("[Plus].[Usp_RptNewArrivalPatient]"
                     , new SqlParameter { ParameterName = "@FromDate", Value = "01-01-2010" },
                     new SqlParameter { ParameterName = "@ToDate", Value = DateTime.Now},
@@ -192,7 +187,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> parameterlist = new List<SqlParameter>();
                 var Table = dal.ExecuteQueryStoredProcedure("[Plus].[GetServiceDetailsByService_CodeAutoComplete]"
                     , new SqlParameter { ParameterName = "@BranchId", Value = branchID });
                 if (Table.Rows.Count > 0)
@@ -215,7 +209,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> parameterlist = new List<SqlParameter>();
                 var Table = dal.ExecuteQueryStoredProcedure("[Plus].[usp_Appointment_Search]"
                     , new SqlParameter { ParameterName = "@Fk_Branch_ID", Value = branchID }
                     );
@@ -254,7 +247,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> parameterlist = new List<SqlParameter>();
                 var Table = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_GetAllExistsSpeciality]"
                       , new SqlParameter { ParameterName = "@Branch_ID", Value = Convert.ToInt64(branchCode) }
                     );
@@ -278,7 +270,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> parameterlist = new List<SqlParameter>();
                 var Table = dal.ExecuteQueryStoredProcedure("[Mob].[GetAllSpecislities]"
                       , new SqlParameter { ParameterName = "@Branch_ID", Value = branch },
                       new SqlParameter { ParameterName = "@OrgId", Value = org }
@@ -304,7 +295,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> parameterlist = new List<SqlParameter>();
                 var Table = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_GetAllExistsSpeciality]"
                       , new SqlParameter { ParameterName = "@Branch_ID", Value = Convert.ToInt64(branchCode) }
                       , new SqlParameter { ParameterName = "@OrgId", Value = orgID }
