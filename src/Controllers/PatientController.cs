@@ -122,9 +122,9 @@ namespace MitaRen.Controllers
 
             lstParams.Add(new SqlParameter() { ParameterName = "@Fk_Appo_ID", Value = data.app_id.Value });
 
-            DataTable d11 = dal.ExecuteQueryStoredProcedure("[Mob].[spClosePatientFile]", lstParams.ToArray())
+            DataTable closeResult = dal.ExecuteQueryStoredProcedure("[Mob].[spClosePatientFile]", lstParams.ToArray())
                 ;
-            if (d11.Rows.Count > 0)
+            if (closeResult.Rows.Count > 0)
             {
                 SqlParameter resultsqlParameter = new SqlParameter()
                 {
@@ -134,14 +134,14 @@ namespace MitaRen.Controllers
                     DbType = DbType.String
                 };
 
-                DataTable result = dal.ExecuteQueryStoredProcedure("[Mob].[CancelAppointment]"
+                dal.ExecuteQueryStoredProcedure("[Mob].[CancelAppointment]"
                     , new SqlParameter[] {
                         new SqlParameter() { ParameterName = "@Appo_ID", Value =data.app_id.Value },
                         resultsqlParameter
                     });
                 if (resultsqlParameter.Value.ToString() == "11111")
                 {
-                    return Ok(d11);
+                    return Ok(closeResult);
                 }
                 else if (resultsqlParameter.Value.ToString() == "00001")
                 {
@@ -357,20 +357,18 @@ namespace MitaRen.Controllers
             int Bill_code = response[0]["bill_code"].Value<int>();
             UpdateSettlementByBillId(Bill_code, false);
 
-            return Ok(res.ToString());
+            return Ok(res);
         }
 
         public int UpdateSettlementByBillId(long BillCode, bool IsSettlement)
         {
-            int q = dal.ExecuteNonQueryStoredProcedure("Usp_UpdateSettlementBill",
+            return dal.ExecuteNonQueryStoredProcedure("Usp_UpdateSettlementBill",
                 new SqlParameter[]
                 {
                         new SqlParameter("@Bill_code", BillCode),
                         new SqlParameter("@IsSettlement",IsSettlement),
                 }
                 );
-
-            return q;
 
         }
 
@@ -380,8 +378,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> lstParams = new List<SqlParameter>();
-
                 DataTable dt = dal.ExecuteQueryStoredProcedure("[Mob].[SpRPTPatientStatementReportForBradazo]",
                 new SqlParameter[]
                 {
@@ -422,8 +418,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> lstParams = new List<SqlParameter>();
-
                 DataTable dt = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_MobTransactionType_Select]"
                 );
 
