@@ -179,8 +179,8 @@ namespace MitaRen.Controllers
             });
 
 
-            DataTable BackagesHeader = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_GetServiceOffers_Header]", parameters.ToArray());
-            return Ok(BackagesHeader);
+            DataTable OffersHeader = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_GetServiceOffers_Header]", parameters.ToArray());
+            return Ok(OffersHeader);
 
         }
         [Route("GetPatientPackages")]
@@ -463,7 +463,7 @@ namespace MitaRen.Controllers
                 });
             }
 
-            DataTable OffersHeader = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_MstPackage_select]", parameters.ToArray());
+            DataTable packages = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_MstPackage_select]", parameters.ToArray());
 
 
             List<SqlParameter> parameters1 = new List<SqlParameter>();
@@ -487,7 +487,7 @@ namespace MitaRen.Controllers
             DataTable DeviceId = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_GetPatientsDeviceID_ByOrgID]", parameters1.ToArray());
             if (DeviceId != null && DeviceId.Rows.Count > 0)
             {
-                for (int i = 0; i < OffersHeader.Rows.Count; i++)
+                for (int i = 0; i < packages.Rows.Count; i++)
                 for (int j = 0; j < DeviceId.Rows.Count; j++)
                 {
                     MobileNotifications MobileNotifications = new MobileNotifications();
@@ -510,10 +510,10 @@ namespace MitaRen.Controllers
                         ParameterName = "@DeviceID",
                         Value = MobileNotifications.DeviceID
                     });
-                    int MobileNotificationsInsert = dal.ExecuteNonQueryStoredProcedure("[Mob].[USP_MobileNotifications_Insert]", parameters.ToArray());
+                    dal.ExecuteNonQueryStoredProcedure("[Mob].[USP_MobileNotifications_Insert]", parameters.ToArray());
                     NotificationResult = Shared.SendPushNotification(MobileNotifications.Title, MobileNotifications.Body, MobileNotifications.DeviceID, new
                     {
-                        PackageID = OffersHeader.Rows[i]["ID"],
+                        PackageID = packages.Rows[i]["ID"],
                         DateFrom = model.DateFrom,
                         DateTo = model.DateTo,
                         Type = 2
@@ -522,7 +522,7 @@ namespace MitaRen.Controllers
                 }
             }
 
-            return Ok(OffersHeader);
+            return Ok(packages);
         }
         [HttpGet]
         [Route("GetBackagesMobile")]
@@ -590,21 +590,21 @@ namespace MitaRen.Controllers
                 });
             }
 
-            DataTable OffersHeader = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_MstPackage_select]", parameters.ToArray());
+            DataTable packages = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_MstPackage_select]", parameters.ToArray());
 
-            return Ok(OffersHeader);
+            return Ok(packages);
         }
         [Route("GetBackageDetail/{backageId}")]
         [HttpGet]
         public IHttpActionResult GetBackageDetail(string backageId)
         {
-            DataTable OffersDetails = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_PacageDetails_select_ByCode]",
+            DataTable packageDetails = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_PacageDetails_select_ByCode]",
                 new SqlParameter
                 {
                     ParameterName = "@package_Id",
                     Value = backageId
                 });
-            return Ok(OffersDetails);
+            return Ok(packageDetails);
         }
     }
 
