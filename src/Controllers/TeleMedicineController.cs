@@ -117,7 +117,7 @@ namespace MitaRen.Controllers
                 parameters.Add(new SqlParameter() { ParameterName = "@Amount", Value = ivp_amount });
                 parameters.Add(new SqlParameter() { ParameterName = "@FK_Org_ID", Value = FK_Org_ID });
                 parameters.Add(new SqlParameter() { ParameterName = "@FK_Branch_ID", Value = FK_Branch_ID });
-                var dr = dal.ExecuteNonQueryStoredProcedure("[Mob].[Usp_Telr_Transaction_Insert]", parameters.ToArray());
+                dal.ExecuteNonQueryStoredProcedure("[Mob].[Usp_Telr_Transaction_Insert]", parameters.ToArray());
                 return Json(new Pair<string, string>(URL, verificationCode));
             }
         }
