@@ -83,8 +83,8 @@ namespace MitaRen.Infrastructure
                 var responseString = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode)
                 {
-                    var inpatient = await response.Content.ReadAsAsync<object>();
-                    return new { hostName = hostName, _data = inpatient };
+                    var data = await response.Content.ReadAsAsync<object>();
+                    return new { hostName = hostName, _data = data };
                 }
             }
 
