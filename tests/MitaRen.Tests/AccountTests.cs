@@ -9,7 +9,7 @@ using Xunit;
 
 namespace MitaRen.Tests
 {
-    /// <summary>api/Account (issues 4 and 5) and the fan-out's SignUp/LoginForMobile. Every account here is named acc_*.</summary>
+    /// <summary>api/Account and the fan-out's SignUp/LoginForMobile. Every account here is named acc_*.</summary>
     [Collection("api")]
     public class AccountTests
     {
