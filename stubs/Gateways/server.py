@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
-"""Stand-in for the outside gateways the back end calls (they cannot be had here): the push service; the SMS
-gateways and the Telr payment gateway join it. Not the real services: one small HTTP listener on 127.0.0.1.
+"""Stand-in for the outside gateways the back end calls (they cannot be had here): the push service, the SMS
+gateways and the Telr payment gateway. Not the real services: one small HTTP listener on 127.0.0.1.
 
 Every request a gateway receives is recorded as one JSON line in <dir>/<gateway>.jsonl ({"path", "query", "body",
 "time"}); GET /records/<gateway> answers those records as a JSON array, so a user or a test can read back what was sent.
