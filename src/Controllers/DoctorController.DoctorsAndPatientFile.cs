@@ -222,7 +222,6 @@ namespace MitaRen.Controllers
 				{
 					return new NegotiatedContentResult<string>(HttpStatusCode.InternalServerError, " عفوا .. هذا المستخدم ليس طبيب", this);
 				}
-				List<SqlParameter> SqlParameters = new List<SqlParameter>();
 				var Result = sdal.ExecuteQueryStoredProcedure("[SEC].[USP_GetUserDataByUserName]", new SqlParameter[]{
 					  new SqlParameter() { ParameterName = "@UserName", Value = UserName }}
 				);
@@ -262,9 +261,6 @@ namespace MitaRen.Controllers
 		{
 			try
 			{
-				List<DataTable> DataLists = new List<DataTable>();
-				List<string> ColNames = new List<string>();
-				List<SqlParameter> SqlParameters = new List<SqlParameter>();
 				DateTime dateNow = DateTime.Now;
 				DateTime dateYesterday = DateTime.Now.AddDays(-1);
 
@@ -302,7 +298,6 @@ namespace MitaRen.Controllers
 		{
 			try
 			{
-				List<SqlParameter> SqlParameters = new List<SqlParameter>();
 
 				var result = dal.ExecuteQueryStoredProcedure("[Mob].[spGetPatient_All_Visit_Date]", new SqlParameter[]{
 					  new SqlParameter() { ParameterName = "@Patient_Code ", Value = Patient_Code },
@@ -335,7 +330,6 @@ namespace MitaRen.Controllers
 		{
 			try
 			{
-				List<SqlParameter> SqlParameters = new List<SqlParameter>();
 
 				var result = dal.ExecuteQueryFunction("select [Plus].[Ufn_Get_PatientBalance_ForDoctor](@PatientCode,@Fk_Branch_ID,@Date_To,null)", 
 					new SqlParameter[]{
@@ -356,7 +350,6 @@ namespace MitaRen.Controllers
 		{
 			try
 			{
-				List<SqlParameter> SqlParameters = new List<SqlParameter>();
 
 				var result = dal.ExecuteQueryStoredProcedure("[dbo].[SpRPTPatientAccountStatementReportForBradazo_Head]", new SqlParameter[]{
 					  new SqlParameter() { ParameterName = "@Patient_Code ", Value = Patient_Code },
@@ -390,7 +383,6 @@ namespace MitaRen.Controllers
 		{
 			try
 			{
-				List<SqlParameter> SqlParameters = new List<SqlParameter>();
 
 				var result = dal.ExecuteQueryStoredProcedure("[API].[GetDoctorAvailbleWorkDays]" , new SqlParameter[]{
 					  new SqlParameter() { ParameterName = "@doctor_code", Value = DoctorCode },
@@ -419,7 +411,6 @@ namespace MitaRen.Controllers
 		{
 			try
 			{
-				List<SqlParameter> SqlParameters = new List<SqlParameter>();
 
 				var result = dal.ExecuteQueryStoredProcedure("[Mob].[Usp_GetGetTrnPharmacy_Detail]", new SqlParameter[]{
 					  new SqlParameter() { ParameterName = "@BranchID ", Value = BranchID },
@@ -467,7 +458,6 @@ namespace MitaRen.Controllers
 
 				string FormattedEntryDate = EntryDate.ToString("dd/MM/yyyy");
 
-                List<SqlParameter> SqlParameters = new List<SqlParameter>();
 				var result = dal.ExecuteQueryStoredProcedure("[Plus].[spGetTrnDiagnosis_Header]", new SqlParameter[]{
 					  new SqlParameter("@Patient_Code", PatientCode),
 					  new SqlParameter("@DoctorCode", DoctorCode),
@@ -500,7 +490,6 @@ namespace MitaRen.Controllers
 		{
 			try
 			{
-				List<SqlParameter> SqlParameters = new List<SqlParameter>();
 
 				var result = dal.ExecuteQueryStoredProcedure("[Plus].[Usp_GetTrnEmergency_Detail1]", new SqlParameter[]{
 					  new SqlParameter() { ParameterName = "@Fk_Branch_ID ", Value = BranchID },
@@ -530,7 +519,6 @@ namespace MitaRen.Controllers
 		{
 			try
 			{
-				List<SqlParameter> SqlParameters = new List<SqlParameter>();
 
 				var result = dal.ExecuteQueryStoredProcedure("[Plus].[Usp_GetRadiologyInfo]" , new SqlParameter[]{
 					  new SqlParameter("@Patient_Code", patientCode)});
@@ -558,7 +546,6 @@ namespace MitaRen.Controllers
 		{
 			try
 			{
-				List<SqlParameter> SqlParameters = new List<SqlParameter>();
 				var result = dal.ExecuteQueryStoredProcedure("[Plus].[spGetTrnDiagnosis_Detail1]" , new SqlParameter[]{
 					  new SqlParameter("@Patient_Code", patientCode),
 					  new SqlParameter("@DoctorCode", doctorCode),
@@ -590,7 +577,6 @@ namespace MitaRen.Controllers
 		{
 			try
 			{
-				List<SqlParameter> SqlParameters = new List<SqlParameter>();
 				
 				var result = dal.ExecuteQueryStoredProcedure("[Plus].[Usp_GetTestAnalysisInfo]" ,new SqlParameter[] {
 					  new SqlParameter("@Patient_Code", patientCode),

@@ -219,7 +219,6 @@ namespace MitaRen.Controllers
             try
             {
 
-                List<SqlParameter> sqlParameters = new List<SqlParameter>();
                 DataTable dt = dal.ExecuteQueryStoredProcedure("spGetPharmacyServiceSearchByName1",
                     new SqlParameter("@SearchText", searchText),
                     new SqlParameter("@BranchID", branchId),
@@ -252,7 +251,6 @@ namespace MitaRen.Controllers
             try
             {
 
-                List<SqlParameter> sqlParameters = new List<SqlParameter>();
                 DataTable dt = Ixvenia.ExecuteQueryStoredProcedure("Usp_GetPharmacyServiceSearchByID",
                     new SqlParameter("@SearchText", medecineId),
                     new SqlParameter("@BranchID", branchId),
@@ -291,7 +289,6 @@ namespace MitaRen.Controllers
             try
             {
 
-                List<SqlParameter> sqlParameters = new List<SqlParameter>();
                 DataTable dt = dal.ExecuteQueryStoredProcedure("[Plus].[Usp_CheckTrnPharmacyDetail_Exist]",
                     new SqlParameter("@Fk_Diag_HD_Code", Fk_Diag_HD_Code),
                     new SqlParameter("@ItemCode", ItemNum),
@@ -333,7 +330,6 @@ namespace MitaRen.Controllers
             try
             {
 
-                List<SqlParameter> sqlParameters = new List<SqlParameter>();
                 DataTable dt = dal.ExecuteQueryStoredProcedure("[Plus].[Usp_CheckTrnPharmacyDetail_Exist]",
                     new SqlParameter("@Fk_Diag_HD_Code", Fk_Diag_HD_Code),
                     new SqlParameter("@ItemCode", ItemId),

@@ -99,7 +99,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> param = new List<SqlParameter>();
 
                 DataTable branch = sdal.ExecuteQueryStoredProcedure("[SEC].[USP_GetUserBranchesByUserID]",
                          new SqlParameter("@Usr_ID", Usr_ID),
@@ -123,7 +122,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> param = new List<SqlParameter>();
 
                 DataTable dtBranches = dal.ExecuteQueryStoredProcedure("[Dbo].[Usp_GetOrganizationBranches]",
                          new SqlParameter() { ParameterName = "@Branch_Status", Value = true },
@@ -216,7 +214,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> param = new List<SqlParameter>();
 
                 DataTable doctor = dal.ExecuteQueryStoredProcedure("[dbo].[Usp_GetDoctor_Details]",
                          new SqlParameter("@MobileNumber", MobileNumber),
@@ -263,7 +260,6 @@ namespace MitaRen.Controllers
         {
             try
             {
-                List<SqlParameter> param = new List<SqlParameter>();
 
                 DataTable doctor = dal.ExecuteQueryStoredProcedure("[Plus].[USP_GetDoctorDetailsByCode1]",
                          new SqlParameter("@DoctorCode", DoctorCode),
